@@ -1,0 +1,1021 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using System.IO;
+using System.Globalization;
+using System.Text;
+using TTEC.BASICEncode;
+using Common_Method;
+using System.Linq;
+using System.Resources;
+using System.Diagnostics;
+using System.Drawing;
+using BarcodePrinter_API;
+using BarcodePrinter_API.Comm;
+
+
+namespace Printer_Utility
+{
+	public partial class FormMain
+	{
+        #region Copy GetConnectionString
+        void InitTimeoutValue()
+        {
+            if (-1 == setting.AppInfo.Menu_WriteTimeout)
+                toolStripComboBox_Write.SelectedIndex = 0;
+            else
+            {
+                // Text is rebuilt as "<number> <unit>", taking the unit word from item 1 so it
+                // matches the current language. Index 0 stands for the -1 setting.
+                string[] name = toolStripComboBox_Write.Items[1].ToString().Split(new char[] { ' ' });
+                toolStripComboBox_Write.Text = setting.AppInfo.Menu_WriteTimeout.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " " + name[1];
+            }
+            if (-1 == setting.AppInfo.Menu_ReadTimeout)
+                toolStripComboBox_Read.SelectedIndex = 0;
+            else
+            {
+                string[] name = toolStripComboBox_Read.Items[1].ToString().Split(new char[] { ' ' });
+                toolStripComboBox_Read.Text = setting.AppInfo.Menu_ReadTimeout.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " " + name[1];
+            }
+        }
+
+        void LoadMenuComboBoxItems()
+        {
+            ToolStripComboBox[] comboBoxs = new ToolStripComboBox[]
+            {
+                toolStripComboBox_Write,
+                toolStripComboBox_Read
+            };
+            GetResourceString.ApplyToolStripComboBox(comboBoxs, resManager);
+        }
+
+        /// <summary>
+        /// Language has to be applied first, because it reloads the combo texts that
+        /// InitTimeoutValue looks up.
+        /// </summary>
+        void mainMenu_Init(bool IsInit)
+        {
+            SetLanguageChecked(setting.AppInfo.Menu_Language, false);
+            if (false == IsInit)
+            {
+                toolStripComboBox_Port.Text = setting.AppInfo.Main_CurrentPortName;
+            }
+            // SetautoDetectUSBToolStripMenuItem flips the flag and the click handler flips it
+            // back, so the stored value is kept while the check mark and device path are
+            // refreshed.
+            SetautoDetectUSBToolStripMenuItem();
+            LoadMenuComboBoxItems();
+            InitTimeoutValue();
+            addDateTimeInformationToolStripMenuItem.Checked = AddDataTimeInfo;
+        }
+
+        void toolStrip_Init(bool IsInit)
+        {
+            if (IsInit)
+                foreach (string port in Constant.strPort)
+                {
+                    toolStripComboBox_Port.Items.Add(port);
+                }
+            toolStripComboBox_Port.Text = setting.AppInfo.Main_CurrentPortName;
+            if (IsInit)
+                foreach (ModelData item in Constant.strModel)
+                {
+                    if (false == String.IsNullOrEmpty(item.Name))
+                    {
+                        if (!toolStripComboBox_Model.Items.Contains(item.Name))
+                            toolStripComboBox_Model.Items.Add(item.Name);
+                    }
+                }
+            if (toolStripComboBox_Model.Items.Contains(setting.AppInfo.Main_CurrentModel))
+            {
+                toolStripComboBox_Model.Text = setting.AppInfo.Main_CurrentModel;
+            }
+            else
+            {
+                // A stored model that is not in the list resets to the first model, and Init2
+                // reinitialises the settings for that model.
+                toolStripComboBox_Model.Text = Constant.strModel[0].Name;
+                setting.AppInfo.Init2(toolStripComboBox_Model.Text);
+            }
+            if (IsInit)
+                foreach (EmulationData item in Constant.strEmulation)
+                {
+                    toolStripComboBox_Emulation.Items.Add(item.Name);
+                }
+            string tmp = ConvertEmulationValueToName(setting.AppInfo.Main_CurrentEmulationValue);
+            if (toolStripComboBox_Emulation.Items.Contains(tmp))
+            {
+                toolStripComboBox_Emulation.Text = tmp;
+            }
+            else
+            {
+                toolStripComboBox_Emulation.Text = Constant.strEmulation[0].Name;
+                setting.AppInfo.Main_CurrentEmulationValue = EmulationValue;
+            }
+            if (IsInit)
+                foreach (DPIData item in Constant.strDPI)
+                {
+                    toolStripComboBox_DPI.Items.Add(item.Name);
+                }
+
+            if (toolStripComboBox_DPI.Items.Contains(setting.AppInfo.Main_CurrentDPI))
+            {
+                toolStripComboBox_DPI.Text = setting.AppInfo.Main_CurrentDPI;
+            }
+            else
+            {
+                toolStripComboBox_DPI.Text = Constant.strDPI[0].Name;
+                setting.AppInfo.Main_CurrentDPI = toolStripComboBox_DPI.Text;
+            }
+
+            toolStripLabel_Status.Text = GetStatusString(printerErrStatus, printerErrError);
+        }
+
+        void mainlistview_Init(bool IsInit)
+        {
+            listView_Main.Items.Clear();
+            listView_Main.Groups.Clear();
+
+            foreach (string strName in Constant.strNavigationPane)
+            {
+                listView_Main.Groups.Add(strName, GetResourceString.GetString(strName));
+            }
+
+            ListViewItem item;
+
+            item = new ListViewItem();
+            item.Text = GetResourceString.GetString("TITLE_PARAMETER_SETTING");
+            // Groups are keyed by their untranslated name, so lookups still work after a language
+            // change.
+            item.Group = listView_Main.Groups[Constant.strNavigationPane[0]];
+            // Even image indexes are the plain icons and index + 1 is the selected variant;
+            // selection changes step the index by ±1.
+            item.ImageIndex = 2;
+            listView_Main.Items.Add(item);
+
+            item = new ListViewItem();
+            item.Text = GetResourceString.GetString("TITLE_DOWNLOAD");
+            item.Group = listView_Main.Groups[Constant.strNavigationPane[0]];
+            item.ImageIndex = 0;
+            listView_Main.Items.Add(item);
+
+            item = new ListViewItem();
+            item.Text = GetResourceString.GetString("TITLE_TOOL");
+            item.Group = listView_Main.Groups[Constant.strNavigationPane[0]];
+            item.ImageIndex = 6;
+            listView_Main.Items.Add(item);
+        }
+
+        void page_Init(bool IsInit)
+        {
+            // IsLoad stays false while the pages are rebuilt, so a save in between does not store
+            // partial state.
+            IsLoad = false;
+            splitContainer_leftright.Panel2.Controls.Clear();
+            pageSelectList.Clear();
+
+            pageParameter = new PageParameter(this);
+            pageParameter.Dock = DockStyle.Fill;
+            pageParameter.Visible = true;
+            pageSelectList.Add(pageParameter);
+
+            pageDownload = new PageDownload(this);
+            pageDownload.Dock = DockStyle.Fill;
+            pageDownload.Visible = false;
+            pageSelectList.Add(pageDownload);
+
+            pageTool = new PageTool(this);
+            pageTool.Dock = DockStyle.Fill;
+            pageTool.Visible = false;
+            pageSelectList.Add(pageTool);
+
+            splitContainer_leftright.Panel2.Controls.AddRange(pageSelectList.ToArray());
+
+            // The previous page is kept across language reloads if it still exists.
+            if (IsInit || pageSelectIndex >= listView_Main.Items.Count)
+            {
+                pageSelectIndex = 0;
+            }
+            listView_Main.Items[pageSelectIndex].Focused = true;
+            listView_Main.Items[pageSelectIndex].Selected = true;
+            listView_Main.Items[pageSelectIndex].ImageIndex += 1;
+            listView_Main.Items[pageSelectIndex].Font = new Font(listView_Main.Font, FontStyle.Underline);
+
+            this.Size = new Size(setting.AppInfo.Width, setting.AppInfo.Height);
+            IsLoad = true;
+        }
+
+        void FormMain_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                // Settings live under CommonApplicationData\<trademark>\<title>, and the folder is
+                // created if missing.
+                string settingPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AssemblyTrademark, AssemblyTitle);
+                Directory.CreateDirectory(settingPath);
+                FormLoadSetting(settingPath, Setting.SettingFile, true);
+
+                if (2 == args.Count())
+                {
+                    switch (args[0])
+                    {
+                        case "-f":
+                            listView_Main.Items[1].Focused = true;
+                            listView_Main.Items[1].Selected = true;
+                            pageDownload.AddFirmwareFile(args[1]);
+                            break;
+                        default:
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+            finally
+            {
+                Process.GetCurrentProcess().PriorityClass = ProcessPriorityClass.High;
+            }
+        }
+
+        void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            FormSaveSetting();
+        }
+
+        void FormSaveSetting()
+        {
+            try
+            {
+                // Nothing is saved before the form has fully loaded.
+                if (IsLoad)
+                {
+                    setting.AppInfo.Width = Size.Width;
+                    setting.AppInfo.Height = Size.Height;
+                    setting.AppInfo.Main_CurrentPortName = toolStripComboBox_Port.Text;
+                    setting.AppInfo.Main_CurrentModel = toolStripComboBox_Model.Text;
+                    setting.AppInfo.Main_CurrentEmulationValue = EmulationValue;
+                    setting.AppInfo.Main_CurrentDPI = toolStripComboBox_DPI.Text;
+                    //pageselectlist save
+                    foreach (IPageControl page in pageSelectList)
+                    {
+                        page.SaveSetting();
+                    }
+                    // Save
+                    setting.Save(AssemblyVersion);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+        }
+
+        /// <summary>
+        /// On startup (IsInit) a bad file is deleted and reset. If even the delete fails, the next
+        /// candidate name is built from user domain and name plus a counter, for example
+        /// "DOM-user-" + filename, then "DOM-user-1-" + filename, and so on, until one loads. On
+        /// import a bad file only shows a warning, and the current settings are left untouched.
+        /// </summary>
+        void FormLoadSetting(string folder, string filename, bool IsInit)
+        {
+            Setting tmp = null;
+            string filename2 = filename;
+            int index = 0;
+            while (true)
+            {
+                try
+                {
+                    Debug.Assert(!String.IsNullOrEmpty(filename2));
+                    // Create
+                    tmp = new Setting(folder, filename2);
+                    if (IsInit)
+                    {
+                        //init
+                        tmp.Load();
+                    }
+                    else
+                    {
+                        //import
+                        tmp.ImportFile();
+                    }
+                }
+                catch
+                {
+                    if (IsInit)
+                    {
+                        try
+                        {
+                            tmp.Delete();
+                        }
+                        catch
+                        {
+                            filename2 = Environment.UserDomainName + "-" + Environment.UserName + "-";
+                            if (0 == index)
+                                filename2 += filename;
+                            else
+                                filename2 += index + "-" + filename;
+                            index++;
+                            continue;
+                        }
+                        tmp.Reset();
+                    }
+                    else
+                    {
+                        string format = GetResourceString.GetString("FORMAT_FILE_NOT_VALID");
+                        string message = String.Format(format, filename2);
+                        MessageBox.Show(message, appTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                }
+                break;
+            }
+            Debug.Assert(false == (null == tmp));
+            if (IsInit && null == setting)
+            {
+                // Only the first load sets the object; later loads and imports copy AppInfo into
+                // the existing instance so that references to it stay valid.
+                setting = tmp;//overwrite ref
+            }
+            else
+            {
+                setting.AppInfo = tmp.AppInfo;
+            }
+            setting.Modify();
+            setting.Save(AssemblyVersion);
+
+            // Hidden during the rebuild so the user does not see partial redraws.
+            this.Visible = false;
+            printerErrStatus = UInt32.MaxValue;
+            printerErrError = UInt32.MaxValue;
+
+            mainMenu_Init(IsInit);
+            toolStrip_Init(IsInit);
+            mainlistview_Init(IsInit);
+            page_Init(IsInit);
+
+            this.Visible = true;
+        }
+
+        /// <summary>
+        /// The lighter reload used after a language switch. It keeps the current setting object and
+        /// port text and does not reapply the language.
+        /// </summary>
+        void FormLoadSetting()
+        {
+            LoadMenuComboBoxItems();
+            InitTimeoutValue();
+            toolStrip_Init(false);
+            mainlistview_Init(false);
+            page_Init(false);
+        }
+
+        void listView_Main_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Deselecting fires this event with no focused item, and that case is ignored.
+            if (null == listView_Main.FocusedItem)
+                return;
+            // The status echo has to stop before its page is hidden.
+            StopGetStatusData();
+            foreach (UserControl page in pageSelectList)
+            {
+                page.Visible = false;
+            }
+            listView_Main.Items[pageSelectIndex].ImageIndex -= 1;
+            listView_Main.Items[pageSelectIndex].Font = new Font(listView_Main.Font, FontStyle.Regular);
+            pageSelectIndex = listView_Main.FocusedItem.Index;
+            listView_Main.Items[pageSelectIndex].ImageIndex += 1;
+            listView_Main.Items[pageSelectIndex].Font = new Font(listView_Main.Font, FontStyle.Underline);
+            try
+            {
+                CurrentPage = (UserControl)pageSelectList[pageSelectIndex];
+                CurrentPage.Visible = true;
+            }
+            catch
+            {
+                MessageBox.Show(GetResourceString.GetString("MSG_NO_THIS_ITEM"), GetResourceString.GetString("MSG_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+        #endregion
+
+
+        #region Timer
+        void timer_Main_Tick(object sender, EventArgs e)
+        {
+            // Stopped first so that each burst of device messages triggers a single re-detection.
+            timer_Main.Stop();
+            SetautoDetectUSBToolStripMenuItem();
+        }
+        #endregion
+
+
+        #region Menu
+        void toolStripComboBox_Write_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Item 0 is the -1 (passed unchanged) timeout; the other items begin with their number
+            // in seconds.
+            if (0 == toolStripComboBox_Write.SelectedIndex)
+            {
+                setting.AppInfo.Menu_WriteTimeout = -1;
+            }
+            else
+            {
+                string[] str = toolStripComboBox_Write.Text.Split(new char[] { ' ' });
+                setting.AppInfo.Menu_WriteTimeout = Convert.ToInt32(str[0], 10);
+            }
+        }
+
+        void toolStripComboBox_Read_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (0 == toolStripComboBox_Read.SelectedIndex)
+            {
+                setting.AppInfo.Menu_ReadTimeout = -1;
+            }
+            else
+            {
+                string[] str = toolStripComboBox_Read.Text.Split(new char[] { ' ' });
+                setting.AppInfo.Menu_ReadTimeout = Convert.ToInt32(str[0], 10);
+            }
+        }
+
+        void exportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dlg = null;
+            try
+            {
+                // Process save file dialog box results
+                dlg = new SaveFileDialog();
+                dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+                dlg.FileName = "Export.xml";
+                dlg.Title = GetResourceString.GetString("TITLE_EXPORT");
+                dlg.Filter = GetResourceString.GetString("FILTER_XML");
+                dlg.FilterIndex = 1;
+                dlg.RestoreDirectory = true;
+                if (DialogResult.OK == dlg.ShowDialog())
+                {
+                    // Current window and page state is saved before export so that the file
+                    // matches what is on screen.
+                    FormSaveSetting();
+                    setting.ExportFile(dlg.FileName, AssemblyVersion);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+            finally
+            {
+                if (null != dlg)
+                    dlg.Dispose();
+
+            }
+        }
+
+        void importToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = null;
+            try
+            {
+                // Process open file dialog box results
+                dlg = new OpenFileDialog();
+                dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+                dlg.FileName = "";
+                dlg.Title = GetResourceString.GetString("TITLE_IMPORT");
+                dlg.Filter = GetResourceString.GetString("FILTER_XML");
+                dlg.FilterIndex = 1;
+                dlg.RestoreDirectory = true;
+                if (DialogResult.OK == dlg.ShowDialog())
+                {
+                    FormLoadSetting(Path.GetDirectoryName(dlg.FileName), Path.GetFileName(dlg.FileName), false);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+            finally
+            {
+                if (null != dlg)
+                    dlg.Dispose();
+            }
+        }
+
+        void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
+
+        void contentsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string strPath = Path.Combine(Environment.CurrentDirectory, Constant.HelpFile);
+            Help.ShowHelp(this, strPath);
+        }
+
+        /// <summary>
+        /// Re-runs detection without changing the user's choice, because the click handler toggles
+        /// the flag back.
+        /// </summary>
+        void SetautoDetectUSBToolStripMenuItem()
+        {
+            setting.AppInfo.Menu_EnabledAutoDetectUSB = !setting.AppInfo.Menu_EnabledAutoDetectUSB;
+            autoDetectUSBToolStripMenuItem_Click(null, null);
+        }
+
+        void autoDetectUSBToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            setting.AppInfo.Menu_EnabledAutoDetectUSB = !setting.AppInfo.Menu_EnabledAutoDetectUSB;
+            autoDetectUSBToolStripMenuItem.Checked = setting.AppInfo.Menu_EnabledAutoDetectUSB;
+            if (setting.AppInfo.Menu_EnabledAutoDetectUSB)
+            {
+                string[] deviceProductNames = new string[0];
+                string[] deviceManufacturers = new string[0];
+                string[] devicePaths = USBConnection.GetDevicePaths(ref deviceProductNames, ref deviceManufacturers);
+                bool found = false;
+                foreach (string path in devicePaths)
+                {
+                    // If the saved device path is still connected it is kept; otherwise the first
+                    // detected device is used, or the fields are cleared when there is none.
+                    if (path.Equals(setting.AppInfo.Main_USBDevicePath))
+                    {
+                        found = true;
+                        break;
+                    }
+                }
+                if (false == found)
+                {
+                    if (0 == devicePaths.Length)
+                    {
+                        setting.AppInfo.Main_USBDevicePath = "";
+                        setting.AppInfo.Main_USBModelName = "";
+                    }
+                    else
+                    {
+                        setting.AppInfo.Main_USBDevicePath = devicePaths[0];
+                        // The model name is taken from the manufacturer array, at the same index
+                        // as the path.
+                        setting.AppInfo.Main_USBModelName = deviceManufacturers[0];
+                    }
+
+                    toolStripComboBox_Port_SelectedIndexChanged(null, null);
+                }
+            }
+        }
+
+        void addDateTimeInformationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AddDataTimeInfo = !AddDataTimeInfo;
+            addDateTimeInformationToolStripMenuItem.Checked = AddDataTimeInfo;
+        }
+
+        void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AboutAP about = new AboutAP();
+            about.ShowDialog();
+            about.Dispose();
+        }
+        void en_US_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetLanguageChecked("en-US", true);
+        }
+
+        void zh_CN_ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetLanguageChecked("zh-CN", true);
+        }
+
+        void windowsDefaultToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // An empty string means the Windows UI culture.
+            SetLanguageChecked("", true);
+        }
+
+        void SetLanguageChecked(string language, bool enableSaved)
+        {
+            ChangeLanguage cl = new ChangeLanguage();
+            string lang = language;
+            if (enableSaved)
+            {
+                // Choosing the language that is already active does nothing.
+                if (language == setting.AppInfo.Menu_Language)
+                    return;
+                this.Visible = false;
+                FormSaveSetting();
+            }
+            GetResourceString.Set(language);
+            if (String.IsNullOrEmpty(language))
+            {
+                lang = ChangeLanguage.InstalledUICulture;
+            }
+            cl.Apply(this, lang);
+            en_US_ToolStripMenuItem.Checked = language.Equals("en-US");
+            zh_CN_ToolStripMenuItem.Checked = language.Equals("zh-CN");
+            // Any language other than en-US and zh-CN is stored as the Windows default.
+            if (!en_US_ToolStripMenuItem.Checked && !zh_CN_ToolStripMenuItem.Checked)
+            {
+                language = "";
+            }
+            windowsDefaultToolStripMenuItem.Checked = language.Equals("");
+            setting.AppInfo.Menu_Language = language;
+
+            if (enableSaved)
+            {
+                FormLoadSetting();
+                this.Visible = true;
+            }
+        }
+        #endregion
+
+
+        #region toolstrip
+        void toolStripComboBox_Port_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // The status worker is stopped when the port type changes, or when USB stays
+                // selected but has no device.
+                if (CurrentPortName != toolStripComboBox_Port.Text)
+                {
+                    StopGetStatusData();
+                }
+                else if ("USB" == toolStripComboBox_Port.Text && String.IsNullOrEmpty(setting.AppInfo.Main_USBDevicePath))
+                {
+                    StopGetStatusData();
+                }
+
+                switch (toolStripComboBox_Port.Text)
+                {
+                    case "USB":
+                        CurrentPortName = toolStripComboBox_Port.Text;
+                        if (0 == setting.AppInfo.Main_USBModelName.Length)
+                            PortName = CurrentPortName;
+                        else
+                        {
+                            PortName = setting.AppInfo.Main_USBModelName;
+                        }
+                        PortInfo = setting.AppInfo.Main_USBDevicePath;
+                        break;
+                    case "COM":
+                        CurrentPortName = toolStripComboBox_Port.Text;
+                        PortName = setting.AppInfo.Main_COMName;
+                        PortInfo = setting.AppInfo.Main_BaudRate + ":"
+                            + setting.AppInfo.Main_DataBits + ":"
+                            + setting.AppInfo.Main_Parity + ":"
+                            + setting.AppInfo.Main_StopBits + ":"
+                            + setting.AppInfo.Main_Handshake;
+                        break;
+                    case "LPT":
+                        CurrentPortName = toolStripComboBox_Port.Text;
+                        PortName = setting.AppInfo.Main_LPTName;
+                        PortInfo = "";
+                        break;
+                    case "LAN":
+                        CurrentPortName = toolStripComboBox_Port.Text;
+                        PortName = toolStripComboBox_Port.Text;
+                        PortInfo = MergeIPAddressAndPort(setting.AppInfo.Main_LAN_Address, setting.AppInfo.Main_LAN_PortNumber);
+                        break;
+                    case "Multi-LAN":
+                        CurrentPortName = toolStripComboBox_Port.Text;
+                        PortName = toolStripComboBox_Port.Text;
+                        PortInfo = "";
+                        break;
+                    case "FILE":
+                        CurrentPortName = toolStripComboBox_Port.Text;
+                        PortName = CurrentPortName;
+                        PortInfo = setting.AppInfo.Main_OutputFileName;
+                        break;
+                    default:
+                        break;
+                }
+                // Null during the first load, before page_Init creates the pages.
+                if (null != pageDownload)
+                {
+                    pageDownload.ChangeDownloadToMemory();
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+        }
+
+        void toolStripButton_PortSetting_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                switch (CurrentPortName)
+                {
+                    case "USB":
+                        USBDialog dialog = new USBDialog();
+                        dialog.Caption = GetResourceString.GetString("TITLE_SETTING_USB");
+                        dialog.DevicePath = setting.AppInfo.Main_USBDevicePath;
+                        if (DialogResult.OK == dialog.ShowDialog())
+                        {
+                            setting.AppInfo.Main_USBDevicePath = dialog.DevicePath;
+                            setting.AppInfo.Main_USBModelName = dialog.ModelName;
+                        }
+                        dialog.Dispose();
+                        // A USB dialog result can conflict with auto-detection, so detection is
+                        // refreshed while it is on.
+                        if (setting.AppInfo.Menu_EnabledAutoDetectUSB)
+                        {
+                            SetautoDetectUSBToolStripMenuItem();
+                        }
+                        toolStripComboBox_Port_SelectedIndexChanged(null, null);
+                        break;
+                    case "COM":
+                        SerialDialog dialog2 = new SerialDialog();
+                        dialog2.Caption = GetResourceString.GetString("TITLE_SETTING_COM");
+                        dialog2.PortName = setting.AppInfo.Main_COMName;
+                        dialog2.FriendyNameVisible = true;
+                        dialog2.BaudRate = setting.AppInfo.Main_BaudRate;
+                        dialog2.BaudRateList = Constant.BaudRateList;
+                        dialog2.DataBits = setting.AppInfo.Main_DataBits;
+                        dialog2.DataBitsList = Constant.DataBitsList;
+                        dialog2.Parity = setting.AppInfo.Main_Parity;
+                        dialog2.ParityList = Constant.ParityList;
+                        dialog2.StopBits = setting.AppInfo.Main_StopBits;
+                        dialog2.StopBitsList = Constant.StopBitsList;
+                        dialog2.Handshake = setting.AppInfo.Main_Handshake;
+                        dialog2.HandshakeList = Constant.HandshakeList;
+                        if (DialogResult.OK == dialog2.ShowDialog())
+                        {
+                            setting.AppInfo.Main_COMName = dialog2.PortName;
+                            setting.AppInfo.Main_BaudRate = dialog2.BaudRate;
+                            setting.AppInfo.Main_DataBits = dialog2.DataBits;
+                            setting.AppInfo.Main_Parity = dialog2.Parity;
+                            setting.AppInfo.Main_StopBits = dialog2.StopBits;
+                            setting.AppInfo.Main_Handshake = dialog2.Handshake;
+                        }
+                        dialog2.Dispose();
+                        toolStripComboBox_Port_SelectedIndexChanged(null, null);
+                        break;
+                    case "LPT":
+                        ParallelDialog dialog3 = new ParallelDialog();
+                        dialog3.Caption = GetResourceString.GetString("TITLE_SETTING_LPT");
+                        dialog3.PortName = setting.AppInfo.Main_LPTName;
+                        if (DialogResult.OK == dialog3.ShowDialog())
+                        {
+                            setting.AppInfo.Main_LPTName = dialog3.PortName;
+                        }
+                        dialog3.Dispose();
+                        toolStripComboBox_Port_SelectedIndexChanged(null, null);
+                        break;
+                    case "LAN":
+                        TCPDialog dialog4 = new TCPDialog();
+                        dialog4.Caption = GetResourceString.GetString("TITLE_SETTING_LAN");
+                        dialog4.MessageBoxCaption = appTitle;
+                        dialog4.Address = setting.AppInfo.Main_LAN_Address;
+                        dialog4.Port = setting.AppInfo.Main_LAN_PortNumber;
+                        dialog4.MultiSelect = false;
+                        dialog4.PortList = Constant.PortNumberList;
+                        if (DialogResult.OK == dialog4.ShowDialog())
+                        {
+                            setting.AppInfo.Main_LAN_Address = dialog4.Address;
+                            setting.AppInfo.Main_LAN_PortNumber = dialog4.Port;
+                        }
+                        dialog4.Dispose();
+                        toolStripComboBox_Port_SelectedIndexChanged(null, null);
+                        break;
+                    case "Multi-LAN":
+                        TCPDialog dialog5 = new TCPDialog();
+                        dialog5.Caption = GetResourceString.GetString("TITLE_SETTING_MULTI_LAN");
+                        dialog5.MessageBoxCaption = appTitle;
+                        dialog5.Address = setting.AppInfo.Main_MultiLAN_Address;
+                        dialog5.Port = setting.AppInfo.Main_MultiLAN_PortNumber;
+                        dialog5.AddressList = setting.AppInfo.Main_MultiLAN_AddressList;
+                        dialog5.MultiSelect = true;
+                        dialog5.PortList = Constant.PortNumberList;
+                        if (DialogResult.OK == dialog5.ShowDialog())
+                        {
+                            setting.AppInfo.Main_MultiLAN_Address = dialog5.Address;
+                            setting.AppInfo.Main_MultiLAN_PortNumber = dialog5.Port;
+                            setting.AppInfo.Main_MultiLAN_AddressList = dialog5.AddressList;
+                        }
+                        dialog5.Dispose();
+                        toolStripComboBox_Port_SelectedIndexChanged(null, null);
+                        break;
+                    case "FILE":
+                        SaveFileDialog dialog6 = new SaveFileDialog();
+                        dialog6.InitialDirectory = Path.GetDirectoryName(setting.AppInfo.Main_OutputFileName);
+                        dialog6.FileName = Path.GetFileName(setting.AppInfo.Main_OutputFileName);
+                        dialog6.Filter = GetResourceString.GetString("FILTER_TEXT");
+                        dialog6.FilterIndex = 1;
+                        dialog6.RestoreDirectory = true;
+                        if (DialogResult.OK == dialog6.ShowDialog())
+                        {
+                            setting.AppInfo.Main_OutputFileName = dialog6.FileName;
+                        }
+                        dialog6.Dispose();
+                        toolStripComboBox_Port_SelectedIndexChanged(null, null);
+                        break;
+                    default:
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, ex);
+            }
+        }
+
+        void toolStripButton_SyncPrinter_Click(object sender, EventArgs e)
+        {
+            IPrinterConnection connection = null;
+            int index = 0;
+            Exception exception = null;
+
+            StopGetStatusData();
+
+            connection = CreateInterface(true, false, false, ref index, Constant.GetStatusRWTimeout, Constant.GetStatusRWTimeout, true);
+            if (null == connection)
+                return;
+            try
+            {
+                GetTrashData(connection);
+                if (connection.CanRead)
+                {
+                    string s = GetResponse(connection, ArgCommand.Info(), true);
+                    string[] infos = s.Split(',');
+
+                    VoidFunction handler;
+                    handler = null;
+                    foreach (ModelData str in Constant.strModel)
+                    {
+                        if (infos[0].Contains(str.Value))
+                        {
+                            if (handler == null)
+                                handler = new VoidFunction(() => { toolStripComboBox_Model.Text = str.Name; });
+                            this.Invoke(handler);
+                            break;
+                        }
+                    }
+                    handler = null;
+                    foreach (EmulationData str in Constant.strEmulation)
+                    {
+                        // The second info field holds emulation codes as characters; each entry's
+                        // Value is compared as a char.
+                        if (infos[1].Contains(Convert.ToChar(str.Value)))
+                        {
+                            if (handler == null)
+                                handler = new VoidFunction(() => { toolStripComboBox_Emulation.Text = str.Name; });
+                            this.Invoke(handler);
+                            break;
+                        }
+                    }
+                    handler = null;
+                    foreach (DPIData str in Constant.strDPI)
+                    {
+                        if (infos[2].Contains(str.Value.ToString((IFormatProvider)CultureInfo.InvariantCulture)))
+                        {
+                            if (handler == null)
+                                handler = new VoidFunction(() => { toolStripComboBox_DPI.Text = str.Name; });
+                            this.Invoke(handler);
+                            break;
+                        }
+                    }
+
+                    // nvram item 33, when nonzero, overrides the emulation read from the info
+                    // reply: 2 selects value 85 and any other nonzero value selects 48.
+                    int command = 33;
+                    string cmd = ArgCommand.Setnvrr(command);
+                    s = GetResponse(connection, cmd, true);
+                    List<ReceiveFormat> info = GetCommandResponse(connection, Convert.ToInt32(s, 10));
+                    foreach (ReceiveFormat ptrData in info)
+                    {
+                        if (ptrData.Command == command)
+                        {
+                            UInt32 tmp = ByteStringConverter.ToUInt32(ptrData.Data);
+                            if (0 != tmp)
+                            {
+                                string str;
+                                if (2 == tmp)
+                                {
+                                    str = ConvertEmulationValueToName(85);
+                                }
+                                else
+                                {
+                                    str = ConvertEmulationValueToName(48);
+                                }
+                                this.Invoke(new VoidFunction(() => { toolStripComboBox_Emulation.Text = str; }));
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // The exception is shown only after the connection is closed, so the dialog does
+                // not appear while the port is still held.
+                exception = ex;//最後才丟出例外，免得debug失去上下文程式碼
+            }
+            finally
+            {
+                Debug.Assert(null == CurrentStream);
+                CloseInterface(connection, true, false);
+                if (null != exception)
+                    ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, exception);
+            }
+        }
+
+        void toolStripComboBox_Model_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            setting.AppInfo.Main_CurrentModel = ModelName;
+        }
+
+        void toolStripComboBox_Emulation_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Pages are rebuilt only on a real change, because setting Text to the same value
+            // still raises this event.
+            if (setting.AppInfo.Main_CurrentEmulationValue != EmulationValue)
+            {
+                if (null != pageParameter)
+                {
+                    pageParameter.ChangePage(EmulationValue);
+                }
+                if (null != pageDownload)
+                {
+                    pageDownload.ChangePage(EmulationValue);
+                }
+            }
+            setting.AppInfo.Main_CurrentEmulationValue = EmulationValue;
+        }
+
+        void toolStripComboBox_DPI_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (setting.AppInfo.Main_CurrentDPI != DPI)
+            {
+                setting.AppInfo.Main_CurrentDPI = DPI;
+                if (null != pageParameter)
+                {
+                    pageParameter.ChangeDPI();
+                }
+            }
+        }
+
+        void toolStripButton_GetStatus_Click(object sender, EventArgs e)
+        {
+            IPrinterConnection connection = null;
+            int index = 0;
+            Exception exception = null;
+
+            StopGetStatusData();
+
+            string strStatus;
+            connection = CreateInterface(true, false, false, ref index, Constant.GetStatusRWTimeout, Constant.GetStatusRWTimeout, true);
+            if (null == connection)
+            {
+                strStatus = GetResourceString.GetString("STATUS_UNKNOWN");
+                this.Invoke(new VoidFunction(() => { toolStripLabel_Status.Text = strStatus; }));
+                return;
+            }
+            try
+            {
+                GetTrashData(connection);
+                connection.Write(Constant.byteSpecial);
+                if (connection.CanRead)
+                {
+                    strStatus = GetResponse(connection, Constant.strLastState, true);
+                    // The reply is ';'-separated "section,hexvalue" pairs. Section 1 is the status
+                    // word and section 2 is the error word; other sections are ignored. Missing
+                    // sections stay 0.
+                    string[] states = strStatus.Split(';');
+                    UInt32 Status = 0;
+                    UInt32 Error = 0;
+                    foreach (string state in states)
+                    {
+                        string[] StatusError = state.Split(',');
+                        switch (Convert.ToUInt32(StatusError[0], 16))
+                        {
+                            //look up StatusSection.h
+                            case 1:
+                                Status = Convert.ToUInt32(StatusError[1], 16);
+                                break;
+                            case 2:
+                                Error = Convert.ToUInt32(StatusError[1], 16);
+                                break;
+                        }
+                    }
+                    strStatus = GetStatusString(Status, Error);
+                    this.Invoke(new VoidFunction(() => { toolStripLabel_Status.Text = strStatus; }));
+                }
+                connection.Write(Constant.byteExit);
+            }
+            catch (Exception ex)
+            {
+                strStatus = GetResourceString.GetString("STATUS_UNKNOWN");
+                this.Invoke(new VoidFunction(() => { toolStripLabel_Status.Text = strStatus; }));
+                exception = ex;//最後才丟出例外，免得debug失去上下文程式碼
+            }
+            finally
+            {
+                Debug.Assert(null == CurrentStream);
+                CloseInterface(connection, true, false);
+                if (null != exception)
+                    ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, exception);
+            }
+        }
+        #endregion
+    }
+}
