@@ -223,3 +223,86 @@ namespace Printer_Utility
         Init = 7
     }
 }
+
+namespace Printer_Utility
+{
+    // Rows of the lookup tables in Constant.cs.
+    public class ModelData { public string Value; public string Name; public string BTDeviceName; public string WIFISSID; }
+    public class EmulationData { public int Value; public string Name; }
+    public class DPIData { public int Value; public string Name; }
+    public class ErrorData { public long Value; public string Name; }
+    public class UnitTypeData { public int Command; public UnitType Type; public string Name; }
+    public class CommandData { public int Command; public string Name; }
+    public class CommandDataEx { public string Name; public string Command; public string ToolTipText; public bool IsComPort; }
+    public class CountryCode { public int Code; public string Country; public int min; public int max; }
+    public class FontData { public int Charset; public int Codepage; public string Name; }
+    public class VIDSupportPortNumber { public string VendorID; public int[] PortNumber; }
+
+    public class NumberCondition
+    {
+        public UnitType Type;
+        public decimal Maximum;
+        public decimal Minimum;
+        public decimal Increment;
+        public int DecimalPlaces;
+        public bool Hexadecimal;
+    }
+
+    /// <summary>
+    /// One item of a printer reply: "id,length," followed by length bytes of data.
+    /// </summary>
+    public class ReceiveFormat
+    {
+        public long Command;
+        public int Length;
+        public byte[] Data;
+    }
+
+    public class PageCallBackFunction
+    {
+        public string TabPageName;
+        public TabPage TabControl;
+        public SplitContainer SplitUpDown;
+        public SplitContainer SplitLeftRight;
+        public bool Visible;
+        public LoadSettingCB LoadSetting;
+        public SaveSettingCB SaveSetting;
+        public EventHandler SendClick;
+        public EventHandler GetClick;
+        public EventHandler StopClick;
+        public EventHandler ClearClick;
+        public EventHandler SelectClick;
+        public EventHandler ConvertClick;
+        public EventHandler SearchClick;
+        public EventHandler InitClick;
+        public ListView ListViewObj;
+        public string Filter;
+        public uint ItemFlag;
+    }
+}
+
+namespace Printer_Utility
+{
+    /// <summary>
+    /// The logical font that Font.ToLogFont fills in.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    public class LOGFONT
+    {
+        public int lfHeight;
+        public int lfWidth;
+        public int lfEscapement;
+        public int lfOrientation;
+        public int lfWeight;
+        public byte lfItalic;
+        public byte lfUnderline;
+        public byte lfStrikeOut;
+        public byte lfCharSet;
+        public byte lfOutPrecision;
+        public byte lfClipPrecision;
+        public byte lfQuality;
+        public byte lfPitchAndFamily;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+        public string lfFaceName;
+    }
+}

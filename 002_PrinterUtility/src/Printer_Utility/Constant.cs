@@ -7,7 +7,7 @@ namespace Printer_Utility
     /// Static lookup tables shared by the whole utility. The arrays are public and mutable, so any
     /// write changes the value for every caller.
     /// </summary>
-    class Constant
+    partial class Constant
     {
 
         #region --常數--
@@ -348,7 +348,7 @@ namespace Printer_Utility
         // Constitute Command Data
         public static CommandDataEx[] strStatusCommandData = new CommandDataEx[] {
             new CommandDataEx() { Name="TITLE_GET_SYSTEM_VERSION", Command="\x1B\x1Bsv\r\n", IsComPort=true, ToolTipText=""},
-            new CommandDataEx() { Name="TITLE_GET_CONFIG", Command="\x1B\x1Bconfig 0\r\n", IsComPort=false, ToolTipText=""},
+            new CommandDataEx() { Name="TITLE_GET_CONFIG", Command="\x1B\u001Bconfig 0\r\n", IsComPort=false, ToolTipText=""},
             new CommandDataEx() { Name="TITLE_GET_MEDIA_INFO", Command="\x1B\x1Bshowmi\r\n", IsComPort=true, ToolTipText=""},
             new CommandDataEx() { Name="TITLE_GET_TPH_INFO", Command="\x1B\x1Btphinfo 1\r\n", IsComPort=false, ToolTipText=""},
             new CommandDataEx() { Name="TITLE_GET_TPH_BAD_INFO", Command="\x1B\x1Btphinfo 2\r\n", IsComPort=false, ToolTipText=""},
@@ -380,7 +380,7 @@ namespace Printer_Utility
         public static SerialStopBits[] StopBitsList = new SerialStopBits[] { SerialStopBits.One, SerialStopBits.Two };
 
         // Handshake
-        public static SerialHandshake[] HandshakeList = new SerialHandshake[] { SerialHandshake.XONXOFF, SerialHandshake.RequestToSend };
+        public static SerialHandshake[] HandshakeList = new SerialHandshake[] { SerialHandshake.XOnXOff, SerialHandshake.RequestToSend };
         /// <summary>
         /// Entries are in the same order as HandshakeList: XON/XOFF pairs with command 0 and RTS
         /// with command 3. The command numbers are not consecutive, so the position in the list
@@ -409,7 +409,7 @@ namespace Printer_Utility
         /// The byte array above is the ASCII encoding of this string: ESC followed by "Arg". If one
         /// of the pair changes, the other must change with it.
         /// </summary>
-        public static string strSpecial = "\x1BArg";
+        public static string strSpecial = "\u001BArg";
 
         //Exit 指令
         public static byte[] byteExit = new byte[] { 0x1B, 0x1B, 0x65, 0x78, 0x69, 0x74, 0x0D, 0x0A };
@@ -417,7 +417,7 @@ namespace Printer_Utility
         /// The byte array above spells this same exit command, ESC ESC "exit" CR LF, byte for byte.
         /// Keep the two in step.
         /// </summary>
-        public static string strExit = "\x1B\x1Bexit\r\n";
+        public static string strExit = "\x1B\u001Bexit\r\n";
         /// <summary>
         /// Maintenance commands all share one frame: two ESC bytes, the command word with any
         /// numeric argument, then CR LF.
@@ -427,9 +427,9 @@ namespace Printer_Utility
         public static string strReboot1 = "\x1B\x1Breboot 1\r\n";
         public static string strReboot3 = "\x1B\x1Breboot 3\r\n";
         public static string strTaskStatus = "\x1B\x1Btaskstatus\r\n";
-        public static string strBurnStatus = "\x1B\x1Bburnstatus\r\n";
+        public static string strBurnStatus = "\x1B\u001Bburnstatus\r\n";
         public static string strLastState = "\x1B\x1Blaststate 3\r\n";
-        public static string strFactoryReset = "\x1B\x1Bfacreset 0\r\n";
+        public static string strFactoryReset = "\x1B\u001Bfacreset 0\r\n";
         public static string strResetCommand = "\x1B\x1Bresetcommand 0\r\n";
         public static string strSelfTest = "\x1B\x1Bselftest 0\r\n";
 

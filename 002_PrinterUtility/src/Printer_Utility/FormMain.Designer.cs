@@ -559,7 +559,7 @@ namespace Printer_Utility
             resources.ApplyResources(this.readTimeoutToolStripMenuItem, "readTimeoutToolStripMenuItem");
             this.readTimeoutToolStripMenuItem.BackgroundImage = null;
             this.readTimeoutToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripComboBox_Write});
+            this.toolStripComboBox_Read});
             this.readTimeoutToolStripMenuItem.Name = "readTimeoutToolStripMenuItem";
             this.readTimeoutToolStripMenuItem.ShortcutKeyDisplayString = null;
             // 
@@ -600,7 +600,7 @@ namespace Printer_Utility
             resources.ApplyResources(this.writeTimeoutToolStripMenuItem, "writeTimeoutToolStripMenuItem");
             this.writeTimeoutToolStripMenuItem.BackgroundImage = null;
             this.writeTimeoutToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripComboBox_Read});
+            this.toolStripComboBox_Write});
             this.writeTimeoutToolStripMenuItem.Name = "writeTimeoutToolStripMenuItem";
             this.writeTimeoutToolStripMenuItem.ShortcutKeyDisplayString = null;
             // 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Globalization;
 using System.Text;
-using TTEC.BASICEncode;
 using Common_Method;
 using System.Linq;
 using System.Resources;

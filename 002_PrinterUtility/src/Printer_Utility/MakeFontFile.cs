@@ -775,7 +775,7 @@ namespace Printer_Utility
             fileHandle.Read(head, 0, head.Length);
             ARX_FONT_HEADER arxhead = (ARX_FONT_HEADER)Common_Method.ConvertFunction.ByteArrayToStructure(head, typeof(ARX_FONT_HEADER));
 
-            if ((5 != arxhead.dfVersion) || (fileHandle.Length != arxhead.dfSize))
+            if ((5 != arxhead.dfVersion) || ((ulong)fileHandle.Length != arxhead.dfSize))
                 return false;
 
             //	check CRC32

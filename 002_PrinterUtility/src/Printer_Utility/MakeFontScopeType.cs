@@ -1,4 +1,3 @@
-using BarcodePrinter;
 namespace Printer_Utility
 {
     /// <summary>

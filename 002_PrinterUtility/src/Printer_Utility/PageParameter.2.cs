@@ -213,7 +213,7 @@ namespace Printer_Utility
                 // Rebuilds the text when the box was left empty. With Hexadecimal off and
                 // DecimalPlaces 2, the built format is "{0:D2}", so a Value of 7 shows as "07".
                 // Value is cut to an int first, so any fraction is not shown.
-                string format = String.Format("{2}0:{0}.{1}{3}", dw.Hexadecimal ? "X" : "D", dw.DecimalPlaces, "{", "}");
+                string format = String.Format("{2}0:{0}{1}{3}", dw.Hexadecimal ? "X" : "D", dw.DecimalPlaces, "{", "}");
                 dw.Text = String.Format(format, (int)dw.Value);
             }
         }

@@ -41,7 +41,7 @@ namespace Printer_Utility
                     // and digits only. Anything else is reported as bad data and never shown.
                     if (4 > strPincode.Length
                     || myForm.textBox_BT_Pincode.MaxLength < strPincode.Length
-                    || !CharCheck.IsDigit(strPincode))
+                    || !Common_Method.CharCheck.IsDigit(strPincode))
                     {
                         ret = CombineString.ErrorDataForProgressBar(myForm.label_BT_Pincode.Text, strPincode);
                         return ret;
@@ -58,7 +58,7 @@ namespace Printer_Utility
                     // The device name has no minimum length, so an empty name passes this check
                     // and clears the text box.
                     if (myForm.textBox_BT_DeviceName.MaxLength < strDevName.Length
-                    || !CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(strDevName))
+                    || !Common_Method.CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(strDevName))
                     {
                         ret = CombineString.ErrorDataForProgressBar(myForm.label_BT_DeviceName.Text, strDevName);
                         return ret;
@@ -118,7 +118,7 @@ namespace Printer_Utility
         /// </summary>
         private void textBox_BT_Pincode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Char.IsControl(e.KeyChar) || CharCheck.IsDigit(e.KeyChar))
+            if (Char.IsControl(e.KeyChar) || Common_Method.CharCheck.IsDigit(e.KeyChar))
             {
                 e.Handled = false;
             }
@@ -134,7 +134,7 @@ namespace Printer_Utility
         /// </summary>
         private void textBox_BT_DeviceName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Char.IsControl(e.KeyChar) || CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(e.KeyChar))
+            if (Char.IsControl(e.KeyChar) || Common_Method.CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(e.KeyChar))
             {
                 e.Handled = false;
             }

@@ -12,72 +12,6 @@ namespace Printer_Utility
 {
     public partial class PageParameter : PageBase
     {
-        #region User defined variables
-        private ComboBox comboBox_WLAN_Channel;
-        private TextBox textBox_WLAN_SSID;
-        private NumericUpDown numericUpDown_WLAN_PortNumber;
-        private ComboBox comboBox_WLAN_DHCP;
-        private TestFlexFieldControl.IPAddressControl ipAddressControl_WLAN_IP;
-        private TestFlexFieldControl.IPAddressControl ipAddressControl_WLAN_Submask;
-        private TestFlexFieldControl.IPAddressControl ipAddressControl_WLAN_Gateway;
-        private TextBox textBox_WLAN_Device_ID;
-        private ComboBox comboBox_WLAN_WEP_KeyIndex;
-        private ComboBox comboBox_WLAN_WEP_InputType;
-        private TextBox textBox_WLAN_EAP_User_Name;
-        private CheckBox checkBox_WLAN_Init;
-        private PasswordTextBox textBox_WLAN_WEP_Key1;
-        private PasswordTextBox textBox_WLAN_WEP_Key4;
-        private PasswordTextBox textBox_WLAN_WEP_Key3;
-        private PasswordTextBox textBox_WLAN_WEP_Key2;
-        private PasswordTextBox textBox_WLAN_EAP_Password;
-        private PasswordTextBox textBox_WLAN_WPA_Key;
-        private CheckBox checkBox_WLAN_Country_Code;
-        #endregion
-
-        #region User defined properties
-        public int CurrentJoin
-        {
-            get;
-            set;
-        }
-
-        public int CurrentCountry
-        {
-            get;
-            set;
-        }
-
-        public int CurrentChannel
-        {
-            get;
-            set;
-        }
-
-        public int CurrentAuthentication
-        {
-            get;
-            set;
-        }
-
-        public int CurrentWEP
-        {
-            get;
-            set;
-        }
-
-        public int CurrentWPAEncryption
-        {
-            get;
-            set;
-        }
-
-        public int CurrentEAP
-        {
-            get;
-            set;
-        }
-        #endregion
-
         #region User defined methods
 
         /// <summary>
@@ -103,12 +37,12 @@ namespace Printer_Utility
 
             // The Device ID and SSID may hold 0x20 to 0xFF except the double quote. Anything else
             // replaces the whole field with the default; it is not trimmed.
-            if (!CharCheck.Is0x20To0xFFExcept0x22(textBox_WLAN_Device_ID.Text))
+            if (!Common_Method.CharCheck.Is0x20To0xFFExcept0x22(textBox_WLAN_Device_ID.Text))
             {
                 textBox_WLAN_Device_ID.Text = xmllist.Parameter_WLAN_Device_ID;
             }
 
-            if (!CharCheck.Is0x20To0xFFExcept0x22(textBox_WLAN_SSID.Text))
+            if (!Common_Method.CharCheck.Is0x20To0xFFExcept0x22(textBox_WLAN_SSID.Text))
             {
                 textBox_WLAN_SSID.Text = xmllist.Parameter_WLAN_SSID;
             }
@@ -153,7 +87,7 @@ namespace Printer_Utility
             // was not hex, the default is upper-cased too.
             if (64 == textBox_WLAN_WPA_Key.Text.Length)
             {
-                if (!CharCheck.IsHex(textBox_WLAN_WPA_Key.Text))
+                if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WPA_Key.Text))
                 {
                     textBox_WLAN_WPA_Key.Text = xmllist.Parameter_WLAN_WPA_Key;
                 }
@@ -165,7 +99,7 @@ namespace Printer_Utility
                 // than 8 characters, or when it holds characters outside 0x20 to 0x7F or a double
                 // quote. An empty key passes the length part.
                 if (textBox_WLAN_WPA_Key.Text.Length != 0 && 8 > textBox_WLAN_WPA_Key.Text.Length ||
-                    !CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_WPA_Key.Text))
+                    !Common_Method.CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_WPA_Key.Text))
                 {
                     textBox_WLAN_WPA_Key.Text = xmllist.Parameter_WLAN_WPA_Key;
                 }
@@ -175,19 +109,19 @@ namespace Printer_Utility
             // entry.
             if (0 == comboBox_WLAN_WEP_InputType.SelectedIndex)
             {
-                if (!CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key1.Text))
+                if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key1.Text))
                 {
                     textBox_WLAN_WEP_Key1.Text = xmllist.Parameter_WLAN_WEP_Key1;
                 }
-                if (!CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key2.Text))
+                if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key2.Text))
                 {
                     textBox_WLAN_WEP_Key2.Text = xmllist.Parameter_WLAN_WEP_Key2;
                 }
-                if (!CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key3.Text))
+                if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key3.Text))
                 {
                     textBox_WLAN_WEP_Key3.Text = xmllist.Parameter_WLAN_WEP_Key3;
                 }
-                if (!CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key4.Text))
+                if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key4.Text))
                 {
                     textBox_WLAN_WEP_Key4.Text = xmllist.Parameter_WLAN_WEP_Key4;
                 }
@@ -196,22 +130,22 @@ namespace Printer_Utility
             {
                 // In hex mode a key must be hex digits of even length, since two digits make one
                 // byte. The text default is converted to hex so the replacement matches the mode.
-                if (!CharCheck.IsHex(textBox_WLAN_WEP_Key1.Text) ||
+                if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key1.Text) ||
                     0 != textBox_WLAN_WEP_Key1.Text.Length % 2)
                 {
                     textBox_WLAN_WEP_Key1.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key1);
                 }
-                if (!CharCheck.IsHex(textBox_WLAN_WEP_Key2.Text) ||
+                if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key2.Text) ||
                     0 != textBox_WLAN_WEP_Key2.Text.Length % 2)
                 {
                     textBox_WLAN_WEP_Key2.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key2);
                 }
-                if (!CharCheck.IsHex(textBox_WLAN_WEP_Key3.Text) ||
+                if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key3.Text) ||
                     0 != textBox_WLAN_WEP_Key3.Text.Length % 2)
                 {
                     textBox_WLAN_WEP_Key3.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key3);
                 }
-                if (!CharCheck.IsHex(textBox_WLAN_WEP_Key4.Text) ||
+                if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key4.Text) ||
                     0 != textBox_WLAN_WEP_Key4.Text.Length % 2)
                 {
                     textBox_WLAN_WEP_Key4.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key4);
@@ -244,12 +178,12 @@ namespace Printer_Utility
 
             // EAP user name and password allow 0x20 to 0x7F except the double quote. Otherwise the
             // default is used.
-            if (!CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_EAP_User_Name.Text))
+            if (!Common_Method.CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_EAP_User_Name.Text))
             {
                 textBox_WLAN_EAP_User_Name.Text = xmllist.Parameter_WLAN_EAP_UserName;
             }
 
-            if (!CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_EAP_Password.Text))
+            if (!Common_Method.CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_EAP_Password.Text))
             {
                 textBox_WLAN_EAP_Password.Text = xmllist.Parameter_WLAN_EAP_Password;
             }

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Net;
 using FlexFieldControlLib;
-using PrinterMaintenanceU;
-using Flex_Field;
-using BasicEncode;
 using Common_Method;
 
 namespace Printer_Utility
@@ -76,7 +73,7 @@ namespace Printer_Utility
                         return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_IP.Text, str);
                     }
 
-                    myForm.Invoke(new Action(() => { myForm.textBox_WLAN_IP.Text = str; }));
+                    myForm.Invoke(new Action(() => { myForm.ipAddressControl_WLAN_IP.Text = str; }));
 
                     break;
 
@@ -89,7 +86,7 @@ namespace Printer_Utility
                         return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_Submask.Text, str);
                     }
 
-                    myForm.Invoke(new Action(() => { myForm.textBox_WLAN_Submask.Text = str; }));
+                    myForm.Invoke(new Action(() => { myForm.ipAddressControl_WLAN_Submask.Text = str; }));
                     break;
 
                 case (uint)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Gateway: //3055
@@ -101,7 +98,7 @@ namespace Printer_Utility
                         return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_Gateway.Text, str);
                     }
 
-                    myForm.Invoke(new Action(() => { myForm.textBox_WLAN_Gateway.Text = str; }));
+                    myForm.Invoke(new Action(() => { myForm.ipAddressControl_WLAN_Gateway.Text = str; }));
                     break;
 
                 case (uint)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_RawPort_Number: //3056
@@ -126,7 +123,7 @@ namespace Printer_Utility
                         return CombineString.ErrorDataForProgressBar(GetResourceString.GetString("MSG_CURRENT_IP_ADDRESS"), str);
                     }
 
-                    myForm.Invoke(new Action(() => { myForm.textBox_WLAN_Currect_IP.Text = str; }));
+                    myForm.Invoke(new Action(() => { myForm.ipAddressControl_WLAN_Current_IP.Text = str; }));
 
                     break;
 
@@ -139,7 +136,7 @@ namespace Printer_Utility
                         return CombineString.ErrorDataForProgressBar(GetResourceString.GetString("MSG_CURRENT_SUBNET_MASK"), str);
                     }
 
-                    myForm.Invoke(new Action(() => { myForm.textBox_WLAN_Currect_Submask.Text = str; }));
+                    myForm.Invoke(new Action(() => { myForm.ipAddressControl_WLAN_Current_Submask.Text = str; }));
 
                     break;
 
@@ -152,7 +149,7 @@ namespace Printer_Utility
                         return CombineString.ErrorDataForProgressBar(GetResourceString.GetString("MSG_CURRENT_GATEWAY"), str);
                     }
 
-                    myForm.Invoke(new Action(() => { myForm.textBox_WLAN_Currect_Gateway.Text = str; }));
+                    myForm.Invoke(new Action(() => { myForm.ipAddressControl_WLAN_Current_Gateway.Text = str; }));
 
                     break;
 
@@ -174,23 +171,14 @@ namespace Printer_Utility
                     str = System.Text.Encoding.ASCII.GetString(src.Data);
                     // The text must fit the box's MaxLength and contain only characters from 0x20
                     // to 0xFF, excluding the double quote.
-                    if ((myForm.textBox_WLAN_Device_ID.MaxLength < str.Length) || (!CharCheck.Is0x20To0xFFExcept0x22(str)))
+                    if ((myForm.textBox_WLAN_Device_ID.MaxLength < str.Length) || (!Common_Method.CharCheck.Is0x20To0xFFExcept0x22(str)))
                     {
                         return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_Device_ID.Text, str);
                     }
 
                     myForm.Invoke(new Action(() =>
                     {
-                        // Setting the text selects the matching item if the list already holds it.
-                        // If no item matches, the list is replaced by this single value so that it
-                        // can be shown as the selection.
-                        myForm.myFlexValueComboBox_WLAN_Device_ID.Text = str;
-                        if (myForm.myFlexValueComboBox_WLAN_Device_ID.SelectedIndex == -1)
-                        {
-                            myForm.myFlexValueComboBox_WLAN_Device_ID.Items.Clear();
-                            myForm.myFlexValueComboBox_WLAN_Device_ID.Items.Add(str);
-                            myForm.myFlexValueComboBox_WLAN_Device_ID.Text = str;
-                        }
+                        myForm.textBox_WLAN_Device_ID.Text = str;
                     }));
 
                     break;
@@ -208,7 +196,7 @@ namespace Printer_Utility
 
                 case (uint)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_SSID: //3063
                     str = System.Text.Encoding.ASCII.GetString(src.Data);
-                    if ((myForm.textBox_WLAN_SSID.MaxLength < str.Length) || (false == CharCheck.Is0x20To0xFFExcept0x22(str)))
+                    if ((myForm.textBox_WLAN_SSID.MaxLength < str.Length) || (false == Common_Method.CharCheck.Is0x20To0xFFExcept0x22(str)))
                     {
                         return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_SSID.Text, str);
                     }
@@ -272,7 +260,7 @@ namespace Printer_Utility
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
                         // The printer always sends WEP keys as 26 hex digits, which is 13 bytes.
                         // Any other length, or a non-hex character, is rejected.
-                        if ((26 != str.Length) || (!CharCheck.IsHex(str)))
+                        if ((26 != str.Length) || (!Common_Method.CharCheck.IsHex(str)))
                         {
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WEP_Key1.Text, str);
                         }
@@ -307,7 +295,7 @@ namespace Printer_Utility
                     if (0 != src.Data.Length)
                     {
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if ((26 != str.Length) || (!CharCheck.IsHex(str)))
+                        if ((26 != str.Length) || (!Common_Method.CharCheck.IsHex(str)))
                         {
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WEP_Key2.Text, str);
                         }
@@ -337,7 +325,7 @@ namespace Printer_Utility
                     if (0 != src.Data.Length)
                     {
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if ((26 != str.Length) || (!CharCheck.IsHex(str)))
+                        if ((26 != str.Length) || (!Common_Method.CharCheck.IsHex(str)))
                         {
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WEP_Key3.Text, str);
                         }
@@ -365,7 +353,7 @@ namespace Printer_Utility
                     if (0 != src.Data.Length)
                     {
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if ((26 != str.Length) || (!CharCheck.IsHex(str)))
+                        if ((26 != str.Length) || (!Common_Method.CharCheck.IsHex(str)))
                         {
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WEP_Key4.Text, str);
                         }
@@ -432,7 +420,7 @@ namespace Printer_Utility
                         // passphrase of characters from 0x20 to 0x7F, excluding the double quote.
                         if (64 == str.Length)
                         {
-                            if (!CharCheck.IsHex(str))
+                            if (!Common_Method.CharCheck.IsHex(str))
                             {
                                 return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WPA_Key.Text, str);
                             }
@@ -441,7 +429,7 @@ namespace Printer_Utility
                         }
                         else
                         {
-                            if (!CharCheck.Is0x20To0x7FExcept0x22(str))
+                            if (!Common_Method.CharCheck.Is0x20To0x7FExcept0x22(str))
                             {
                                 return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WPA_Key.Text, str);
                             }
@@ -472,7 +460,7 @@ namespace Printer_Utility
                     if (0 != src.Data.Length)
                     {
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if ((str.Length > myForm.textBox_WLAN_EAP_User_Name.MaxLength) || (!CharCheck.Is0x20To0x7FExcept0x22(str)))
+                        if ((str.Length > myForm.textBox_WLAN_EAP_User_Name.MaxLength) || (!Common_Method.CharCheck.Is0x20To0x7FExcept0x22(str)))
                         {
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_EAP_User_Name.Text, str);
                         }
@@ -486,7 +474,7 @@ namespace Printer_Utility
                     if (0 != src.Data.Length)
                     {
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if ((str.Length > myForm.textBox_WLAN_EAP_Password.MaxLength) || (!CharCheck.Is0x20To0x7FExcept0x22(str)))
+                        if ((str.Length > myForm.textBox_WLAN_EAP_Password.MaxLength) || (!Common_Method.CharCheck.Is0x20To0x7FExcept0x22(str)))
                         {
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_EAP_Password.Text, str);
                         }
@@ -508,7 +496,7 @@ namespace Printer_Utility
                     }
 
 
-                    myForm.Invoke(new Action(() => { myForm.textBox_RSSI_2428_MHz.Text = iValue.ToString(CultureInfo.InvariantCulture) + " " + label2.Text; }));
+                    myForm.Invoke(new Action(() => { myForm.numericUpDown_WLAN_RSSI.Value = iValue; }));
 
 
                     break;
@@ -516,7 +504,7 @@ namespace Printer_Utility
 
                 case (uint)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Currect_SSID: //3079
                     str = System.Text.Encoding.ASCII.GetString(src.Data);
-                    if ((myForm.textBox_WLAN_Currect_SSID.MaxLength < str.Length) || (!CharCheck.Is0x20To0xFFExcept0x22(str)))
+                    if ((myForm.textBox_WLAN_Currect_SSID.MaxLength < str.Length) || (!Common_Method.CharCheck.Is0x20To0xFFExcept0x22(str)))
                     {
                         return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_Currect_SSID.Text, str);
                     }
@@ -546,7 +534,7 @@ namespace Printer_Utility
                         // 0 gives "1(2412 MHz)" and position 5 gives "6(2437 MHz)".
                         index++;
                     }
-                    myForm.Invoke(new Action(() => { myForm.textBox_WLAN_Currect_Channel.Text = index.ToString(CultureInfo.InvariantCulture) + "(" + (2407 + index * 5).ToString(CultureInfo.InvariantCulture) + " MHz)"; }));
+                    myForm.Invoke(new Action(() => { myForm.comboBox_WLAN_Currect_Channel.Text = index.ToString(CultureInfo.InvariantCulture) + "(" + (2407 + index * 5).ToString(CultureInfo.InvariantCulture) + " MHz)"; }));
 
                     break;
 
@@ -817,7 +805,7 @@ namespace Printer_Utility
             // digits can be typed.
             if (0 == comboBox_WLAN_WEP_InputType.SelectedIndex) // ASCII
             {
-                if (CharCheck.Is0x20To0x7F(e.KeyChar))
+                if (Common_Method.CharCheck.Is0x20To0x7F(e.KeyChar))
                 {
                     e.Handled = false;
                     return;
@@ -827,7 +815,7 @@ namespace Printer_Utility
                 return;
             }
 
-            if (CharCheck.IsHex(e.KeyChar)) // HEX
+            if (Common_Method.CharCheck.IsHex(e.KeyChar)) // HEX
             {
                 e.Handled = false;
                 return;

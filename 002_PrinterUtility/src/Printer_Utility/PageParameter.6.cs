@@ -3,10 +3,7 @@ using System.Windows.Forms;
 
 using System.Globalization;
 
-using Constants;
 using Common_Method;
-using FileFormat;
-using SystemConstants;
 
 
 
@@ -53,6 +50,8 @@ namespace Printer_Utility
             sendString = GetData_Page_WLAN(true, ref commandCount);
             parentForm.GetParameter(sendString, commandCount, new SetDataToPageObject(SetData_Page_WLAN), false);
         }
+
+        private int ad, ae;
 
         public int CurrentPPLZLabelUnitIndex
         {

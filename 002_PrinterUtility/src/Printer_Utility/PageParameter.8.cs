@@ -112,7 +112,7 @@ namespace Printer_Utility
             xml.Init2(setting.AppInfo.Main_CurrentModel);
 
             // An invalid host name is replaced by the model default rather than trimmed.
-            if (!CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(textBox_HostName.Text))
+            if (!Common_Method.CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(textBox_HostName.Text))
             {
                 textBox_HostName.Text = xml.Parameter_LAN_HostName;
             }
@@ -125,7 +125,7 @@ namespace Printer_Utility
                     // "12AB" becomes "12ABFFFFFFFF". An empty client ID is left empty.
                     textBox_ClientID.Text = textBox_ClientID.Text.PadRight(textBox_ClientID.MaxLength, 'F');
                 }
-                if (!CharCheck.IsHex(textBox_ClientID.Text))
+                if (!Common_Method.CharCheck.IsHex(textBox_ClientID.Text))
                 {
                     textBox_ClientID.Text = xml.Parameter_LAN_ClientID;
                 }
@@ -406,7 +406,7 @@ namespace Printer_Utility
                     string stringTemp = Encoding.ASCII.GetString(src.Data);
                     // The host name must fit in the text box and pass the same character rule used
                     // for typing.
-                    if ((myForm.textBox_HostName.MaxLength < stringTemp.Length) || !CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(stringTemp))
+                    if ((myForm.textBox_HostName.MaxLength < stringTemp.Length) || !Common_Method.CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(stringTemp))
                     {
                         strTemp = CombineString.ErrorDataForProgressBar(myForm.label_HostName.Text, stringTemp);
                         return strTemp;
@@ -417,7 +417,7 @@ namespace Printer_Utility
                     stringTemp = Encoding.ASCII.GetString(src.Data);
                     // The client ID must be exactly MaxLength hex characters, the same shape
                     // ModifyData_Page_LAN produces by padding.
-                    if ((myForm.textBox_ClientID.MaxLength != stringTemp.Length) || !CharCheck.IsHex(stringTemp))
+                    if ((myForm.textBox_ClientID.MaxLength != stringTemp.Length) || !Common_Method.CharCheck.IsHex(stringTemp))
                     {
                         strTemp = CombineString.ErrorDataForProgressBar(myForm.label_ClientID.Text, stringTemp);
                         return strTemp;
@@ -441,12 +441,12 @@ namespace Printer_Utility
                         try
                         {
                             ipAddress = IPAddress.Parse(value.ToString(CultureInfo.InvariantCulture));
-                            myForm.ipAddressControl_TSPL2IP.Text = ipAddress.ToString();
-                            myForm.ipAddressControl_TSPL2IP.Text = TCPConnection.IPAddressNonTransitional(true, ipAddress);
+                            myForm.ipAddressControl_Current_IP.Text = ipAddress.ToString();
+                            myForm.ipAddressControl_Current_IP.Text = TCPConnection.IPAddressNonTransitional(true, ipAddress);
                         }
                         catch
                         {
-                            myForm.ipAddressControl_TSPL2IP.Text = "0.0.0.0";
+                            myForm.ipAddressControl_Current_IP.Text = "0.0.0.0";
                         }
                     }));
                     break;
@@ -455,7 +455,7 @@ namespace Printer_Utility
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
-                        myForm.numericUpDown_TSLP2Port.Value = value;
+                        myForm.numericUpDown_Port_Number.Value = value;
                     }));
                     break;
 
@@ -471,7 +471,7 @@ namespace Printer_Utility
         {
             // Control characters are let through so that keys such as backspace keep working. Any
             // other character is allowed only if it is a letter, digit, space, dash or underscore.
-            if (Char.IsControl(e.KeyChar) || CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(e.KeyChar))
+            if (Char.IsControl(e.KeyChar) || Common_Method.CharCheck.IsLetterOrDigitOrSpaceDashUnderscore(e.KeyChar))
             {
                 e.Handled = false;
             }
@@ -484,7 +484,7 @@ namespace Printer_Utility
         {
             // Control characters are let through. Any other character is allowed only if it is a
             // hex digit.
-            if (Char.IsControl(e.KeyChar) || CharCheck.IsHex(e.KeyChar))
+            if (Char.IsControl(e.KeyChar) || Common_Method.CharCheck.IsHex(e.KeyChar))
             {
                 e.Handled = false;
             }

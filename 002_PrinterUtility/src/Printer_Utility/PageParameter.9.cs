@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Common_Method;
 using BarcodePrinter_API;
 using BarcodePrinter_API.Comm;
-using BarcodePrinter_API.EZ;
 using System.Net;
 using System.Net.Sockets;
 

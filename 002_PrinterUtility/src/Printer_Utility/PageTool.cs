@@ -4,12 +4,10 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using Common_Type;
 using Common_Method;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 
-using TTEC.BASICEncode;
 
 namespace Printer_Utility
 {
@@ -607,7 +605,7 @@ namespace Printer_Utility
                 // Rebuilds the text when the user leaves the box empty. With DecimalPlaces 1 and
                 // Hexadecimal off, the format is "{0:D1}", and a Value of 3 is shown as "3". The
                 // cast to Int32 drops any fraction before formatting.
-                string format = string.Format("{2}0:{0}.{1}{3}", numericUpDown.Hexadecimal ? "X" : "D", numericUpDown.DecimalPlaces, "{", "}");
+                string format = string.Format("{2}0:{0}{1}{3}", numericUpDown.Hexadecimal ? "X" : "D", numericUpDown.DecimalPlaces, "{", "}");
                 numericUpDown.Text = string.Format(format, (Int32)numericUpDown.Value);
             }
         }
