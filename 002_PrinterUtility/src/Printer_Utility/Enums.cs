@@ -57,7 +57,7 @@ namespace Printer_Utility
     {
         General = 0,
         Limited = 1,
-        Disable = 2
+        NonDiscoverable = 2
     }
 
     /// <summary>
@@ -112,7 +112,7 @@ namespace Printer_Utility
     {
         public enum LAN_DHCP
         {
-            Static = 0,
+            Disable = 0,
             DHCP = 1
         }
 
@@ -122,8 +122,8 @@ namespace Printer_Utility
         public enum AutoCalibration
         {
             Disable = 0,
-            Enable = 1,
-            Both = 2
+            Enable = 1,             // power on
+            PowerOnHeadClose = 2
         }
 
         /// <summary>
@@ -274,12 +274,13 @@ namespace Printer_Utility
         }
 
         /// <summary>
-        /// 0 continuous media, 1 gap, 2 mark (see GetData_Page_PPLZGeneral).
+        /// See GetData_Page_PPLZGeneral: index 0 sends sensor code 0, 1 sensor code 2, 2 only the
+        /// media type.
         /// </summary>
         public enum PPLZ_SensorType
         {
-            Reflective = 0,
-            Transmissive = 1,
+            Reflective = 0,         // continuous
+            Gap = 1,
             Mark = 2
         }
 
@@ -294,8 +295,9 @@ namespace Printer_Utility
 
     #region Parameter ids
 
-    // Printer parameter ids, sent as "id;" to read and "id,length,value;" to write. Ids below 2000
-    // carry a decimal number, ids from 2000 up carry text. Fixed ids written in the pages: 0-4
+    // Printer parameter ids, sent as "id;" to read and "id,length,value;" to write. The reply
+    // handlers decode ids below 2000 as decimal numbers, so text items sit at 2000 and up (some
+    // numeric items do too, each decoding its own data). Fixed ids written in the pages: 0-4
     // COM, 23/26/40/41/42 sensor, method, calibration and position of the PPLA/PPLB/IPL pages,
     // 33 auto emulation, 50/51 IPv6 mode and type, 60 Bluetooth inquiry, 3017-3020 IPv6 text,
     // 3032 LAN password mode (a number), 3050-3080 WLAN, 3100-3103 Bluetooth.

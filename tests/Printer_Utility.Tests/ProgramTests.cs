@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Common_Method;
+using Xunit;
+
+namespace Printer_Utility.Tests
+{
+    // The start, the settings file and the rules the main window rests on.
+    public class ProgramTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+        public ProgramTests() { Directory.CreateDirectory(dir); }
+
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        internal static T Get<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+
+        internal static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
+
+        // Builds the main window as FormMain_Load does, with the settings in folder.
+        internal static FormMain LoadedForm(string folder)
+        {
+            FormMain form = new FormMain(new string[0]);
+            Call(form, "FormLoadSetting", folder, Setting.SettingFile, true);
+            return form;
+        }
+
+        [Fact]
+        public void Start_BuildsWindowWithItsThreePages()
+        {
+            using (FormMain form = LoadedForm(dir))
+            {
+                Assert.Equal(3, Get<ListView>(form, "listView_Main").Items.Count);
+                Assert.NotNull(Get<PageParameter>(form, "pageParameter"));
+                Assert.NotNull(Get<PageDownload>(form, "pageDownload"));
+                Assert.NotNull(Get<PageTool>(form, "pageTool"));
+                Assert.Equal("Printer Utility", form.Text);
+                Assert.True(File.Exists(Path.Combine(dir, Setting.SettingFile)));
+            }
+        }
+
+        [Fact]
+        public void Settings_SurviveSaveAndLoad_OldVersionIsModified_BadFileIsReset()
+        {
+            Setting saved = new Setting(dir);
+            saved.AppInfo.Main_LAN_Address = "127.0.0.1";
+            saved.AppInfo.Parameter_PPLZGeneral_LabelWidth = 508;
+            saved.Save("1.0.30.0");
+
+            Setting loaded = new Setting(dir);
+            loaded.Load();
+            Assert.Equal("127.0.0.1", loaded.AppInfo.Main_LAN_Address);
+            Assert.Equal("1.0.30.0", loaded.AppInfo.Version);
+            // A file older than 1.0.31 gets the inch and dot copies derived from the base values.
+            loaded.Modify();
+            Assert.Equal(200, loaded.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch);
+
+            File.WriteAllText(Path.Combine(dir, Setting.SettingFile), "not xml");
+            using (FormMain form = LoadedForm(dir))
+            {
+                Assert.Equal(new XML().Main_LAN_Address, form.setting.AppInfo.Main_LAN_Address);
+                new Setting(dir).Load();   // a valid file stands in its place
+            }
+        }
+
+        [Fact]
+        public void ExportThenImport_RestoresChangedValue()
+        {
+            using (FormMain form = LoadedForm(dir))
+            {
+                string export = Path.Combine(dir, "Export.xml");
+                form.setting.AppInfo.Main_BaudRate = 38400;
+                form.setting.ExportFile(export, form.AssemblyVersion);
+                form.setting.AppInfo.Main_BaudRate = 2400;
+
+                Call(form, "FormLoadSetting", dir, "Export.xml", false);
+                Assert.Equal(38400, form.setting.AppInfo.Main_BaudRate);
+            }
+        }
+
+        [Fact]
+        public void ArgCommand_FramesReadAndWriteAsThePrinterParsesThem()
+        {
+            Assert.Equal("\x1B\x1Bsetnvrr 1 3032;\r\n", ArgCommand.Setnvrr(3032));
+            Assert.Equal(Constant.strSpecial + "\x1B\x1Bsetnvrs 1 1,2,ab;\r\n", ArgCommand.Setnvrs(true, 1, "1,2,ab;"));
+
+            var printer = new PrinterStandIn.PrinterStandIn("B-FV4", "BEZ", 203, "", new Dictionary<int, string>());
+            printer.Start(0);
+            try
+            {
+                using (TcpClient client = new TcpClient("127.0.0.1", printer.Port))
+                {
+                    NetworkStream stream = client.GetStream();
+                    byte[] write = Encoding.ASCII.GetBytes(Constant.strSpecial + ArgCommand.Setnvrs(false, 2, "33,1,2;2001,4,a b;;") + ArgCommand.Setnvrr(false, 2, "33;2001;"));
+                    stream.Write(write, 0, write.Length);
+                    string expected = "2\n33,1,2\0" + "2001,4,a b;\0";
+                    byte[] reply = new byte[expected.Length];
+                    stream.ReadTimeout = 5000;
+                    for (int n = 0; n < reply.Length;)
+                        n += stream.Read(reply, n, reply.Length - n);
+                    Assert.Equal(expected, Encoding.ASCII.GetString(reply));
+                }
+            }
+            finally
+            {
+                printer.Stop();
+            }
+        }
+
+        [Fact]
+        public void UnitConverter_RoundsToEachUnitsStep()
+        {
+            Assert.Equal(254m, UnitConverter.DotsToMM0_1(203, 203));
+            Assert.Equal(300m, UnitConverter.MMToDots(25.4m, 300));
+            Assert.Equal(4m, UnitConverter.DotsToInch0_01(8, 203));
+            Assert.Equal(0.39m, UnitConverter.MM0_1ToInch(100));
+            Assert.Equal(10.2m, UnitConverter.InchToMM(0.4m));
+            Assert.Equal(4m, UnitConverter.Inch0_01ToInch(400));
+            Assert.Equal(25m, UnitConverter.MM0_01ToMM0_1(250));
+        }
+
+        [Fact]
+        public void GetStatusString_UnknownReadyAndErrorsBeforeStatus()
+        {
+            using (FormMain form = new FormMain(new string[0]))
+            {
+                Func<uint, uint, string> status = (s, e) => (string)Call(form, "GetStatusString", s, e);
+                Func<string, string> text = GetResourceString.GetString;
+                Assert.Equal(text("STATUS_UNKNOWN"), status(0xffffffff, 0xffffffff));
+                Assert.Equal(text("STATUS_ON_LINE_READY"), status(0, 0));
+                Assert.Equal(text("STATUS_HEAD_OPEN") + ", " + text("STATUS_PAUSE"), status(9, 0));
+                Assert.Equal(text("STATUS_PAPER_JAM") + ", " + text("STATUS_NO_PAPER"), status(9, 20));
+                Assert.Equal(text("STATUS_UNKNOWN"), status(0, 4096));
+            }
+        }
+    }
+}
