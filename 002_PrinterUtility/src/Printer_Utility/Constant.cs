@@ -40,7 +40,7 @@ namespace Printer_Utility
         //USB device UUID
         public static string USBDeviceUUID = "a5dcbf10-6530-11d2-901f-00c04fb951ed";
         //port
-        public static string[] strPort = new string[] { "USB", "COM", "LPT", "LAN", "Multi-LAN" };
+        public static string[] strPort = new string[] { "USB", "COM", "LPT", "LAN", "Multi-LAN", "FILE" };
 
         //model list
         public static ModelData[] strModel = new ModelData[] 
