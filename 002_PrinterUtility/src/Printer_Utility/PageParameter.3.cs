@@ -77,7 +77,7 @@ namespace Printer_Utility
                         strMacAddress = StringConverter.HexToMACAaddress(strMacAddress);
                         myForm.Invoke(new Action(delegate()
                         {
-                            myForm.label_BT_BD_Address.Text = strMacAddress;
+                            myForm.macAddressControl_BD_Address.Text = strMacAddress;
                         }));
                     }
                     catch

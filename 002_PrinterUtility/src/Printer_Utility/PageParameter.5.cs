@@ -380,13 +380,13 @@ namespace Printer_Utility
                     if (0 != src.Data.Length)
                     {
                         value = ByteStringConverter.ToUInt32(src.Data);
-                        // The index is used directly as SelectedIndex.
+                        // The key number counts from 1, like the item text that is sent.
                         if (value > (uint)myForm.comboBox_WLAN_WEP_KeyIndex.Items.Count)
                         {
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WEP_KeyIndex.Text, value.ToString(CultureInfo.InvariantCulture));
                         }
 
-                        myForm.Invoke(new Action(() => { myForm.comboBox_WLAN_WEP_KeyIndex.SelectedIndex = (int)value; }));
+                        myForm.Invoke(new Action(() => { myForm.comboBox_WLAN_WEP_KeyIndex.SelectedIndex = (int)value - 1; }));
                     }
                     break;
 

@@ -497,8 +497,8 @@ namespace Printer_Utility
                     }
                     break;
                 // The printer reports position in dots. The value is converted into whichever unit
-                // the position combo shows, and index 2 keeps it in dots. Settings still store it
-                // in 0.1 mm.
+                // the position combo shows, and index 2 keeps it in dots. Settings keep it in dots,
+                // 0.1 mm and 0.01 inch, which a unit change shows.
                 case (int)TPCL.TPCL_POSITION_X:
                     tmpUnit = myForm.CurrentPPLZPOSUnitIndex;
                     ivalue = (int)value;
@@ -530,7 +530,9 @@ namespace Printer_Utility
                     {
                         myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_Position_X.Value = decvalue; }));
                         myForm.Invoke(new Action(delegate() {
-                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionX = (int)UnitConverter.DotsToMM0_1(ivalue, myForm.parentForm.CurrentDPIValue);
+                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionX = ivalue;
+                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm = (int)UnitConverter.DotsToMM0_1(ivalue, myForm.parentForm.CurrentDPIValue);
+                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch = (int)UnitConverter.DotsToInch0_01(ivalue, myForm.parentForm.CurrentDPIValue);
                         }));
                     }
                     break;
@@ -561,7 +563,9 @@ namespace Printer_Utility
                     {
                         myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_Position_Y.Value = decvalue; }));
                         myForm.Invoke(new Action(delegate() {
-                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionY = (int)UnitConverter.DotsToMM0_1(ivalue, myForm.parentForm.CurrentDPIValue);
+                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionY = ivalue;
+                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm = (int)UnitConverter.DotsToMM0_1(ivalue, myForm.parentForm.CurrentDPIValue);
+                            myForm.setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch = (int)UnitConverter.DotsToInch0_01(ivalue, myForm.parentForm.CurrentDPIValue);
                         }));
                     }
                     break;
@@ -594,6 +598,7 @@ namespace Printer_Utility
                         // before it is assigned.
                         myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_LabelWidth.Value = unchecked(decimal.Round(decvalue, 1)); }));
                         myForm.Invoke(new Action(delegate() { myForm.CurrentPPLZLabelWidth = (int)UnitConverter.MM0_01ToMM0_1(ivalue); }));
+                        myForm.setting.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch = (int)UnitConverter.MM0_1ToInch0_01(UnitConverter.MM0_01ToMM0_1(ivalue));
                     }
                     break;
                 // Label height is sent and read back in 0.1 mm without scaling, unlike width. The
@@ -622,6 +627,7 @@ namespace Printer_Utility
                     {
                         myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_LabelHeight.Value = unchecked(decimal.Round(decvalue, 1)); }));
                         myForm.Invoke(new Action(delegate() { myForm.CurrentPPLZLabelHeight = (int)UnitConverter.MM0_1ToMM0_1(ivalue); }));
+                        myForm.setting.AppInfo.Parameter_PPLZGeneral_LabelHeight_inch = (int)UnitConverter.MM0_1ToInch0_01(ivalue);
                     }
                     break;
                 // A value outside the control's range is reported rather than clamped. This
@@ -691,6 +697,8 @@ namespace Printer_Utility
                     {
                         myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_TearOff.Value = unchecked(decimal.Round(decvalue, 1)); }));
                         myForm.Invoke(new Action(delegate() { myForm.CurrentPPLZTearOff = (int)UnitConverter.MM0_01ToMM0_1(ivalue); }));
+                        myForm.setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = (int)UnitConverter.MM0_1ToInch0_01(UnitConverter.MM0_01ToMM0_1(ivalue));
+                        myForm.setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = (int)UnitConverter.MM0_01ToDots(ivalue, myForm.parentForm.CurrentDPIValue);
                     }
                     break;
                 // An unexpected command id shows a modal box but still returns success, so the

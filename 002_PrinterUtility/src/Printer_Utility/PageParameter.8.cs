@@ -98,7 +98,6 @@ namespace Printer_Utility
         private uint GetIPAddress(IPAddress address)
         {
             Byte[] data = address.GetAddressBytes();
-            Array.Reverse(data);
             return BitConverter.ToUInt32(data, 0);
         }
         /// <summary>
@@ -429,7 +428,7 @@ namespace Printer_Utility
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
-
+                        myForm.ipAddressControl_Current_Submask.Text = IPAddress.Parse(value.ToString(CultureInfo.InvariantCulture)).ToString();
                     }));
                     break;
                 case (int)Level2_3_2.CMD.TSPL2IP:
@@ -455,7 +454,6 @@ namespace Printer_Utility
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
-                        myForm.numericUpDown_Port_Number.Value = value;
                     }));
                     break;
 

@@ -266,7 +266,7 @@ namespace Printer_Utility
                     str = TCPConnection.IPAddressNonTransitional(true, ipAddress);
                     myForm.Invoke(new Action(delegate ()
                     {
-                        myForm.label_IPV6_IP_Address.Text = str;
+                        myForm.iPv6AddressControl_Current_IP.Text = str;
                     }));
                     break;
 
@@ -279,7 +279,7 @@ namespace Printer_Utility
                     str = TCPConnection.IPAddressNonTransitional(true, ipAddress);
                     myForm.Invoke(new Action(delegate ()
                     {
-                        myForm.label_Current_LinkLocal_Address.Text = str;
+                        myForm.iPv6AddressControl_Current_LinkLocal.Text = str;
                     }));
                     break;
 
