@@ -26,7 +26,7 @@ namespace Printer_Utility.Tests
         }
 
         // Writes a firmware file: a BinHead with both CRCs, then the data.
-        string WriteBin(string name, byte type, byte[] data, uint magic = AnalyseAtmelBin.BIN_MAGIC_NUMBER)
+        internal string WriteBin(string name, byte type, byte[] data, uint magic = AnalyseAtmelBin.BIN_MAGIC_NUMBER)
         {
             BinHead head = new BinHead
             {
@@ -46,7 +46,7 @@ namespace Printer_Utility.Tests
             return path;
         }
 
-        static byte[] Data(int length, byte seed) => Enumerable.Range(0, length).Select(i => (byte)(i * 7 + seed)).ToArray();
+        internal static byte[] Data(int length, byte seed) => Enumerable.Range(0, length).Select(i => (byte)(i * 7 + seed)).ToArray();
 
         [Fact]
         public void DownloadQueue_CommandThenImages()
