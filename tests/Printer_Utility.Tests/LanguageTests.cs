@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Common_Method;
 using Xunit;
+using static Printer_Utility.Tests.ProgramTests;
 
 namespace Printer_Utility.Tests
 {
@@ -32,12 +33,9 @@ namespace Printer_Utility.Tests
             Directory.Delete(dir, true);
         }
 
-        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
-            Array.ConvertAll(args, a => a?.GetType() ?? typeof(object)), null).Invoke(o, args);
 
-        string Text(object o, string name) => ((dynamic)Field(o, name)).Text;
+        string Text(object o, string name) => ((dynamic)Get<object>(o, name)).Text;
 
         [Fact]
         public void Chinese_AndBack_ChangesMenuAndMessages_AndComTabStillReadsItsCombos()
@@ -51,7 +49,7 @@ namespace Printer_Utility.Tests
             printer.Start(0);
             form.setting.AppInfo.Main_LAN_Address = "127.0.0.1";
             form.setting.AppInfo.Main_LAN_PortNumber = printer.Port;
-            ((ToolStripComboBox)Field(form, "toolStripComboBox_Port")).Text = "LAN";
+            ((ToolStripComboBox)Get<object>(form, "toolStripComboBox_Port")).Text = "LAN";
             Timer closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
@@ -63,7 +61,7 @@ namespace Printer_Utility.Tests
                     }
             };
             closer.Start();
-            PageParameter page = (PageParameter)Field(form, "pageParameter");
+            PageParameter page = (PageParameter)Get<object>(form, "pageParameter");
             Call(page, "button_COM_Get_Click", null, EventArgs.Empty);
             closer.Stop();
             Assert.Equal("19200|7|偶校验|2|RTS", string.Join("|", Text(page, "comboBox_Baud_Rate"), Text(page, "comboBox_Data_Length"),

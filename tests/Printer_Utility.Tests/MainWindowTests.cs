@@ -12,6 +12,7 @@ using BarcodePrinter_API;
 using BarcodePrinter_API.Comm;
 using Common_Method;
 using Xunit;
+using static Printer_Utility.Tests.ProgramTests;
 using StandIn = PrinterStandIn.PrinterStandIn;
 
 // The tests answer the dialogs they open through Application.OpenForms, which would also catch
@@ -44,10 +45,7 @@ namespace Printer_Utility.Tests
             Directory.Delete(dir, true);
         }
 
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
-        static void Call(object o, string name, params object[] args) =>
-            o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 
         // A stand-in on a free loopback port; the window's LAN port points at the last one made.
         StandIn Printer(string password = "", params (int id, string value)[] table)

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using Common_Method;
 using Xunit;
+using static Printer_Utility.Tests.ProgramTests;
 
 namespace Printer_Utility.Tests
 {
@@ -41,7 +42,7 @@ namespace Printer_Utility.Tests
             Directory.CreateDirectory(dir);
             form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
             Call(form, "FormLoadSetting", dir, Setting.SettingFile, true);
-            page = (PageParameter)Field(form, "pageParameter");
+            page = (PageParameter)Get<object>(form, "pageParameter");
             form.CurrentPage = page;
             page.ChangePage(90);
             page.LoadSetting();
@@ -49,7 +50,7 @@ namespace Printer_Utility.Tests
             printer.Start(0);
             form.setting.AppInfo.Main_LAN_Address = "127.0.0.1";
             form.setting.AppInfo.Main_LAN_PortNumber = printer.Port;
-            ((ToolStripComboBox)Field(form, "toolStripComboBox_Port")).Text = "LAN";
+            ((ToolStripComboBox)Get<object>(form, "toolStripComboBox_Port")).Text = "LAN";
         }
 
         public void Dispose()
@@ -60,14 +61,11 @@ namespace Printer_Utility.Tests
             Directory.Delete(dir, true);
         }
 
-        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
-            .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 
-        string Text(string control) => ((Control)Field(page, control)).Text;
+        string Text(string control) => ((Control)Get<object>(page, control)).Text;
 
-        void Set(string control, string text) => ((Control)Field(page, control)).Text = text;
+        void Set(string control, string text) => ((Control)Get<object>(page, control)).Text = text;
 
         string Stored(int id) => Encoding.ASCII.GetString(printer.Table[id]);
 
@@ -84,7 +82,7 @@ namespace Printer_Utility.Tests
                         f.DialogResult = DialogResult.Yes;
                     else if (null != ((ProgressForm)f).Result)
                     {
-                        lines += ((TextBox)Field(f, "textBox")).Text;
+                        lines += ((TextBox)Get<object>(f, "textBox")).Text;
                         f.Close();
                     }
             };
@@ -99,10 +97,10 @@ namespace Printer_Utility.Tests
         {
             Click("button_COM_Get_Click");
             Assert.Equal(new[] { "19200", "7", "2", "RTS" }, new[] { Text("comboBox_Baud_Rate"), Text("comboBox_Data_Length"), Text("comboBox_Stop_Bit"), Text("comboBox_Flow_Control") });
-            Assert.Equal(2, ((ComboBox)Field(page, "comboBox_Parity")).SelectedIndex);
+            Assert.Equal(2, ((ComboBox)Get<object>(page, "comboBox_Parity")).SelectedIndex);
 
             Set("comboBox_Baud_Rate", "9600");
-            ((ComboBox)Field(page, "comboBox_Flow_Control")).SelectedIndex = 0;
+            ((ComboBox)Get<object>(page, "comboBox_Flow_Control")).SelectedIndex = 0;
             Click("button_COM_Send_Click");
             Assert.Equal("9600", Stored(0));
             Assert.Equal("0", Stored(4));
@@ -117,7 +115,7 @@ namespace Printer_Utility.Tests
                 new[] { Text("ipAddressControl_IP"), Text("ipAddressControl_Submask"), Text("ipAddressControl_Gateway"), Text("ipAddressControl_Trap1") });
             Assert.Equal(new[] { "10.20.30.99", "255.255.0.0" }, new[] { Text("ipAddressControl_Current_IP"), Text("ipAddressControl_Current_Submask") });
             // The current port (18) does not overwrite the configured one.
-            Assert.Equal(9100m, ((NumericUpDown)Field(page, "numericUpDown_Port_Number")).Value);
+            Assert.Equal(9100m, ((NumericUpDown)Get<object>(page, "numericUpDown_Port_Number")).Value);
             Assert.Equal("PRN-1", Text("textBox_HostName"));
 
             Set("ipAddressControl_IP", "10.1.2.3");
@@ -140,7 +138,7 @@ namespace Printer_Utility.Tests
             Assert.Equal("fe80:0000:0000:0000:0001:0002:0003:0004", Text("iPv6AddressControl_Current_LinkLocal"));
             Assert.Equal(caption, Text("label_IPV6_IP_Address"));
 
-            ((ComboBox)Field(page, "comboBox_IPV6_Mode")).SelectedIndex = 2;
+            ((ComboBox)Get<object>(page, "comboBox_IPV6_Mode")).SelectedIndex = 2;
             Set("iPv6InterfaceIDControl_InterfaceID", "0:0:0:9");
             Click("button_LANIPV6_Send_Click");
             Assert.Equal("2", Stored(50));
@@ -154,7 +152,7 @@ namespace Printer_Utility.Tests
             Assert.Equal(new[] { "10.0.0.5", "10.0.0.77", "DEV-7", "MYNET", "OTHERNET", "11(2462 MHz)", "Germany", "ON", "2", "HELLOabcdefgh" },
                 new[] { "ipAddressControl_WLAN_IP", "ipAddressControl_WLAN_Current_IP", "textBox_WLAN_Device_ID", "textBox_WLAN_SSID", "textBox_WLAN_Currect_SSID",
                     "comboBox_WLAN_Currect_Channel", "comboBox_WLAN_Country_Code", "comboBox_WLAN_WEP", "comboBox_WLAN_WEP_KeyIndex", "textBox_WLAN_WEP_Key1" }.Select(Text));
-            Assert.Equal(-60m, ((NumericUpDown)Field(page, "numericUpDown_WLAN_RSSI")).Value);
+            Assert.Equal(-60m, ((NumericUpDown)Get<object>(page, "numericUpDown_WLAN_RSSI")).Value);
 
             Set("comboBox_WLAN_WEP_KeyIndex", "3");
             Click("button_WLAN_Send_Click");
@@ -163,10 +161,10 @@ namespace Printer_Utility.Tests
             Assert.Equal("", Text("textBox_WLAN_WEP_Key1"));
 
             int count = 0;
-            ((CheckBox)Field(page, "checkBox_WLAN_Init")).Checked = true;
+            ((CheckBox)Get<object>(page, "checkBox_WLAN_Init")).Checked = true;
             Assert.Equal("\x1B\x1Bsetnvrs 1 3051,1,1;\r\n", Call(page, "GetData_Page_WLAN", false, count));
-            ((CheckBox)Field(page, "checkBox_WLAN_Init")).Checked = false;
-            ((CheckBox)Field(page, "checkBox_WLAN_Country_Code")).Checked = true;
+            ((CheckBox)Get<object>(page, "checkBox_WLAN_Init")).Checked = false;
+            ((CheckBox)Get<object>(page, "checkBox_WLAN_Country_Code")).Checked = true;
             Assert.Equal("\x1B\x1Bsetnvrs 1 3060,2,10;\r\n", Call(page, "GetData_Page_WLAN", false, count));
         }
 
@@ -191,7 +189,7 @@ namespace Printer_Utility.Tests
             Assert.Equal(new[] { "Gap", "76.2", "50.8", "5.0", "-2.0", "1.5" },
                 new[] { "comboBox_PPLZ_Supply_SensorType", "numericUpDown_PPLZ_LabelWidth", "numericUpDown_PPLZ_LabelHeight",
                     "numericUpDown_PPLZ_Position_X", "numericUpDown_PPLZ_Position_Y", "numericUpDown_PPLZ_TearOff" }.Select(Text));
-            Assert.Equal(20m, ((NumericUpDown)Field(page, "numericUpDown_PPLZ_PrintDarkness")).Value);
+            Assert.Equal(20m, ((NumericUpDown)Get<object>(page, "numericUpDown_PPLZ_PrintDarkness")).Value);
 
             Click("button_PPLZ_General_Send_Click");
             Assert.Equal(new[] { "7620", "508", "40", "-16", "150", "2", "0" }, new[] { 107, 108, 109, 110, 111, 100, 101 }.Select(Stored));
@@ -248,7 +246,7 @@ namespace Printer_Utility.Tests
         public void UnitChange_ConvertsShownValuesWithCurrentDPI()
         {
             Click("button_PPLZ_General_Get_Click");
-            ComboBox position = (ComboBox)Field(page, "comboBox_PPLZ_POS_Unit"), label = (ComboBox)Field(page, "comboBox_PPLZ_Label_Unit");
+            ComboBox position = (ComboBox)Get<object>(page, "comboBox_PPLZ_POS_Unit"), label = (ComboBox)Get<object>(page, "comboBox_PPLZ_Label_Unit");
             string[] shown() => new[] { "numericUpDown_PPLZ_Position_X", "numericUpDown_PPLZ_Position_Y", "numericUpDown_PPLZ_TearOff" }.Select(Text).ToArray();
 
             position.SelectedIndex = 2;
@@ -258,7 +256,7 @@ namespace Printer_Utility.Tests
             label.SelectedIndex = 1;
             Assert.Equal(new[] { "3.00", "2.00" }, new[] { Text("numericUpDown_PPLZ_LabelWidth"), Text("numericUpDown_PPLZ_LabelHeight") });
 
-            ((ToolStripComboBox)Field(form, "toolStripComboBox_DPI")).Text = "300 DPI";
+            ((ToolStripComboBox)Get<object>(form, "toolStripComboBox_DPI")).Text = "300 DPI";
             position.SelectedIndex = 2;
             Assert.Equal(new[] { "59", "-24", "18" }, shown());
         }
@@ -266,8 +264,8 @@ namespace Printer_Utility.Tests
         [Fact]
         public void WLAN_CombosEnableOnlyWhatTheChoiceUses()
         {
-            Func<string, bool> on = c => ((Control)Field(page, c)).Enabled;
-            Func<string, string[]> items = c => ((ComboBox)Field(page, c)).Items.Cast<string>().ToArray();
+            Func<string, bool> on = c => ((Control)Get<object>(page, c)).Enabled;
+            Func<string, string[]> items = c => ((ComboBox)Get<object>(page, c)).Items.Cast<string>().ToArray();
 
             Set("comboBox_WLAN_Authentication", "Open");
             Set("comboBox_WLAN_WEP", "ON");
@@ -285,14 +283,14 @@ namespace Printer_Utility.Tests
             Assert.False(on("textBox_WLAN_WPA_Key"));
 
             Assert.False(on("comboBox_WLAN_Channel"));
-            ((ComboBox)Field(page, "comboBox_WLAN_Join")).SelectedIndex = 1;
+            ((ComboBox)Get<object>(page, "comboBox_WLAN_Join")).SelectedIndex = 1;
             Assert.True(on("comboBox_WLAN_Channel"));
             Assert.Equal(new[] { "Open" }, items("comboBox_WLAN_Authentication"));
 
-            ((CheckBox)Field(page, "checkBox_WLAN_Init")).Checked = true;
+            ((CheckBox)Get<object>(page, "checkBox_WLAN_Init")).Checked = true;
             Assert.False(on("groupBox_WLAN_IPv4") || on("groupBox_WLAN_WPA") || on("groupBox_WLAN_Protocol"));
-            ((CheckBox)Field(page, "checkBox_WLAN_Country_Code")).Checked = true;
-            Assert.False(((CheckBox)Field(page, "checkBox_WLAN_Country_Code")).Checked);
+            ((CheckBox)Get<object>(page, "checkBox_WLAN_Country_Code")).Checked = true;
+            Assert.False(((CheckBox)Get<object>(page, "checkBox_WLAN_Country_Code")).Checked);
         }
     }
 }
