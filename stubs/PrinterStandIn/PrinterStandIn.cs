@@ -171,7 +171,9 @@ namespace PrinterStandIn
             switch (word)
             {
                 case "info":
-                    return string.Format("{0},{1},{2}\n", Model, Emulations, Dpi);
+                    // Item 34 (emulation mode), once written, holds the current emulation's code.
+                    byte[] mode;
+                    return string.Format("{0},{1},{2}\n", Model, Table.TryGetValue(34, out mode) ? ((char)int.Parse(Latin1.GetString(mode))).ToString() : Emulations, Dpi);
                 case "laststate":
                     return string.Format("1,{0:X};2,{1:X}\n", Status, Error);
                 case "burnstatus":
