@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using Common_Method;
 using Xunit;
+using static Printer_Utility.Tests.ProgramTests;
 
 namespace Printer_Utility.Tests
 {
@@ -24,7 +25,7 @@ namespace Printer_Utility.Tests
             Directory.CreateDirectory(dir);
             form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
             Call(form, "FormLoadSetting", dir, Setting.SettingFile, true);
-            page = (PageTool)Field(form, "pageTool");
+            page = (PageTool)Get<object>(form, "pageTool");
             page.LoadSetting();
         }
 
@@ -38,16 +39,13 @@ namespace Printer_Utility.Tests
 
         static PrinterStandIn.PrinterStandIn Printer() => new PrinterStandIn.PrinterStandIn("B-FV4", "BEZ", 203, "", new Dictionary<int, string>());
 
-        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
-            Array.ConvertAll(args, a => a?.GetType() ?? typeof(object)), null).Invoke(o, args);
 
         void Choose(string radio, string combo = null, int index = 0)
         {
-            ((RadioButton)Field(page, radio)).Checked = true;
+            ((RadioButton)Get<object>(page, radio)).Checked = true;
             if (null != combo)
-                ((ComboBox)Field(page, combo)).SelectedIndex = index;
+                ((ComboBox)Get<object>(page, combo)).SelectedIndex = index;
         }
 
         [Fact]
@@ -64,7 +62,7 @@ namespace Printer_Utility.Tests
                 ("radioButton_MediaCalibration", "comboBox_MediaCalibration", 2, "sc 2|reboot 3"),
                 ("radioButton_RibbonCalibration", "comboBox_RibbonCalibration", 1, "rsc 125|reboot 3"),
             };
-            ((NumericUpDown)Field(page, "numericUpDown_Ribbon_Length")).Value = 12.5m;
+            ((NumericUpDown)Get<object>(page, "numericUpDown_Ribbon_Length")).Value = 12.5m;
             foreach (var c in cases)
             {
                 Choose(c.radio, c.combo, c.index);
@@ -81,7 +79,7 @@ namespace Printer_Utility.Tests
             printer.Start(0);
             form.setting.AppInfo.Main_LAN_Address = "127.0.0.1";
             form.setting.AppInfo.Main_LAN_PortNumber = printer.Port;
-            ((ToolStripComboBox)Field(form, "toolStripComboBox_Port")).Text = "LAN";
+            ((ToolStripComboBox)Get<object>(form, "toolStripComboBox_Port")).Text = "LAN";
             Choose("radioButton_ChangeEmulation", "comboBox_SelectEmulation", 3);
 
             // Closes the progress window once its work is done, as the user's Close does.
@@ -104,7 +102,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void RibbonLength_LeftEmpty_TakesTheWholePartOfItsValue()
         {
-            NumericUpDown box = (NumericUpDown)Field(page, "numericUpDown_Ribbon_Length");
+            NumericUpDown box = (NumericUpDown)Get<object>(page, "numericUpDown_Ribbon_Length");
             box.Value = 12.5m;
             foreach (Control c in box.Controls)
                 if (c is TextBox) c.Text = "";  // the user empties the box
