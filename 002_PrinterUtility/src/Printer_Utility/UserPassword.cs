@@ -8,7 +8,8 @@ namespace Printer_Utility
 {
     /// <summary>
     /// Asks for the printer's LAN password. With setNew it also asks for a new password twice,
-    /// and OK is enabled only while the two agree.
+    /// and OK is enabled only while the two agree. The caller titles the window with the
+    /// program's name, so the dialog's own title heads its text.
     /// </summary>
     public class UserPassword : Form
     {
@@ -21,13 +22,12 @@ namespace Printer_Utility
         public UserPassword(string message, bool setNew)
         {
             this.setNew = setNew;
-            Text = GetResourceString.GetString(setNew ? "TITLE_SET_NEW_PASSWORD" : "TITLE_LOGIN");
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             ClientSize = new Size(380, setNew ? 190 : 130);
 
-            Controls.Add(new Label() { Text = GetResourceString.GetString("MSG_INPUT_PASSWORD") + Environment.NewLine + message, Location = new Point(12, 9), Size = new Size(356, 36) });
+            Controls.Add(new Label() { Text = GetResourceString.GetString(setNew ? "TITLE_SET_NEW_PASSWORD" : "TITLE_LOGIN") + ": " + GetResourceString.GetString("MSG_INPUT_PASSWORD") + Environment.NewLine + message, Location = new Point(12, 9), Size = new Size(356, 36) });
             int y = 52;
             AddRow(setNew ? "MSG_CURRENT_PASSWORD" : "MSG_PASSWORD", textBox_Password, ref y);
             if (setNew)
