@@ -23,14 +23,14 @@ namespace Printer_Utility.Tests
             [107] = "7620", [108] = "508", [109] = "40", [110] = "-16", [111] = "150",
             // Addresses as the printer reports them: the number of the address bytes read low first.
             [5] = "673059850", [6] = "16777215", [7] = "18748426", [8] = "9100", [9] = "1", [10] = "35525642",
-            [11] = "0", [12] = "0", [13] = "1", [14] = "0", [15] = "1", [16] = "65535", [17] = "1662915594", [18] = "9200",
+            [11] = "0", [12] = "0", [13] = "1", [14] = "0", [15] = "1", [16] = "65535", [17] = "1662915594", [18] = "4263384074",
             [3000] = "PRN-1", [3001] = "0123456789ABCDEF0123456789ABCDEF",
             [50] = "1", [51] = "3", [3017] = "2001:db8::10", [3018] = "2001:db8::99", [3019] = "fe80::1:2:3:4", [3020] = "0:0:0:abcd",
             [3050] = "1", [3052] = "1", [3053] = "10.0.0.5", [3054] = "255.255.255.0", [3055] = "10.0.0.1", [3056] = "9101",
             [3057] = "10.0.0.77", [3060] = "10", [3061] = "DEV-7", [3062] = "0", [3063] = "MYNET", [3065] = "0", [3066] = "1",
             [3067] = "48454C4C4F6162636465666768", [3071] = "2", [3078] = "-60", [3079] = "OTHERNET", [3080] = "11",
             [3100] = "1", [3101] = "4321", [3102] = "PRN-BT", [3103] = "00112233AABB", [60] = "1",
-            [200] = "3", [201] = "1", [202] = "150", [209] = "-25", [216] = "5", [2000] = "SN123456789",
+            [200] = "3", [201] = "1", [202] = "150", [209] = "-25", [211] = "1", [214] = "1", [216] = "5", [2000] = "SN123456789",
         });
         readonly FormMain form = new FormMain(new string[0]);
         readonly PageParameter page;
@@ -113,8 +113,8 @@ namespace Printer_Utility.Tests
             Click("button_LAN_Get_Click");
             Assert.Equal(new[] { "10.20.30.40", "255.255.255.0", "10.20.30.1", "10.20.30.2" },
                 new[] { Text("ipAddressControl_IP"), Text("ipAddressControl_Submask"), Text("ipAddressControl_Gateway"), Text("ipAddressControl_Trap1") });
-            Assert.Equal(new[] { "10.20.30.99", "255.255.0.0" }, new[] { Text("ipAddressControl_Current_IP"), Text("ipAddressControl_Current_Submask") });
-            // The current port (18) does not overwrite the configured one.
+            Assert.Equal(new[] { "10.20.30.99", "255.255.0.0", "10.20.30.254" },
+                new[] { Text("ipAddressControl_Current_IP"), Text("ipAddressControl_Current_Submask"), Text("ipAddressControl_Current_Gateway") });
             Assert.Equal(9100m, ((NumericUpDown)Get<object>(page, "numericUpDown_Port_Number")).Value);
             Assert.Equal("PRN-1", Text("textBox_HostName"));
 
@@ -200,12 +200,15 @@ namespace Printer_Utility.Tests
         {
             page.ChangePage(69);
             Click("button_TPCL_General_Get_Click");
-            Assert.Equal(new[] { "PC-857", "-2.5", "Other", "SN123456789" },
-                new[] { "comboBox_TPCL_Image_CharCode", "numericUpDown_TPCL_Position_X", "comboBox_TPCL_Product_Destination", "textBox_TPCL_Product_ProductSerialNumber" }.Select(Text));
+            Assert.Equal(new[] { "PC-857", "-2.5", "Enable", "Do Not Execute", "Other", "SN123456789" },
+                new[] { "comboBox_TPCL_Image_CharCode", "numericUpDown_TPCL_Position_X", "comboBox_TPCL_RTC_BatteryCheck", "comboBox_TPCL_RTC_Renewal",
+                    "comboBox_TPCL_Product_Destination", "textBox_TPCL_Product_ProductSerialNumber" }.Select(Text));
 
             Set("textBox_TPCL_Product_ProductSerialNumber", "77");
+            Set("comboBox_TPCL_RTC_BatteryCheck", "Disable");
+            Set("comboBox_TPCL_RTC_Renewal", "Execute");
             Click("button_TPCL_General_Send_Click");
-            Assert.Equal("SN123456789", Stored(2000));
+            Assert.Equal(new[] { "0", "0", "SN123456789" }, new[] { 211, 214, 2000 }.Select(Stored));
             Assert.Equal("5", Stored(216));
 
             Call(page, "ProcessCmdKey", new Message(), Keys.P | Keys.Shift | Keys.Control | Keys.Alt);

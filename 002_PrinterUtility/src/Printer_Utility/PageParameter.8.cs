@@ -454,6 +454,7 @@ namespace Printer_Utility
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
+                        myForm.ipAddressControl_Current_Gateway.Text = IPAddress.Parse(value.ToString(CultureInfo.InvariantCulture)).ToString();
                     }));
                     break;
 

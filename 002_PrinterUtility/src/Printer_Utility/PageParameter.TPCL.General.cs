@@ -293,6 +293,15 @@ namespace Printer_Utility
             commandCount++;
             if (isGet)
             {
+                retStr += String.Format("{0};", (int)ArgOperation.CommandCodeDef.RTCbatteryCheckMode);
+            }
+            else
+            {
+                retStr += String.Format("{0},{1},{2};", (int)ArgOperation.CommandCodeDef.RTCbatteryCheckMode, 1, this.comboBox_TPCL_RTC_BatteryCheck.SelectedIndex);
+            }
+            commandCount++;
+            if (isGet)
+            {
                 retStr += String.Format("{0};", (int)ArgOperation.CommandCodeDef.MultipleLabelMode);
             }
             else
@@ -307,6 +316,15 @@ namespace Printer_Utility
             else
             {
                 retStr += String.Format("{0},{1},{2};", (int)ArgOperation.CommandCodeDef.MaxiCodeSpec, 1, this.comboBox_TPCL_Image_MaxiCodeSpec.SelectedIndex);
+            }
+            commandCount++;
+            if (isGet)
+            {
+                retStr += String.Format("{0};", (int)ArgOperation.CommandCodeDef.RTCrenewalMode);
+            }
+            else
+            {
+                retStr += String.Format("{0},{1},{2};", (int)ArgOperation.CommandCodeDef.RTCrenewalMode, 1, this.comboBox_TPCL_RTC_Renewal.SelectedIndex);
             }
             commandCount++;
             if (isGet)
