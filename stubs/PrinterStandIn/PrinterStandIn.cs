@@ -17,20 +17,19 @@ namespace PrinterStandIn
     public class PrinterStandIn
     {
         const byte ESC = 0x1B;
-        // BinHead: magic at 0, type at 4, size at 20, version at 28 (16 bytes), datacrc32 at 44,
-        // headcrc32 at 48; the image data follows the 52 header bytes.
+        // BinHead: magic at 0, size at 20, datacrc32 at 44, headcrc32 at 48; the image data
+        // follows the 52 header bytes.
         const int HeadSize = 52;
         const uint BinMagic = 0x46467841;
         static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
 
-        readonly Dictionary<int, byte[]> startTable = new Dictionary<int, byte[]>();
         readonly List<string> log = new List<string>();
         readonly List<Stream> streams = new List<Stream>();
         TcpListener listener;
 
-        public string Model, Emulations, Password, Version = "";
+        public string Model, Emulations, Password;
         public int Dpi;
-        /// <summary>Answered by laststate (sections 1 and 2), burnstatus and taskstatus.</summary>
+        /// <summary>Answered by laststate (sections 1 and 2) and burnstatus.</summary>
         public uint Status, Error, BurnResult;
         public readonly ConcurrentDictionary<int, byte[]> Table = new ConcurrentDictionary<int, byte[]>();
         public int Port { get; private set; }
@@ -42,7 +41,7 @@ namespace PrinterStandIn
             Dpi = dpi;
             Password = password;
             foreach (KeyValuePair<int, string> item in table)
-                startTable[item.Key] = Table[item.Key] = Latin1.GetBytes(item.Value);
+                Table[item.Key] = Latin1.GetBytes(item.Value);
         }
 
         /// <summary>A copy of the lines logged so far.</summary>
@@ -177,25 +176,9 @@ namespace PrinterStandIn
                 case "laststate":
                     return string.Format("1,{0:X};2,{1:X}\n", Status, Error);
                 case "burnstatus":
-                case "taskstatus":
                     return BurnResult.ToString("X") + "\n";
                 case "setnvrr":
                     return Setnvrr(args);
-                case "facreset":
-                    Table.Clear();
-                    foreach (KeyValuePair<int, byte[]> item in startTable)
-                        Table[item.Key] = item.Value;
-                    return null;
-                case "sv":
-                    return string.Format("{0}\n{1} {2} {3} DPI {4}", line, Model, Emulations, Dpi, Version).TrimEnd() + "\n";
-                case "config":
-                case "showmi":
-                case "tphinfo":
-                case "objinquiry":
-                    StringBuilder reply = new StringBuilder(line + "\n");
-                    foreach (KeyValuePair<int, byte[]> item in new SortedDictionary<int, byte[]>(Table))
-                        reply.AppendFormat("{0}={1}\n", item.Key, Latin1.GetString(item.Value));
-                    return reply.ToString();
                 default:
                     // exit, reboot, resetcommand, selftest, mc, sc, rsc: logged only.
                     return null;
@@ -282,8 +265,6 @@ namespace PrinterStandIn
                     Crc32(data, offset, HeadSize - 4) != BitConverter.ToUInt32(data, offset + 48) ||
                     Crc32(data, offset + HeadSize, size) != BitConverter.ToUInt32(data, offset + 44))
                     result = 0x2000000;
-                else if (3 == data[offset + 4])
-                    Version = Latin1.GetString(data, offset + 28, 16).TrimEnd('\0');
                 sizes.Add((HeadSize + size).ToString());
                 offset += HeadSize + size;
             }

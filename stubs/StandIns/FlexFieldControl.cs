@@ -20,14 +20,6 @@ namespace FlexFieldControlLib
     /// </summary>
     public class FieldValidatedEventArgs : EventArgs
     {
-        public FieldValidatedEventArgs(int fieldIndex, string text)
-        {
-            FieldIndex = fieldIndex;
-            Text = text;
-        }
-
-        public int FieldIndex { get; private set; }
-        public string Text { get; private set; }
     }
 
     /// <summary>
@@ -315,7 +307,7 @@ namespace FlexFieldControlLib
             Field field = fields[fieldIndex];
             if (!IsBlank(fieldIndex))
                 SetValue(fieldIndex, Math.Max(field.Minimum, Math.Min(field.Maximum, GetValue(fieldIndex))));
-            FieldValidatedEvent?.Invoke(this, new FieldValidatedEventArgs(fieldIndex, field.Box.Text));
+            FieldValidatedEvent?.Invoke(this, new FieldValidatedEventArgs());
         }
 
         // Lays the separators and fields out left to right, each field as wide as its maximum

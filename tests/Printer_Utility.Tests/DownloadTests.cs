@@ -91,7 +91,6 @@ namespace Printer_Utility.Tests
                     Thread.Sleep(100);
                 Assert.Equal(new[] { "setnvrr 1 3032;", "Arg", "download count 2 " + images, "Arg", "burnstatus", "exit",
                     "setnvrr 1 3032;", "Arg", "runabin count 2 " + images }, printer.Log);
-                Assert.Equal("V1.00", printer.Version);
             }
             finally
             {

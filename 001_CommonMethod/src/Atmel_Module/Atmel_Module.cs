@@ -66,8 +66,8 @@ namespace Atmel_Module
         BinCommand bincommand;
         Queue<byte[]> queueBuf;
 
-        string _downloadCommand = "\u001BArg\u001B\u001Bdownload\r\n\x1B$DN";
-        string _runbinCommand = "\u001BArg\u001B\u001Brunabin";
+        string _downloadCommand = "\u001BArg\x1B\u001Bdownload\r\n\x1B$DN";
+        string _runbinCommand = "\u001BArg\x1B\x1Brunabin";
 
         static Encoding encode = Encoding.ASCII;
         static CRC32 _crc32 = new CRC32();

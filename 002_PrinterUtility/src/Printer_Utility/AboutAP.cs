@@ -27,7 +27,7 @@ namespace Printer_Utility
                 Location = new Point(12, 12),
                 Size = new Size(296, 60)
             });
-            Button button_OK = new Button() { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(233, 85) };
+            Button button_OK = new Button() { Text = GetResourceString.GetString("TITLE_OK"), DialogResult = DialogResult.OK, Location = new Point(233, 85) };
             Controls.Add(button_OK);
             AcceptButton = CancelButton = button_OK;
         }

@@ -222,21 +222,75 @@ namespace Printer_Utility
         Search = 6,
         Init = 7
     }
-}
 
-namespace Printer_Utility
-{
     // Rows of the lookup tables in Constant.cs.
-    public class ModelData { public string Value; public string Name; public string BTDeviceName; public string WIFISSID; }
-    public class EmulationData { public int Value; public string Name; }
-    public class DPIData { public int Value; public string Name; }
-    public class ErrorData { public long Value; public string Name; }
-    public class UnitTypeData { public int Command; public UnitType Type; public string Name; }
-    public class CommandData { public int Command; public string Name; }
-    public class CommandDataEx { public string Name; public string Command; public string ToolTipText; public bool IsComPort; }
-    public class CountryCode { public int Code; public string Country; public int min; public int max; }
-    public class FontData { public int Charset; public int Codepage; public string Name; }
-    public class VIDSupportPortNumber { public string VendorID; public int[] PortNumber; }
+    public class ModelData
+    {
+        public string Value;
+        public string Name;
+        public string BTDeviceName;
+        public string WIFISSID;
+    }
+
+    public class EmulationData
+    {
+        public int Value;
+        public string Name;
+    }
+
+    public class DPIData
+    {
+        public int Value;
+        public string Name;
+    }
+
+    public class ErrorData
+    {
+        public long Value;
+        public string Name;
+    }
+
+    public class UnitTypeData
+    {
+        public int Command;
+        public UnitType Type;
+        public string Name;
+    }
+
+    public class CommandData
+    {
+        public int Command;
+        public string Name;
+    }
+
+    public class CommandDataEx
+    {
+        public string Name;
+        public string Command;
+        public string ToolTipText;
+        public bool IsComPort;
+    }
+
+    public class CountryCode
+    {
+        public int Code;
+        public string Country;
+        public int min;
+        public int max;
+    }
+
+    public class FontData
+    {
+        public int Charset;
+        public int Codepage;
+        public string Name;
+    }
+
+    public class VIDSupportPortNumber
+    {
+        public string VendorID;
+        public int[] PortNumber;
+    }
 
     public class NumberCondition
     {
@@ -279,10 +333,7 @@ namespace Printer_Utility
         public string Filter;
         public uint ItemFlag;
     }
-}
 
-namespace Printer_Utility
-{
     /// <summary>
     /// The logical font that Font.ToLogFont fills in.
     /// </summary>

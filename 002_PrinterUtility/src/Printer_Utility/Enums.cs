@@ -16,9 +16,7 @@ namespace Printer_Utility
     /// </summary>
     public enum LANIPV6Mode
     {
-        Disable = 0,
-        Enable = 1,
-        Auto = 2
+        Disable = 0
     }
 
     /// <summary>
@@ -26,10 +24,7 @@ namespace Printer_Utility
     /// </summary>
     public enum LANIPV6Type
     {
-        LinkLocalOnly = 0,
-        Stateless = 1,
-        Stateful = 2,
-        Manual = 3
+        LinkLocalOnly = 0
     }
 
     /// <summary>
@@ -37,8 +32,7 @@ namespace Printer_Utility
     /// </summary>
     public enum WLAN_JoinMethod
     {
-        AutoSSID = 0,   // infrastructure
-        AdHoc = 1
+        AutoSSID = 0    // infrastructure
     }
 
     /// <summary>
@@ -46,8 +40,7 @@ namespace Printer_Utility
     /// </summary>
     public enum InputType
     {
-        ASCII = 0,
-        HEX = 1
+        ASCII = 0
     }
 
     /// <summary>
@@ -55,9 +48,7 @@ namespace Printer_Utility
     /// </summary>
     public enum BluetoothInquiry
     {
-        General = 0,
-        Limited = 1,
-        NonDiscoverable = 2
+        General = 0
     }
 
     /// <summary>
@@ -65,13 +56,7 @@ namespace Printer_Utility
     /// </summary>
     public enum WLAN_Authentication
     {
-        Disable = -1,
-        WPANone = 0,        // Open
-        WPAPersonal = 1,
-        WPA2Personal = 2,
-        IEEE8021X = 3,
-        WPAEnterprise = 4,
-        WPA2Enterprise = 5
+        WPANone = 0         // Open
     }
 
     /// <summary>
@@ -79,9 +64,6 @@ namespace Printer_Utility
     /// </summary>
     public enum WLAN_WPA_Encryption
     {
-        Disable = -1,
-        AUTO = 0,
-        TKIP = 1,
         AES = 2
     }
 
@@ -90,9 +72,7 @@ namespace Printer_Utility
     /// </summary>
     public enum WLAN_WEP
     {
-        Disable = -1,
-        OpenSystemDisable = 0,  // OFF
-        Enable = 1              // ON
+        OpenSystemDisable = 0   // OFF
     }
 
     /// <summary>
@@ -100,19 +80,13 @@ namespace Printer_Utility
     /// </summary>
     public enum WLAN_EAP_Method
     {
-        Disable = -1,
-        LEAP = 0,
-        EAP_TLS = 1,
-        EAP_TTLS = 2,
-        PEAP = 3,
-        EAP_FAST = 4
+        PEAP = 3
     }
 
     partial class Constant
     {
         public enum LAN_DHCP
         {
-            Disable = 0,
             DHCP = 1
         }
 
@@ -121,9 +95,7 @@ namespace Printer_Utility
         /// </summary>
         public enum AutoCalibration
         {
-            Disable = 0,
-            Enable = 1,             // power on
-            PowerOnHeadClose = 2
+            Enable = 1              // power on
         }
 
         /// <summary>
@@ -131,13 +103,11 @@ namespace Printer_Utility
         /// </summary>
         public enum ReprintAfterError
         {
-            Disable = 0,
             Enable = 1
         }
 
         public enum ForwardFeedWait
         {
-            Disable = 0,
             Enable = 1
         }
 
@@ -147,12 +117,6 @@ namespace Printer_Utility
         /// </summary>
         public enum ToolSingle
         {
-            Reboot = 0,
-            ChangeEmulation = 1,
-            MediaCalibration = 2,
-            RibbonCalibration = 3,
-            ResetCommand = 4,
-            SelfTest = 5,
             Cancel = 6
         }
 
@@ -169,9 +133,7 @@ namespace Printer_Utility
         /// </summary>
         public enum ToolMedaiCalibration
         {
-            Exe = 0,    // Auto
-            Gap = 1,
-            Mark = 2
+            Exe = 0     // Auto
         }
 
         /// <summary>
@@ -179,89 +141,62 @@ namespace Printer_Utility
         /// </summary>
         public enum ToolRibbonCalibration
         {
-            Exe = 0,    // Auto
-            Manual = 1
+            Exe = 0     // Auto
         }
 
         public enum TPCL_CharCode
         {
-            CP850 = 0,
-            CP8 = 1,
-            CP852 = 2,
-            CP857 = 3,
-            CP851 = 4,
-            CP855 = 5,
-            CP1250 = 6,
-            CP1251 = 7,
-            CP1252 = 8,
-            CP1253 = 9,
-            CP1254 = 10,
-            CP1257 = 11,
-            LATIN9 = 12,
-            Arabic = 13,
-            CP866 = 14,
-            UTF8 = 15
+            CP850 = 0
         }
 
         public enum TPCL_ZeroFont
         {
-            Disable = 0,
-            Enable = 1
+            Disable = 0
         }
 
         public enum TPCL_MaxiCodeSpec
         {
-            Disable = 0,
-            Enable = 1
+            Disable = 0
         }
 
         public enum TPCL_RibbonSensor
         {
-            Disable = 0,
-            Enable = 1
+            Disable = 0
         }
 
         public enum TPCL_MultipleLabel
         {
-            Disable = 0,
-            Enable = 1
+            Disable = 0
         }
 
         public enum TPCL_FeedKey
         {
-            Feed = 0,
             Batch = 1
         }
 
         public enum TPCL_AutoHeadCheck
         {
-            Disable = 0,
-            Enable = 1
+            Disable = 0
         }
 
         public enum TPCL_BASICInterpreter
         {
-            OFF = 0,
             ONI = 1
         }
 
         public enum TPCL_RTCBatteryCheck
         {
-            Disable = 0,
-            Enable = 1
+            Disable = 0
         }
 
         public enum TPCL_RTCRenewal
         {
-            Excecute = 0,
-            NotExcecute = 1
+            Excecute = 0
         }
 
         public enum TPCL_ControlCode
         {
-            Disable = 0,
-            Enable = 1,
-            Manual = 2
+            Disable = 0
         }
 
         /// <summary>
@@ -269,8 +204,7 @@ namespace Printer_Utility
         /// </summary>
         public enum TPCL_Destination
         {
-            Normal = 0,
-            Other = 1
+            Normal = 0
         }
 
         /// <summary>
@@ -279,15 +213,12 @@ namespace Printer_Utility
         /// </summary>
         public enum PPLZ_SensorType
         {
-            Reflective = 0,         // continuous
-            Gap = 1,
-            Mark = 2
+            Reflective = 0          // continuous
         }
 
         public enum PPLZ_PrintMethod
         {
-            Direct = 0,
-            Transfer = 1
+            Direct = 0
         }
     }
 

@@ -369,8 +369,6 @@ namespace Printer_Utility
             toolStrip_Init(false);
             mainlistview_Init(false);
             page_Init(false);
-            // Applying the language put the resource texts back into the port name and info labels.
-            toolStripComboBox_Port_SelectedIndexChanged(null, null);
         }
 
         void listView_Main_SelectedIndexChanged(object sender, EventArgs e)

@@ -38,10 +38,10 @@ namespace Printer_Utility
                 textBox_ConfirmPassword.TextChanged += (s, e) => CheckNewPassword();
             }
 
-            button_OK.Text = "OK";
+            button_OK.Text = GetResourceString.GetString("TITLE_OK");
             button_OK.DialogResult = DialogResult.OK;
             button_OK.Location = new Point(212, y + 6);
-            Button button_Cancel = new Button() { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(293, y + 6) };
+            Button button_Cancel = new Button() { Text = GetResourceString.GetString("TITLE_CANCEL"), DialogResult = DialogResult.Cancel, Location = new Point(293, y + 6) };
             Controls.Add(button_OK);
             Controls.Add(button_Cancel);
             AcceptButton = button_OK;

@@ -46,6 +46,7 @@ namespace BarcodePrinter_API.Comm
                     item.Address = textBox_Address.Text;
                     item.Port = port;
                     checkedListBox_Address.Items.Add(item, true);
+                    checkedListBox_Address.Invalidate();
                 }
             };
             Button remove = new Button();
