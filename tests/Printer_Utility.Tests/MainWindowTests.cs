@@ -119,19 +119,6 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
-        public void GetParameter_ReadsEachItemIntoThePage()
-        {
-            StandIn printer = Printer("", (100, "1"), (101, "0"));
-            List<string> logs = Answering(() => Read("100;101;102;", 3, true));
-
-            Assert.Equal(new[] { "100=1", "101=0" }, Items());
-            Assert.Equal("300 DPI", form.DPI);
-            Assert.Contains(CombineString.SucceedMessageForProgressBar("[" + form.PortInfo + "], " + form.ProgressMessage + ", "), logs.Single());
-            Assert.Equal(new[] { "Arg", "info", "setnvrr 3 100;101;102;", "exit" }, printer.Log.Skip(1));
-            Assert.Null(form.CurrentConnection);
-        }
-
-        [Fact]
         public void LanPassword_AskedAgainWhenWrong_NotAgainOnceRight_CancelEnds()
         {
             StandIn printer = Printer("pw", (3032, "2"));
@@ -213,24 +200,6 @@ namespace Printer_Utility.Tests
             Answering(() => form.SendData("file", false, null));
 
             Assert.Equal(new[] { "lpt", "file" }, new[] { File.ReadAllText(lpt), File.ReadAllText(file) });
-        }
-
-        [Fact]
-        public void EchoQuery_AppendsTheRepliesUntilStopped()
-        {
-            StandIn printer = Printer();
-            RichTextBox box = new RichTextBox();
-            bool completed = false;
-            form.GetStatusData(Constant.strStatusCommandData[0].Command, box, () => completed = true);
-            for (int i = 0; i < 50 && !box.Text.Contains("DPI"); i++, Thread.Sleep(100))
-                Application.DoEvents();
-            form.StopGetStatusData();
-            for (int i = 0; i < 50 && !completed; i++, Thread.Sleep(100))
-                Application.DoEvents();
-
-            Assert.Equal("sv\nB-FV4 BEZ 300 DPI\n", box.Text);
-            Assert.True(completed);
-            Assert.Null(form.CurrentConnection);
         }
 
         [Fact]

@@ -246,6 +246,19 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
+        public void RestoreDefaults_ResetEveryTabOrOnlyTheShownOne()
+        {
+            Set("comboBox_Baud_Rate", "38400");
+            Set("textBox_HostName", "PRN-9");
+            Get<TabControl>(page, "tabControl_Parameter").SelectedTab = Get<TabPage>(page, "tabPage_LAN");
+
+            Call(page, "restoreDisplayToDefaultToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "38400", "" }, new[] { Text("comboBox_Baud_Rate"), Text("textBox_HostName") });
+            Call(page, "restoreToDefaultToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("9600", Text("comboBox_Baud_Rate"));
+        }
+
+        [Fact]
         public void UnitChange_ConvertsShownValuesWithCurrentDPI()
         {
             Click("button_PPLZ_General_Get_Click");

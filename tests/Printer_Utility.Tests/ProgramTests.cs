@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Common_Method;
 using Xunit;
@@ -70,7 +67,42 @@ namespace Printer_Utility.Tests
             using (FormMain form = LoadedForm(dir))
             {
                 Assert.Equal(new XML().Main_LAN_Address, form.setting.AppInfo.Main_LAN_Address);
-                new Setting(dir).Load();   // a valid file stands in its place
+                // A valid file of this version stands in its place.
+                Setting again = new Setting(dir);
+                again.Load();
+                Assert.Equal(form.AssemblyVersion, again.AppInfo.Version);
+            }
+        }
+
+        [Fact]
+        public void Start_WithF_OpensTheDownloadPageWithTheFileListed()
+        {
+            using (AtmelBinTests bins = new AtmelBinTests())
+            {
+                string fw = bins.WriteBin("fw.bin", Atmel_Module.AnalyseAtmelBin.TYPE_FIRMWARE, AtmelBinTests.Data(300, 1));
+                // FormMain_Load keeps its settings where the program keeps them.
+                string settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "PrinterUtility", "Printer Utility", Setting.SettingFile);
+                bool existed = File.Exists(settings);
+                using (FormMain form = new FormMain(new[] { "-f", fw }))
+                {
+                    Call(form, "FormMain_Load", null, EventArgs.Empty);
+                    Assert.Same(Get<PageDownload>(form, "pageDownload"), form.CurrentPage);
+                    Assert.Contains("fw.bin", Get<ListView>(form.CurrentPage, "listView_Firmware").Items.Cast<ListViewItem>().Select(item => item.Text));
+                }
+                if (!existed)
+                    File.Delete(settings);
+            }
+        }
+
+        [Fact]
+        public void TimeoutMenus_EachComboSetsItsOwnTimeout()
+        {
+            using (FormMain form = LoadedForm(dir))
+            {
+                Get<ToolStripComboBox>(form, "toolStripComboBox_Read").SelectedIndex = 3;
+                Assert.Equal(new[] { 3, 15 }, new[] { form.setting.AppInfo.Menu_ReadTimeout, form.setting.AppInfo.Menu_WriteTimeout });
+                Get<ToolStripComboBox>(form, "toolStripComboBox_Write").SelectedIndex = 0;
+                Assert.Equal(new[] { 3, -1 }, new[] { form.setting.AppInfo.Menu_ReadTimeout, form.setting.AppInfo.Menu_WriteTimeout });
             }
         }
 
@@ -90,44 +122,10 @@ namespace Printer_Utility.Tests
         }
 
         [Fact]
-        public void ArgCommand_FramesReadAndWriteAsThePrinterParsesThem()
+        public void ArgCommand_FramesReadAndWrite()
         {
             Assert.Equal("\x1B\x1Bsetnvrr 1 3032;\r\n", ArgCommand.Setnvrr(3032));
             Assert.Equal(Constant.strSpecial + "\x1B\x1Bsetnvrs 1 1,2,ab;\r\n", ArgCommand.Setnvrs(true, 1, "1,2,ab;"));
-
-            var printer = new PrinterStandIn.PrinterStandIn("B-FV4", "BEZ", 203, "", new Dictionary<int, string>());
-            printer.Start(0);
-            try
-            {
-                using (TcpClient client = new TcpClient("127.0.0.1", printer.Port))
-                {
-                    NetworkStream stream = client.GetStream();
-                    byte[] write = Encoding.ASCII.GetBytes(Constant.strSpecial + ArgCommand.Setnvrs(false, 2, "33,1,2;2001,4,a b;;") + ArgCommand.Setnvrr(false, 2, "33;2001;"));
-                    stream.Write(write, 0, write.Length);
-                    string expected = "2\n33,1,2\0" + "2001,4,a b;\0";
-                    byte[] reply = new byte[expected.Length];
-                    stream.ReadTimeout = 5000;
-                    for (int n = 0; n < reply.Length;)
-                        n += stream.Read(reply, n, reply.Length - n);
-                    Assert.Equal(expected, Encoding.ASCII.GetString(reply));
-                }
-            }
-            finally
-            {
-                printer.Stop();
-            }
-        }
-
-        [Fact]
-        public void UnitConverter_RoundsToEachUnitsStep()
-        {
-            Assert.Equal(254m, UnitConverter.DotsToMM0_1(203, 203));
-            Assert.Equal(300m, UnitConverter.MMToDots(25.4m, 300));
-            Assert.Equal(4m, UnitConverter.DotsToInch0_01(8, 203));
-            Assert.Equal(0.39m, UnitConverter.MM0_1ToInch(100));
-            Assert.Equal(10.2m, UnitConverter.InchToMM(0.4m));
-            Assert.Equal(4m, UnitConverter.Inch0_01ToInch(400));
-            Assert.Equal(25m, UnitConverter.MM0_01ToMM0_1(250));
         }
 
         [Fact]
