@@ -11,6 +11,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Ionic.Crc;
 
 namespace PrinterStandIn
 {
@@ -277,14 +278,9 @@ namespace PrinterStandIn
 
         static uint Crc32(byte[] data, int offset, int length)
         {
-            uint crc = 0xFFFFFFFF;
-            for (int i = offset; i < offset + length; i++)
-            {
-                crc ^= data[i];
-                for (int k = 0; k < 8; k++)
-                    crc = (0 != (crc & 1)) ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
-            }
-            return ~crc;
+            CRC32 crc = new CRC32();
+            crc.SlurpBlock(data, offset, length);
+            return (uint)crc.Crc32Result;
         }
 
         static int Next(Stream s)

@@ -14,15 +14,13 @@ namespace Printer_Utility.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         readonly PrinterStandIn.PrinterStandIn printer = new PrinterStandIn.PrinterStandIn("B-FV4", "BEZ", 203, "",
             new Dictionary<int, string> { { 0, "19200" }, { 1, "7" }, { 2, "2" }, { 3, "2" }, { 4, "3" } });
-        readonly FormMain form = new FormMain(new string[0]);
+        readonly FormMain form;
 
-        // The program's start with its settings in a folder of its own (FormMain_Load would use
-        // the shared one).
+        // The program's start with its settings in a folder of its own.
         public LanguageTests()
         {
             Directory.CreateDirectory(dir);
-            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
-            Call(form, "FormLoadSetting", dir, Setting.SettingFile, true);
+            form = LoadedForm(dir);
         }
 
         public void Dispose()
@@ -32,8 +30,6 @@ namespace Printer_Utility.Tests
             form.Dispose();
             Directory.Delete(dir, true);
         }
-
-
 
         string Text(object o, string name) => ((dynamic)Get<object>(o, name)).Text;
 

@@ -28,12 +28,12 @@ namespace Printer_Utility.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         readonly List<StandIn> printers = new List<StandIn>();
         readonly List<ReceiveFormat> items = new List<ReceiveFormat>();
-        readonly FormMain form = new FormMain(new string[0]);
+        readonly FormMain form;
 
         public MainWindowTests()
         {
             Directory.CreateDirectory(dir);
-            Call(form, "FormLoadSetting", dir, Setting.SettingFile, true);
+            form = LoadedForm(dir);
             form.setting.AppInfo.Menu_ReadTimeout = 1;
             form.setting.AppInfo.Menu_WriteTimeout = 1;
         }
@@ -44,8 +44,6 @@ namespace Printer_Utility.Tests
             printers.ForEach(p => p.Stop());
             Directory.Delete(dir, true);
         }
-
-
 
         // A stand-in on a free loopback port; the window's LAN port points at the last one made.
         StandIn Printer(string password = "", params (int id, string value)[] table)

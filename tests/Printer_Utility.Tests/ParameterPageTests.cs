@@ -32,7 +32,7 @@ namespace Printer_Utility.Tests
             [3100] = "1", [3101] = "4321", [3102] = "PRN-BT", [3103] = "00112233AABB", [60] = "1",
             [200] = "3", [201] = "1", [202] = "150", [209] = "-25", [211] = "1", [214] = "1", [216] = "5", [2000] = "SN123456789",
         });
-        readonly FormMain form = new FormMain(new string[0]);
+        readonly FormMain form;
         readonly PageParameter page;
 
         // The program's start with its settings in a folder of its own, the page loaded as its
@@ -40,8 +40,7 @@ namespace Printer_Utility.Tests
         public ParameterPageTests()
         {
             Directory.CreateDirectory(dir);
-            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
-            Call(form, "FormLoadSetting", dir, Setting.SettingFile, true);
+            form = LoadedForm(dir);
             page = (PageParameter)Get<object>(form, "pageParameter");
             form.CurrentPage = page;
             page.ChangePage(90);
@@ -60,8 +59,6 @@ namespace Printer_Utility.Tests
             form.Dispose();
             Directory.Delete(dir, true);
         }
-
-
 
         string Text(string control) => ((Control)Get<object>(page, control)).Text;
 

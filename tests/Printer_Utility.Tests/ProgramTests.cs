@@ -25,10 +25,12 @@ namespace Printer_Utility.Tests
             o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
                 .First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 
-        // Builds the main window as FormMain_Load does, with the settings in folder.
+        // Builds the main window as FormMain_Load does, with the settings in folder; FormMain_Load
+        // itself, which would use the shared folder, is taken off.
         internal static FormMain LoadedForm(string folder)
         {
             FormMain form = new FormMain(new string[0]);
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
             Call(form, "FormLoadSetting", folder, Setting.SettingFile, true);
             return form;
         }

@@ -15,16 +15,15 @@ namespace Printer_Utility.Tests
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         readonly PrinterStandIn.PrinterStandIn printer = Printer();
-        readonly FormMain form = new FormMain(new string[0]);
+        readonly FormMain form;
         readonly PageTool page;
 
-        // The program's start with its settings in a folder of its own (FormMain_Load would use
-        // the shared one), and the Tool page loaded as its Load does.
+        // The program's start with its settings in a folder of its own, and the Tool page loaded
+        // as its Load does.
         public ToolPageTests()
         {
             Directory.CreateDirectory(dir);
-            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
-            Call(form, "FormLoadSetting", dir, Setting.SettingFile, true);
+            form = LoadedForm(dir);
             page = (PageTool)Get<object>(form, "pageTool");
             page.LoadSetting();
         }
@@ -38,8 +37,6 @@ namespace Printer_Utility.Tests
         }
 
         static PrinterStandIn.PrinterStandIn Printer() => new PrinterStandIn.PrinterStandIn("B-FV4", "BEZ", 203, "", new Dictionary<int, string>());
-
-
 
         void Choose(string radio, string combo = null, int index = 0)
         {
