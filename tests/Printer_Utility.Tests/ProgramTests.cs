@@ -74,6 +74,12 @@ namespace Printer_Utility.Tests
                 again.Load();
                 Assert.Equal(form.AssemblyVersion, again.AppInfo.Version);
             }
+
+            // A reset keeps the chosen model and takes that model's SSID.
+            Setting reset = new Setting(dir);
+            reset.AppInfo.Main_CurrentModel = "B-FV4";
+            reset.Reset();
+            Assert.Equal(new[] { "B-FV4", Constant.strModel[0].WIFISSID }, new[] { reset.AppInfo.Main_CurrentModel, reset.AppInfo.Parameter_WLAN_SSID });
         }
 
         [Fact]

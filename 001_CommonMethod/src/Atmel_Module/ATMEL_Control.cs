@@ -215,8 +215,7 @@ namespace Atmel_Module
             //write flash            
             Console.WriteLine("+Write Flash:");
             // The write starts after the skipped header, if any, and advances by the block size
-            // from the last erase. A failed chunk shows an error box, but the loop still continues
-            // and the method returns true.
+            // from the last erase. A failed chunk shows an error box and ends the burn with false.
             for (writeindex = iHeadOffset;
                 writeindex < iSrcSize;
                 writeindex += maxsize)//数据传输不能跳地址，所以每传输一次地址加offset
@@ -233,6 +232,8 @@ namespace Atmel_Module
                         Common_Method.Properties.Resources.MSG_ERROR,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Error);
+
+                    return false;
                 }
                 else
                 {

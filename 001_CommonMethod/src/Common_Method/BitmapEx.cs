@@ -64,12 +64,17 @@ namespace Common_Method
             // must be saved and disposed before UnlockBits.
             BitmapData bitmapData = img.LockBits(rectangle, ImageLockMode.ReadOnly, PixelFormat.Format1bppIndexed);
 
-            using (Bitmap bitmap = new Bitmap(width, height, bitmapData.Stride, PixelFormat.Format1bppIndexed, bitmapData.Scan0))
+            try
             {
-                bitmap.Save(filename, type);
+                using (Bitmap bitmap = new Bitmap(width, height, bitmapData.Stride, PixelFormat.Format1bppIndexed, bitmapData.Scan0))
+                {
+                    bitmap.Save(filename, type);
+                }
             }
-
-            img.UnlockBits(bitmapData);
+            finally
+            {
+                img.UnlockBits(bitmapData);
+            }
         }
 
         public static void Save1bppIndexed(String filenameWithoutExtension, ImageFormat type, Byte[] source, Int32 sourcesize, Int32 width, Int32 height)

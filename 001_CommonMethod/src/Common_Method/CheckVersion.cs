@@ -54,8 +54,9 @@ namespace Common_Method
                 startInfo.FileName = CheckVersion.strAppName;
                 startInfo.Arguments = strArgs;
 
-                // The process is started and not awaited, and its exit code is never checked.
-                Process.Start(startInfo);
+                // The process is started and not awaited, and its exit code is never checked; only
+                // its handle is released.
+                Process.Start(startInfo)?.Dispose();
 
             }
         }

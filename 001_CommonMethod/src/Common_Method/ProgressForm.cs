@@ -609,9 +609,8 @@ namespace Common_Method
 
                     if (DialogResult.OK == myDialog.ShowDialog())
                     {
-                        // If writing throws, the writer is not closed and the empty catch hides
-                        // the failure from the user.
-                        TextWriter write = new StreamWriter(myDialog.FileName);
+                        // If writing throws, the writer is still closed and the failure is shown.
+                        using TextWriter write = new StreamWriter(myDialog.FileName);
 
                         foreach (string _text in this.textBox.Lines)
                         {
@@ -624,7 +623,10 @@ namespace Common_Method
                     myDialog.Dispose();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(GetResourceString.GetString("MSG_FAIL") + ", " + ex.Message, this.MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

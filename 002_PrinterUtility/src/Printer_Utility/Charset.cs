@@ -203,7 +203,6 @@ namespace Printer_Utility
 	        new MINMAX_L { min = 0x9D41, max = 0x9D5A },	new MINMAX_L { min = 0x9D61, max = 0x9D7A },	new MINMAX_L { min = 0x9D81, max = 0x9DFE },
 	        new MINMAX_L { min = 0x9E41, max = 0x9E5A },	new MINMAX_L { min = 0x9E61, max = 0x9E7A },	new MINMAX_L { min = 0x9E81, max = 0x9EFE },
 	        new MINMAX_L { min = 0x9F41, max = 0x9F5A },	new MINMAX_L { min = 0x9F61, max = 0x9F7A },	new MINMAX_L { min = 0x9F81, max = 0x9FFE },
-	        new MINMAX_L { min = 0x9F41, max = 0x9F5A },	new MINMAX_L { min = 0x9F61, max = 0x9F7A },	new MINMAX_L { min = 0x9F81, max = 0x9FFE },
 	        new MINMAX_L { min = 0xA041, max = 0xA05A },	new MINMAX_L { min = 0xA061, max = 0xA07A },	new MINMAX_L { min = 0xA081, max = 0xA0FE },
 	        new MINMAX_L { min = 0xA141, max = 0xA15A },	new MINMAX_L { min = 0xA161, max = 0xA17A },	new MINMAX_L { min = 0xA181, max = 0xA1FE },
 	        new MINMAX_L { min = 0xA241, max = 0xA25A },	new MINMAX_L { min = 0xA261, max = 0xA27A },	new MINMAX_L { min = 0xA281, max = 0xA2E7 },

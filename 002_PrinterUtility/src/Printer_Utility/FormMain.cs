@@ -796,8 +796,9 @@ protected override void WndProc(ref Message m)
 
         #region Echo
         /// <summary>
-        /// Blocks the UI thread until the worker finishes. The loop also ends once
-        /// CurrentConnection is null, so the wait cannot hang when no connection is held.
+        /// Waits on the UI thread until the worker finishes. The loop also ends once
+        /// CurrentConnection is null, so the wait cannot hang when no connection is held. It keeps
+        /// the UI thread's messages going, since the worker shows what it reads through Invoke.
         /// </summary>
         public void StopGetStatusData()
         {
@@ -806,6 +807,7 @@ protected override void WndProc(ref Message m)
                 getDataWorker.CancelAsync();
                 while (true == getDataWorker.IsBusy && null != CurrentConnection)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(100);
                 }
             }

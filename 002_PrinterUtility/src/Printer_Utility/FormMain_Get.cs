@@ -552,9 +552,9 @@ namespace Printer_Utility
                     else
                     {
                         setting.AppInfo.Main_USBDevicePath = devicePaths[0];
-                        // The model name is taken from the manufacturer array, at the same index
+                        // The model name is taken from the product name array, at the same index
                         // as the path.
-                        setting.AppInfo.Main_USBModelName = deviceManufacturers[0];
+                        setting.AppInfo.Main_USBModelName = deviceProductNames[0];
                     }
 
                     toolStripComboBox_Port_SelectedIndexChanged(null, null);

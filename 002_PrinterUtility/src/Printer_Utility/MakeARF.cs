@@ -478,8 +478,7 @@ namespace Printer_Utility
                 }
 
                 initoffset = 0;
-                // Starts at record 1, so the first scope record is never converted.
-                for (n = 1; n < arfheader.MultiByteScopeCount; n++)
+                for (n = 0; n < arfheader.MultiByteScopeCount; n++)
                 {
                     UInt32 startidx;
                     UInt32 startcode;

@@ -119,7 +119,7 @@ namespace Printer_Utility
         /// </summary>
         private void SaveBitmapToFile(Bitmap img, System.Drawing.Imaging.ImageFormat type, UInt32 charcode, int startX, int startY, int width, int height)
         {
-            string path = System.IO.Path.Combine(SaveCharPicturePath, DateTime.Now.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+            string path = System.IO.Path.Combine(SaveCharPicturePath ?? "", DateTime.Now.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
             {
                 if (SaveCharGraphicDrawArea)
                 {
@@ -495,7 +495,7 @@ namespace Printer_Utility
                     // The glyph is always drawn at y = 0. TopSpace is skipped when cropping
                     // through startY, not when drawing.
                     graphic.Clear(Color.White);
-                    graphic.DrawString(str, Font, new SolidBrush(Color.Black), startX, node);
+                    graphic.DrawString(str, Font, Brushes.Black, startX, node);
                 }
 
                 byte[] tmpdata = new byte[0];
@@ -934,16 +934,16 @@ namespace Printer_Utility
             }
         }
         /// <summary>
-        /// Duplicates are found by CRC32 of the 1-bit data only, not by a byte compare. The first
-        /// entry with an equal CRC decides: a different code returns its index, and the same code
-        /// returns -1.
+        /// Duplicates are found by CRC32 of the 1-bit data and by width, not by a byte compare. The
+        /// first entry with an equal CRC and width decides: a different code returns its index, and
+        /// the same code returns -1.
         /// </summary>
         public int SearchTheSameCharBitmap(CHAR_HEADER_EX header)
         {
             int i = 0;
             foreach (CHAR_HEADER_EX ch in charBitmapList)
             {
-                if (header.crc32 == ch.crc32)
+                if (header.crc32 == ch.crc32 && header.header.dfCharW == ch.header.dfCharW)
                 {
                     if (header.value != ch.value)
                         return i;
@@ -982,8 +982,8 @@ namespace Printer_Utility
             fontHeader.dfCharSet = Font.GdiCharSet;
 
             {
-                Bitmap img = new(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
-                Graphics graphic = Graphics.FromImage(img);
+                using Bitmap img = new(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
+                using Graphics graphic = Graphics.FromImage(img);
                 // The pixel width in the header is the rendered width of '?', which is also the
                 // default character.
                 SizeF rawSize = graphic.MeasureString("?", Font);

@@ -723,7 +723,7 @@ namespace Printer_Utility
                                 comboBox_WLAN_WEP.Items.Add(code.Name);
                             }
                             break;
-                        case 3://Shared
+                        case 3://802.1X
                             if (1 == code.Command)
                             {
                                 comboBox_WLAN_WEP.Items.Add(code.Name);
@@ -781,16 +781,16 @@ namespace Printer_Utility
                     //Infrastructure mode
                     switch (CurrentAuthentication)
                     {
-                        case 1://WPA-PSK
-                        case 4://WPA2-PSK
+                        case 1://WPA-Personal
+                        case 4://WPA-Enterprise
                             if (0 == code.Command
                                 || 1 == code.Command)
                             {
                                 comboBox_WLAN_WPA_Encryption.Items.Add(code.Name);
                             }
                             break;
-                        case 2://WPA
-                        case 5://WPA2
+                        case 2://WPA2-Personal
+                        case 5://WPA2-Enterprise
                             if (2 == code.Command)
                             {
                                 comboBox_WLAN_WPA_Encryption.Items.Add(code.Name);
@@ -847,9 +847,9 @@ namespace Printer_Utility
                     //Infrastructure mode
                     switch (CurrentAuthentication)
                     {
-                        case 3://Shared
-                        case 4://WPA2-PSK
-                        case 5://WPA2
+                        case 3://802.1X
+                        case 4://WPA-Enterprise
+                        case 5://WPA2-Enterprise
                             if (-1 != code.Command)
                             {
                                 comboBox_WLAN_EAP_Method.Items.Add(code.Name);

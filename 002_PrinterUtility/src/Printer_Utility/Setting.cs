@@ -257,8 +257,9 @@ namespace Printer_Utility
         /// </summary>
         public void Reset()
         {
+            string modelname = AppInfo.Main_CurrentModel;
             AppInfo.Init();
-            AppInfo.Init2(AppInfo.Main_CurrentModel);
+            AppInfo.Init2(modelname);
         }
     }
 
