@@ -225,16 +225,17 @@ namespace Printer_Utility.Tests
         [Fact]
         public void SaveLog_WhereNoFileCanBeMade_SaysItFailed()
         {
-            ProgressForm progress = new ProgressForm();
-            // Types the path into the save dialog's file name box and presses Save.
-            List<string> shown = Answering(() => Call(progress, "button_SaveLog_Click", null, EventArgs.Empty), f =>
+            using (ProgressForm progress = new ProgressForm())
             {
-                f.Controls.OfType<ComboBox>().Single(c => ComboBoxStyle.DropDown == c.DropDownStyle).Text = "/proc/sys/kernel/SaveLog.txt";
-                f.Controls.OfType<Button>().Single(b => "Save" == b.Text).PerformClick();
-                return DialogResult.OK;
-            });
-            Assert.StartsWith(GetResourceString.GetString("MSG_FAIL") + ", ", shown.Single());
-            progress.Dispose();
+                // Types the path into the save dialog's file name box and presses Save.
+                List<string> shown = Answering(() => Call(progress, "button_SaveLog_Click", null, EventArgs.Empty), f =>
+                {
+                    f.Controls.OfType<ComboBox>().Single(c => ComboBoxStyle.DropDown == c.DropDownStyle).Text = "/proc/sys/kernel/SaveLog.txt";
+                    f.Controls.OfType<Button>().Single(b => "Save" == b.Text).PerformClick();
+                    return DialogResult.OK;
+                });
+                Assert.StartsWith(GetResourceString.GetString("MSG_FAIL") + ", ", shown.Single());
+            }
         }
     }
 }
