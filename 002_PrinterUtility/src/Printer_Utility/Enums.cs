@@ -131,7 +131,7 @@ namespace Printer_Utility
         /// <summary>
         /// Index 0 runs "mc"; 1 and 2 run "sc" with the index as its argument.
         /// </summary>
-        public enum ToolMedaiCalibration
+        public enum ToolMediaCalibration
         {
             Exe = 0     // Auto
         }
@@ -282,7 +282,7 @@ namespace Printer_Utility
         }
     }
 
-    class Level2_3_2
+    class LANParameter
     {
         /// <summary>
         /// Ids of the LAN page. Addresses go out as the decimal number of the address.

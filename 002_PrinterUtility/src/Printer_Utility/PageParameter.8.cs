@@ -192,42 +192,42 @@ namespace Printer_Utility
 
             // The IP, subnet mask and gateway are written only while their controls are enabled,
             // but they are always requested in get mode.
-            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)Level2_3_2.CMD.IP); }
-            else { if (ipAddressControl_IP.Enabled) { commandCount++; ipTemp = IPAddress.Parse(ipAddressControl_IP.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.IP, strTemp.Length, strTemp); } }
-            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)Level2_3_2.CMD.SubnetMask); }
-            else { if (ipAddressControl_Submask.Enabled) { commandCount++; ipTemp = IPAddress.Parse(ipAddressControl_Submask.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.SubnetMask, strTemp.Length, strTemp); } }
-            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)Level2_3_2.CMD.Gateway); }
-            else { if (ipAddressControl_Gateway.Enabled) { commandCount++; ipTemp = IPAddress.Parse(ipAddressControl_Gateway.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.Gateway, strTemp.Length, strTemp); } }
+            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)LANParameter.CMD.IP); }
+            else { if (ipAddressControl_IP.Enabled) { commandCount++; ipTemp = IPAddress.Parse(ipAddressControl_IP.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.IP, strTemp.Length, strTemp); } }
+            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)LANParameter.CMD.SubnetMask); }
+            else { if (ipAddressControl_Submask.Enabled) { commandCount++; ipTemp = IPAddress.Parse(ipAddressControl_Submask.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.SubnetMask, strTemp.Length, strTemp); } }
+            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)LANParameter.CMD.Gateway); }
+            else { if (ipAddressControl_Gateway.Enabled) { commandCount++; ipTemp = IPAddress.Parse(ipAddressControl_Gateway.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.Gateway, strTemp.Length, strTemp); } }
 
             // Port, trap, socket, DHCP, SNMP, host name and client ID are always included in both
             // modes.
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.PortNumb); }
-            else { strTemp = numericUpDown_Port_Number.Value.ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.PortNumb, strTemp.Length, strTemp); };
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.TrapAddr1); }
-            else { strTemp = comboBox_Trap1.SelectedIndex.ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.TrapAddr1, strTemp.Length, strTemp); };
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.TrapIP1); }
-            else { ipTemp = IPAddress.Parse(ipAddressControl_Trap1.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.TrapIP1, strTemp.Length, strTemp); };
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.TrapAddr2); }
-            else { strTemp = comboBox_Trap2.SelectedIndex.ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.TrapAddr2, strTemp.Length, strTemp); };
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.TrapIP2); }
-            else { ipTemp = IPAddress.Parse(ipAddressControl_Trap2.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.TrapIP2, strTemp.Length, strTemp); };
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.PortNumb); }
+            else { strTemp = numericUpDown_Port_Number.Value.ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.PortNumb, strTemp.Length, strTemp); };
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.TrapAddr1); }
+            else { strTemp = comboBox_Trap1.SelectedIndex.ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.TrapAddr1, strTemp.Length, strTemp); };
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.TrapIP1); }
+            else { ipTemp = IPAddress.Parse(ipAddressControl_Trap1.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.TrapIP1, strTemp.Length, strTemp); };
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.TrapAddr2); }
+            else { strTemp = comboBox_Trap2.SelectedIndex.ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.TrapAddr2, strTemp.Length, strTemp); };
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.TrapIP2); }
+            else { ipTemp = IPAddress.Parse(ipAddressControl_Trap2.Text); strTemp = GetIPAddress(ipTemp).ToString(CultureInfo.InvariantCulture); strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.TrapIP2, strTemp.Length, strTemp); };
 
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.SocketMode); }
-            else { strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.SocketMode, 1, comboBox_Socket.SelectedIndex); }
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.DHCPMod); }
-            else { strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.DHCPMod, 1, comboBox_DHCP.SelectedIndex); }
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.SNMPMod); }
-            else { strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.SNMPMod, 1, comboBox_SNMP.SelectedIndex); }
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.SocketMode); }
+            else { strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.SocketMode, 1, comboBox_Socket.SelectedIndex); }
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.DHCPMod); }
+            else { strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.DHCPMod, 1, comboBox_DHCP.SelectedIndex); }
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.SNMPMod); }
+            else { strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.SNMPMod, 1, comboBox_SNMP.SelectedIndex); }
             // The host name is sent as its raw text, with its character count as the length.
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.HostName); }
-            else { strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.HostName, textBox_HostName.Text.Length, textBox_HostName.Text); }
-            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)Level2_3_2.CMD.DHCPID); }
-            else { strCommand += string.Format("{0},{1},{2};", (int)Level2_3_2.CMD.DHCPID, textBox_ClientID.Text.Length, textBox_ClientID.Text); }
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.HostName); }
+            else { strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.HostName, textBox_HostName.Text.Length, textBox_HostName.Text); }
+            commandCount++; if (isGet) { strCommand += string.Format("{0};", (int)LANParameter.CMD.DHCPID); }
+            else { strCommand += string.Format("{0},{1},{2};", (int)LANParameter.CMD.DHCPID, textBox_ClientID.Text.Length, textBox_ClientID.Text); }
             // Netmask and the TSPL2 entries are only ever read from the printer and are never
             // written.
-            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)Level2_3_2.CMD.Netmask); }
-            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)Level2_3_2.CMD.TSPL2IP); }
-            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)Level2_3_2.CMD.TSPL2Port); }
+            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)LANParameter.CMD.Netmask); }
+            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)LANParameter.CMD.TSPL2IP); }
+            if (isGet) { commandCount++; strCommand += string.Format("{0};", (int)LANParameter.CMD.TSPL2Port); }
 
             if (isGet)
             {
@@ -257,7 +257,7 @@ namespace Printer_Utility
 
             switch (src.Command)
             {
-                case (int)Level2_3_2.CMD.IP:
+                case (int)LANParameter.CMD.IP:
                     // The printer's value is byte-reversed so that the first octet sits in the
                     // high byte. IPAddress.Parse reads a lone decimal number as the whole 32-bit
                     // address, so "3232235786" parses back to 192.168.1.10.
@@ -278,7 +278,7 @@ namespace Printer_Utility
                         }
                     }));
                     break;
-                case (int)Level2_3_2.CMD.SubnetMask:
+                case (int)LANParameter.CMD.SubnetMask:
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
@@ -295,7 +295,7 @@ namespace Printer_Utility
                         }
                     }));
                     break;
-                case (int)Level2_3_2.CMD.Gateway:
+                case (int)LANParameter.CMD.Gateway:
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
@@ -312,7 +312,7 @@ namespace Printer_Utility
                         }
                     }));
                     break;
-                case (int)Level2_3_2.CMD.PortNumb:
+                case (int)LANParameter.CMD.PortNumb:
                     // An out-of-range port would make NumericUpDown.Value throw, so it is reported
                     // as an error instead.
                     if ((value < myForm.numericUpDown_Port_Number.Minimum) || (value > myForm.numericUpDown_Port_Number.Maximum))
@@ -322,7 +322,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.numericUpDown_Port_Number.Value = value; }));
                     break;
-                case (int)Level2_3_2.CMD.TrapAddr1:
+                case (int)LANParameter.CMD.TrapAddr1:
                     // value is unsigned, so only the upper bound needs checking.
                     if (value >= myForm.comboBox_Trap1.Items.Count)
                     {
@@ -331,7 +331,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.comboBox_Trap1.SelectedIndex = (int)value; }));
                     break;
-                case (int)Level2_3_2.CMD.TrapIP1:
+                case (int)LANParameter.CMD.TrapIP1:
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
@@ -348,7 +348,7 @@ namespace Printer_Utility
                         }
                     }));
                     break;
-                case (int)Level2_3_2.CMD.TrapAddr2:
+                case (int)LANParameter.CMD.TrapAddr2:
                     if (value >= myForm.comboBox_Trap2.Items.Count)
                     {
                         strTemp = CombineString.ErrorDataForProgressBar(myForm.label_Trap_IP2.Text, value.ToString(CultureInfo.InvariantCulture));
@@ -356,7 +356,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.comboBox_Trap2.SelectedIndex = (int)value; }));
                     break;
-                case (int)Level2_3_2.CMD.TrapIP2:
+                case (int)LANParameter.CMD.TrapIP2:
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
                     {
@@ -374,7 +374,7 @@ namespace Printer_Utility
                     }));
                     break;
 
-                case (int)Level2_3_2.CMD.SocketMode:
+                case (int)LANParameter.CMD.SocketMode:
                     value = ByteStringConverter.ToUInt32(src.Data);
                     if (value >= myForm.comboBox_Socket.Items.Count)
                     {
@@ -383,7 +383,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.comboBox_Socket.SelectedIndex = (int)value; }));
                     break;
-                case (int)Level2_3_2.CMD.DHCPMod:
+                case (int)LANParameter.CMD.DHCPMod:
                     value = ByteStringConverter.ToUInt32(src.Data);
                     if (value >= myForm.comboBox_DHCP.Items.Count)
                     {
@@ -392,7 +392,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.comboBox_DHCP.SelectedIndex = (int)value; }));
                     break;
-                case (int)Level2_3_2.CMD.SNMPMod:
+                case (int)LANParameter.CMD.SNMPMod:
                     value = ByteStringConverter.ToUInt32(src.Data);
                     if (value >= myForm.comboBox_SNMP.Items.Count)
                     {
@@ -401,7 +401,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.comboBox_SNMP.SelectedIndex = (int)value; }));
                     break;
-                case (int)Level2_3_2.CMD.HostName:
+                case (int)LANParameter.CMD.HostName:
                     string stringTemp = Encoding.ASCII.GetString(src.Data);
                     // The host name must fit in the text box and pass the same character rule used
                     // for typing.
@@ -412,7 +412,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.textBox_HostName.Text = stringTemp; }));
                     break;
-                case (int)Level2_3_2.CMD.DHCPID:
+                case (int)LANParameter.CMD.DHCPID:
                     stringTemp = Encoding.ASCII.GetString(src.Data);
                     // The client ID must be exactly MaxLength hex characters, the same shape
                     // ModifyData_Page_LAN produces by padding.
@@ -423,7 +423,7 @@ namespace Printer_Utility
                     }
                     myForm.Invoke(new Action(() => { myForm.textBox_ClientID.Text = stringTemp; }));
                     break;
-                case (int)Level2_3_2.CMD.Netmask:
+                case (int)LANParameter.CMD.Netmask:
                     value = ByteStringConverter.ToUInt32(src.Data);
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
@@ -431,7 +431,7 @@ namespace Printer_Utility
                         myForm.ipAddressControl_Current_Submask.Text = IPAddress.Parse(value.ToString(CultureInfo.InvariantCulture)).ToString();
                     }));
                     break;
-                case (int)Level2_3_2.CMD.TSPL2IP:
+                case (int)LANParameter.CMD.TSPL2IP:
                     value = ByteStringConverter.ToUInt32(src.Data);
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>
@@ -449,7 +449,7 @@ namespace Printer_Utility
                         }
                     }));
                     break;
-                case (int)Level2_3_2.CMD.TSPL2Port:
+                case (int)LANParameter.CMD.TSPL2Port:
                     value = ByteStringConverter.ToUInt32(src.Data);
                     value = ConvertFunction.ReverseBytes(value);
                     myForm.Invoke(new Action(() =>

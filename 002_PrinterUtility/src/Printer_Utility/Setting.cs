@@ -567,7 +567,7 @@ namespace Printer_Utility
             Parameter_PPLZGeneral_TearOff = 0;
             Tool_SingleCommand_SingleIndex = (int)(Constant.ToolSingle.Cancel);
             Tool_SingleCommand_SelectEmulationIndex = (int)(Constant.ToolSelectEmulation.NONE);
-            Tool_SingleCommand_MediaCalibrationIndex = (int)(Constant.ToolMedaiCalibration.Exe);
+            Tool_SingleCommand_MediaCalibrationIndex = (int)(Constant.ToolMediaCalibration.Exe);
             Tool_SingleCommand_RibbonCalibrationIndex = (int)(Constant.ToolRibbonCalibration.Exe);
             Tool_SingleCommand_RibbonLength = 0;
         }
