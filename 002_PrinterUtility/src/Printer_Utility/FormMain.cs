@@ -138,7 +138,7 @@ namespace Printer_Utility
             }
         }
 
-        public bool AddDataTimeInfo
+        public bool AddDateTimeInfo
         {
             get { return setting.AppInfo.Menu_EnabledAddDateTimeInfo; }
             private set { setting.AppInfo.Menu_EnabledAddDateTimeInfo = value; }
@@ -266,9 +266,7 @@ protected override void WndProc(ref Message m)
             Console.WriteLine("WM_DEVICECHANGE");
             if (setting.AppInfo.Menu_EnabledAutoDetectUSB)
             {
-                IntPtr value;
-                value = m.WParam;
-                switch (value.ToInt32())
+                switch (m.WParam.ToInt32())
                 {
                     case DBT_DEVICEARRIVAL:
                     case DBT_DEVICEREMOVECOMPLETE:
@@ -510,7 +508,7 @@ protected override void WndProc(ref Message m)
                                 // is true only for 1.
                                 if (1 == value || 2 == value)
                                 {
-                                    string message = ("LAN" == CurrentPortName) ? PortInfo : ConverProgressInfo(index);
+                                    string message = ("LAN" == CurrentPortName) ? PortInfo : ConvertProgressInfo(index);
                                     UserPassword dialog = new UserPassword(message, 1 == value);
                                     dialog.Text = appTitle;
                                     do
@@ -756,7 +754,7 @@ protected override void WndProc(ref Message m)
         }
 
         //progress
-        public string ConverProgressInfo(int index)
+        public string ConvertProgressInfo(int index)
         {
             string s = "";
             switch (CurrentPortName)
@@ -820,8 +818,7 @@ protected override void WndProc(ref Message m)
         {
             try
             {
-                byte[] bytes = Encoding.ASCII.GetBytes(source);
-                SendDataBuffer = bytes;
+                SendDataBuffer = Encoding.ASCII.GetBytes(source);
                 RichText = editObject;
                 WorkerCompleted = workerCompleted;
                 Debug.Assert(false == getDataWorker.IsBusy);
@@ -836,15 +833,15 @@ protected override void WndProc(ref Message m)
             }
         }
 
-        void DoWork_GetStatusData(object senders, DoWorkEventArgs e)
+        void DoWork_GetStatusData(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = senders as BackgroundWorker;
+            BackgroundWorker worker = sender as BackgroundWorker;
             FormMain myForm = e.Argument as FormMain;
             byte[] sendbuf = myForm.SendDataBuffer;
             byte[] readbuf = myForm.ReadDataBuffer;
             IPrinterConnection connection = null;
 
-            string byebyeMessage = "[{0}], {1}, ";
+            string progressFormat = "[{0}], {1}, ";
             string progressInfo = "";
             int index = 0;
             try
@@ -853,7 +850,7 @@ protected override void WndProc(ref Message m)
                 // although CreateInterface rejects Multi-LAN here anyway (supportMultiLan is
                 // false).
                 index = myForm.ModifyPortListIndex(ref index);
-                progressInfo = String.Format(byebyeMessage, myForm.ConverProgressInfo(index), myForm.ProgressMessage);
+                progressInfo = String.Format(progressFormat, myForm.ConvertProgressInfo(index), myForm.ProgressMessage);
                 connection = myForm.CreateInterface(true, false, false, ref index, myForm.setting.AppInfo.Menu_ReadTimeout, myForm.setting.AppInfo.Menu_WriteTimeout, true);
                 if (null == connection)
                     return;
@@ -935,7 +932,7 @@ protected override void WndProc(ref Message m)
             }
         }
 
-        void RunWorkerCompleted_GetStatusData(object senders, RunWorkerCompletedEventArgs e)
+        void RunWorkerCompleted_GetStatusData(object sender, RunWorkerCompletedEventArgs e)
         {
             if (null != e.Error)
             {
@@ -956,8 +953,7 @@ protected override void WndProc(ref Message m)
         {
             try
             {
-                byte[] bytes = Encoding.ASCII.GetBytes(source);
-                SendDataBuffer = bytes;
+                SendDataBuffer = Encoding.ASCII.GetBytes(source);
                 ProgressForm dialog = new ProgressForm();
                 dialog.DoWork += new ProgressForm.DoWorkEventHandler(CallBack_SendData);
                 dialog.Argument = this;
@@ -974,7 +970,7 @@ protected override void WndProc(ref Message m)
                     ProgressMessage = (String.IsNullOrEmpty(progressMessage)) ? GetResourceString.GetString("TITLE_SEND_COMMAND") : progressMessage;
                 }
                 dialog.MessageBoxCaption = appTitle;
-                dialog.AddDateTimeInfo = AddDataTimeInfo;
+                dialog.AddDateTimeInfo = AddDateTimeInfo;
                 DialogResult result = dialog.ShowDialog();
                 if (result == DialogResult.Cancel)
                 {
@@ -1007,7 +1003,7 @@ protected override void WndProc(ref Message m)
             byte[] sendbuf = myForm.SendDataBuffer;
             IPrinterConnection connection = null;
 
-            string byebyeMessage = "[{0}], {1}, ";
+            string progressFormat = "[{0}], {1}, ";
             string progressInfo = "";
             try
             {
@@ -1026,7 +1022,7 @@ protected override void WndProc(ref Message m)
                     {
                         index++;
                         index = myForm.ModifyPortListIndex(ref index);
-                        progressInfo = String.Format(byebyeMessage, myForm.ConverProgressInfo(index), myForm.ProgressMessage);
+                        progressInfo = String.Format(progressFormat, myForm.ConvertProgressInfo(index), myForm.ProgressMessage);
                         connection = myForm.CreateInterface(false, true, false, ref index, myForm.setting.AppInfo.Menu_ReadTimeout, myForm.setting.AppInfo.Menu_WriteTimeout, false);
                     }
                     catch (Exception ex)
@@ -1089,7 +1085,7 @@ protected override void WndProc(ref Message m)
 
 
         #region GetParameter
-        public void GetParameter(string str, int commandCount, SetDataToPageObject SetDataToPage, bool checkDPI)
+        public void GetParameter(string source, int commandCount, SetDataToPageObject SetDataToPage, bool checkDPI)
         {
             // Reading parameters back works only with a single printer.
             if ("Multi-LAN" == CurrentPortName)
@@ -1100,8 +1096,7 @@ protected override void WndProc(ref Message m)
 
             try
             {
-                byte[] bytes = Encoding.ASCII.GetBytes(str);
-                SendDataBuffer = bytes;
+                SendDataBuffer = Encoding.ASCII.GetBytes(source);
                 this.SetDataToPage = SetDataToPage;
                 CheckDPI = checkDPI;
                 ProgressForm dialog = new ProgressForm();
@@ -1112,7 +1107,7 @@ protected override void WndProc(ref Message m)
                 dialog.Text = GetResourceString.GetString("TITLE_GET_PRINTER_PARAMETER");
                 ProgressMessage = GetResourceString.GetString("TITLE_GET_PARAMETER");
                 dialog.MessageBoxCaption = appTitle;
-                dialog.AddDateTimeInfo = AddDataTimeInfo;
+                dialog.AddDateTimeInfo = AddDateTimeInfo;
                 DialogResult result = dialog.ShowDialog();
                 if (result == DialogResult.Cancel)
                 {
@@ -1145,7 +1140,7 @@ protected override void WndProc(ref Message m)
             byte[] sendbuf = myForm.SendDataBuffer;
             byte[] readbuf = myForm.ReadDataBuffer;
 
-            string byebyeMessage = "[{0}], {1}, ";
+            string progressFormat = "[{0}], {1}, ";
             string progressInfo = "";
             try
             {
@@ -1161,7 +1156,7 @@ protected override void WndProc(ref Message m)
                     {
                         index++;
                         index = myForm.ModifyPortListIndex(ref index);
-                        progressInfo = String.Format(byebyeMessage, myForm.ConverProgressInfo(index), myForm.ProgressMessage);
+                        progressInfo = String.Format(progressFormat, myForm.ConvertProgressInfo(index), myForm.ProgressMessage);
                         connection = CreateInterface(true, false, false, ref index, setting.AppInfo.Menu_ReadTimeout, setting.AppInfo.Menu_WriteTimeout, false);
                     }
                     catch (Exception ex)
@@ -1196,15 +1191,15 @@ protected override void WndProc(ref Message m)
                             string s = myForm.GetResponse(connection, Constant.strInfo, true);
                             string[] infos = s.Split(',');
                             VoidFunction handler = null;
-                            foreach (DPIData str in Constant.strDPI)
+                            foreach (DPIData item in Constant.strDPI)
                             {
                                 // The third comma-separated field of the info reply holds the
                                 // resolution. The first DPI entry whose value appears in that
                                 // field is chosen.
-                                if (infos[2].Contains(str.Value.ToString((IFormatProvider)CultureInfo.InvariantCulture)))
+                                if (infos[2].Contains(item.Value.ToString(CultureInfo.InvariantCulture)))
                                 {
                                     if (handler == null)
-                                        handler = new VoidFunction(() => { myForm.toolStripComboBox_DPI.Text = str.Name; });
+                                        handler = new VoidFunction(() => { myForm.toolStripComboBox_DPI.Text = item.Name; });
                                     this.Invoke(handler);
                                     break;
                                 }
@@ -1237,12 +1232,12 @@ protected override void WndProc(ref Message m)
                             sender.SetErrorProgress(CombineString.ExceptionForProgressBar(progressInfo, GetResourceString.GetString("MSG_READ_DATA_ERROR")));
                             return;
                         }
-                        string successString = myForm.SetDataToPage(myForm.CurrentPage, info[0]);
+                        string errorText = myForm.SetDataToPage(myForm.CurrentPage, info[0]);
                         // A non-empty string from SetDataToPage is shown as an error, but reading
                         // carries on with the remaining items.
-                        if (0 != successString.Length)
+                        if (0 != errorText.Length)
                         {
-                            sender.SetErrorProgress(CombineString.ExceptionForProgressBar(progressInfo, successString));
+                            sender.SetErrorProgress(CombineString.ExceptionForProgressBar(progressInfo, errorText));
                         }
                         done--;
                     }
@@ -1311,14 +1306,14 @@ protected override void WndProc(ref Message m)
         public int GetTrashData(IPrinterConnection connection)
         {
             ushort buffersize = 64;
-            int taotalreceived = 0;
+            int totalReceived = 0;
             Thread.Sleep(100);
             while (0 != connection.BytesAvailable())
             {
                 int nReceived = connection.Read(ReadDataBuffer, 0, buffersize);
-                taotalreceived += nReceived;
+                totalReceived += nReceived;
             }
-            return taotalreceived;
+            return totalReceived;
         }
 
         /// <summary>
@@ -1328,50 +1323,50 @@ protected override void WndProc(ref Message m)
         /// </summary>
         public List<ReceiveFormat> GetCommandResponse(IPrinterConnection connection, int totalItem)
         {
-            int n1, n2;
-            int TotalItem = totalItem;
+            int received, nReceived;
+            int itemsLeft = totalItem;
             byte[] rePtr = ReadDataBuffer;
             string rePtrString;
             List<ReceiveFormat> ptrResponse = new List<ReceiveFormat>(0);
-            while (0 != TotalItem)
+            while (0 != itemsLeft)
             {
                 ReceiveFormat ptrData = new ReceiveFormat();
-                n1 = 0;
+                received = 0;
                 do
                 {
-                    n2 = connection.Read(rePtr, n1, 1);
-                    n1 += n2;
-                } while (12 >= n1 && (0x2c != rePtr[n1 - 1]));
-                if (12 < n1)
+                    nReceived = connection.Read(rePtr, received, 1);
+                    received += nReceived;
+                } while (12 >= received && (0x2c != rePtr[received - 1]));
+                if (12 < received)
                     break;
-                rePtrString = System.Text.Encoding.ASCII.GetString(rePtr, 0, n1 - 1);
+                rePtrString = System.Text.Encoding.ASCII.GetString(rePtr, 0, received - 1);
                 ptrData.Command = Convert.ToInt32(rePtrString, 10);
 
-                n1 = 0;
+                received = 0;
                 do
                 {
-                    n2 = connection.Read(rePtr, n1, 1);
-                    n1 += n2;
-                } while (12 >= n1 && (0x2c != rePtr[n1 - 1]));
-                if (12 < n1)
+                    nReceived = connection.Read(rePtr, received, 1);
+                    received += nReceived;
+                } while (12 >= received && (0x2c != rePtr[received - 1]));
+                if (12 < received)
                     break;
-                rePtrString = System.Text.Encoding.ASCII.GetString(rePtr, 0, n1 - 1);
+                rePtrString = System.Text.Encoding.ASCII.GetString(rePtr, 0, received - 1);
                 ptrData.Length = Convert.ToInt32(rePtrString, 10);
                 if (ptrData.Length < 0 || ptrData.Length >= rePtr.Length)
                     break;
 
-                n1 = 0;
+                received = 0;
                 do
                 {
                     // Reads length + 1 bytes so the terminator is consumed; only the length data
                     // bytes are kept.
-                    n2 = connection.Read(rePtr, n1, ptrData.Length + 1 - n1); //ptrData.Length + terminal '\0'
-                    n1 += n2;
-                } while (n1 < (ptrData.Length + 1));
+                    nReceived = connection.Read(rePtr, received, ptrData.Length + 1 - received); //ptrData.Length + terminal '\0'
+                    received += nReceived;
+                } while (received < (ptrData.Length + 1));
                 ptrData.Data = new byte[ptrData.Length];
                 Array.Copy(rePtr, 0, ptrData.Data, 0, ptrData.Length);
                 ptrResponse.Add(ptrData);
-                TotalItem--;
+                itemsLeft--;
             }
             return ptrResponse;
         }

@@ -27,15 +27,15 @@ namespace Printer_Utility
             {
                 // Text is rebuilt as "<number> <unit>", taking the unit word from item 1 so it
                 // matches the current language. Index 0 stands for the -1 setting.
-                string[] name = toolStripComboBox_Write.Items[1].ToString().Split(new char[] { ' ' });
-                toolStripComboBox_Write.Text = setting.AppInfo.Menu_WriteTimeout.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " " + name[1];
+                string[] words = toolStripComboBox_Write.Items[1].ToString().Split(new char[] { ' ' });
+                toolStripComboBox_Write.Text = setting.AppInfo.Menu_WriteTimeout.ToString(CultureInfo.InvariantCulture) + " " + words[1];
             }
             if (-1 == setting.AppInfo.Menu_ReadTimeout)
                 toolStripComboBox_Read.SelectedIndex = 0;
             else
             {
-                string[] name = toolStripComboBox_Read.Items[1].ToString().Split(new char[] { ' ' });
-                toolStripComboBox_Read.Text = setting.AppInfo.Menu_ReadTimeout.ToString((IFormatProvider)CultureInfo.InvariantCulture) + " " + name[1];
+                string[] words = toolStripComboBox_Read.Items[1].ToString().Split(new char[] { ' ' });
+                toolStripComboBox_Read.Text = setting.AppInfo.Menu_ReadTimeout.ToString(CultureInfo.InvariantCulture) + " " + words[1];
             }
         }
 
@@ -66,7 +66,7 @@ namespace Printer_Utility
             SetautoDetectUSBToolStripMenuItem();
             LoadMenuComboBoxItems();
             InitTimeoutValue();
-            addDateTimeInformationToolStripMenuItem.Checked = AddDataTimeInfo;
+            addDateTimeInformationToolStripMenuItem.Checked = AddDateTimeInfo;
         }
 
         void toolStrip_Init(bool IsInit)
@@ -102,10 +102,10 @@ namespace Printer_Utility
                 {
                     toolStripComboBox_Emulation.Items.Add(item.Name);
                 }
-            string tmp = ConvertEmulationValueToName(setting.AppInfo.Main_CurrentEmulationValue);
-            if (toolStripComboBox_Emulation.Items.Contains(tmp))
+            string emulationName = ConvertEmulationValueToName(setting.AppInfo.Main_CurrentEmulationValue);
+            if (toolStripComboBox_Emulation.Items.Contains(emulationName))
             {
-                toolStripComboBox_Emulation.Text = tmp;
+                toolStripComboBox_Emulation.Text = emulationName;
             }
             else
             {
@@ -280,25 +280,25 @@ namespace Printer_Utility
         /// </summary>
         void FormLoadSetting(string folder, string filename, bool IsInit)
         {
-            Setting tmp = null;
-            string filename2 = filename;
+            Setting loadedSetting = null;
+            string candidateName = filename;
             int index = 0;
             while (true)
             {
                 try
                 {
-                    Debug.Assert(!String.IsNullOrEmpty(filename2));
+                    Debug.Assert(!String.IsNullOrEmpty(candidateName));
                     // Create
-                    tmp = new Setting(folder, filename2);
+                    loadedSetting = new Setting(folder, candidateName);
                     if (IsInit)
                     {
                         //init
-                        tmp.Load();
+                        loadedSetting.Load();
                     }
                     else
                     {
                         //import
-                        tmp.ImportFile();
+                        loadedSetting.ImportFile();
                     }
                 }
                 catch
@@ -307,40 +307,40 @@ namespace Printer_Utility
                     {
                         try
                         {
-                            tmp.Delete();
+                            loadedSetting.Delete();
                         }
                         catch
                         {
-                            filename2 = Environment.UserDomainName + "-" + Environment.UserName + "-";
+                            candidateName = Environment.UserDomainName + "-" + Environment.UserName + "-";
                             if (0 == index)
-                                filename2 += filename;
+                                candidateName += filename;
                             else
-                                filename2 += index + "-" + filename;
+                                candidateName += index + "-" + filename;
                             index++;
                             continue;
                         }
-                        tmp.Reset();
+                        loadedSetting.Reset();
                     }
                     else
                     {
                         string format = GetResourceString.GetString("FORMAT_FILE_NOT_VALID");
-                        string message = String.Format(format, filename2);
+                        string message = String.Format(format, candidateName);
                         MessageBox.Show(message, appTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
                 break;
             }
-            Debug.Assert(false == (null == tmp));
+            Debug.Assert(false == (null == loadedSetting));
             if (IsInit && null == setting)
             {
                 // Only the first load sets the object; later loads and imports copy AppInfo into
                 // the existing instance so that references to it stay valid.
-                setting = tmp;//overwrite ref
+                setting = loadedSetting;//overwrite ref
             }
             else
             {
-                setting.AppInfo = tmp.AppInfo;
+                setting.AppInfo = loadedSetting.AppInfo;
             }
             setting.Modify();
             setting.Save(AssemblyVersion);
@@ -564,8 +564,8 @@ namespace Printer_Utility
 
         void addDateTimeInformationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AddDataTimeInfo = !AddDataTimeInfo;
-            addDateTimeInformationToolStripMenuItem.Checked = AddDataTimeInfo;
+            AddDateTimeInfo = !AddDateTimeInfo;
+            addDateTimeInformationToolStripMenuItem.Checked = AddDateTimeInfo;
         }
 
         void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -706,15 +706,15 @@ namespace Printer_Utility
                 switch (CurrentPortName)
                 {
                     case "USB":
-                        USBDialog dialog = new USBDialog();
-                        dialog.Caption = GetResourceString.GetString("TITLE_SETTING_USB");
-                        dialog.DevicePath = setting.AppInfo.Main_USBDevicePath;
-                        if (DialogResult.OK == dialog.ShowDialog())
+                        USBDialog usbDialog = new USBDialog();
+                        usbDialog.Caption = GetResourceString.GetString("TITLE_SETTING_USB");
+                        usbDialog.DevicePath = setting.AppInfo.Main_USBDevicePath;
+                        if (DialogResult.OK == usbDialog.ShowDialog())
                         {
-                            setting.AppInfo.Main_USBDevicePath = dialog.DevicePath;
-                            setting.AppInfo.Main_USBModelName = dialog.ModelName;
+                            setting.AppInfo.Main_USBDevicePath = usbDialog.DevicePath;
+                            setting.AppInfo.Main_USBModelName = usbDialog.ModelName;
                         }
-                        dialog.Dispose();
+                        usbDialog.Dispose();
                         // A USB dialog result can conflict with auto-detection, so detection is
                         // refreshed while it is on.
                         if (setting.AppInfo.Menu_EnabledAutoDetectUSB)
@@ -724,89 +724,89 @@ namespace Printer_Utility
                         toolStripComboBox_Port_SelectedIndexChanged(null, null);
                         break;
                     case "COM":
-                        SerialDialog dialog2 = new SerialDialog();
-                        dialog2.Caption = GetResourceString.GetString("TITLE_SETTING_COM");
-                        dialog2.PortName = setting.AppInfo.Main_COMName;
-                        dialog2.FriendyNameVisible = true;
-                        dialog2.BaudRate = setting.AppInfo.Main_BaudRate;
-                        dialog2.BaudRateList = Constant.BaudRateList;
-                        dialog2.DataBits = setting.AppInfo.Main_DataBits;
-                        dialog2.DataBitsList = Constant.DataBitsList;
-                        dialog2.Parity = setting.AppInfo.Main_Parity;
-                        dialog2.ParityList = Constant.ParityList;
-                        dialog2.StopBits = setting.AppInfo.Main_StopBits;
-                        dialog2.StopBitsList = Constant.StopBitsList;
-                        dialog2.Handshake = setting.AppInfo.Main_Handshake;
-                        dialog2.HandshakeList = Constant.HandshakeList;
-                        if (DialogResult.OK == dialog2.ShowDialog())
+                        SerialDialog serialDialog = new SerialDialog();
+                        serialDialog.Caption = GetResourceString.GetString("TITLE_SETTING_COM");
+                        serialDialog.PortName = setting.AppInfo.Main_COMName;
+                        serialDialog.FriendyNameVisible = true;
+                        serialDialog.BaudRate = setting.AppInfo.Main_BaudRate;
+                        serialDialog.BaudRateList = Constant.BaudRateList;
+                        serialDialog.DataBits = setting.AppInfo.Main_DataBits;
+                        serialDialog.DataBitsList = Constant.DataBitsList;
+                        serialDialog.Parity = setting.AppInfo.Main_Parity;
+                        serialDialog.ParityList = Constant.ParityList;
+                        serialDialog.StopBits = setting.AppInfo.Main_StopBits;
+                        serialDialog.StopBitsList = Constant.StopBitsList;
+                        serialDialog.Handshake = setting.AppInfo.Main_Handshake;
+                        serialDialog.HandshakeList = Constant.HandshakeList;
+                        if (DialogResult.OK == serialDialog.ShowDialog())
                         {
-                            setting.AppInfo.Main_COMName = dialog2.PortName;
-                            setting.AppInfo.Main_BaudRate = dialog2.BaudRate;
-                            setting.AppInfo.Main_DataBits = dialog2.DataBits;
-                            setting.AppInfo.Main_Parity = dialog2.Parity;
-                            setting.AppInfo.Main_StopBits = dialog2.StopBits;
-                            setting.AppInfo.Main_Handshake = dialog2.Handshake;
+                            setting.AppInfo.Main_COMName = serialDialog.PortName;
+                            setting.AppInfo.Main_BaudRate = serialDialog.BaudRate;
+                            setting.AppInfo.Main_DataBits = serialDialog.DataBits;
+                            setting.AppInfo.Main_Parity = serialDialog.Parity;
+                            setting.AppInfo.Main_StopBits = serialDialog.StopBits;
+                            setting.AppInfo.Main_Handshake = serialDialog.Handshake;
                         }
-                        dialog2.Dispose();
+                        serialDialog.Dispose();
                         toolStripComboBox_Port_SelectedIndexChanged(null, null);
                         break;
                     case "LPT":
-                        ParallelDialog dialog3 = new ParallelDialog();
-                        dialog3.Caption = GetResourceString.GetString("TITLE_SETTING_LPT");
-                        dialog3.PortName = setting.AppInfo.Main_LPTName;
-                        if (DialogResult.OK == dialog3.ShowDialog())
+                        ParallelDialog parallelDialog = new ParallelDialog();
+                        parallelDialog.Caption = GetResourceString.GetString("TITLE_SETTING_LPT");
+                        parallelDialog.PortName = setting.AppInfo.Main_LPTName;
+                        if (DialogResult.OK == parallelDialog.ShowDialog())
                         {
-                            setting.AppInfo.Main_LPTName = dialog3.PortName;
+                            setting.AppInfo.Main_LPTName = parallelDialog.PortName;
                         }
-                        dialog3.Dispose();
+                        parallelDialog.Dispose();
                         toolStripComboBox_Port_SelectedIndexChanged(null, null);
                         break;
                     case "LAN":
-                        TCPDialog dialog4 = new TCPDialog();
-                        dialog4.Caption = GetResourceString.GetString("TITLE_SETTING_LAN");
-                        dialog4.MessageBoxCaption = appTitle;
-                        dialog4.Address = setting.AppInfo.Main_LAN_Address;
-                        dialog4.Port = setting.AppInfo.Main_LAN_PortNumber;
-                        dialog4.MultiSelect = false;
-                        dialog4.PortList = Constant.PortNumberList;
-                        if (DialogResult.OK == dialog4.ShowDialog())
+                        TCPDialog lanDialog = new TCPDialog();
+                        lanDialog.Caption = GetResourceString.GetString("TITLE_SETTING_LAN");
+                        lanDialog.MessageBoxCaption = appTitle;
+                        lanDialog.Address = setting.AppInfo.Main_LAN_Address;
+                        lanDialog.Port = setting.AppInfo.Main_LAN_PortNumber;
+                        lanDialog.MultiSelect = false;
+                        lanDialog.PortList = Constant.PortNumberList;
+                        if (DialogResult.OK == lanDialog.ShowDialog())
                         {
-                            setting.AppInfo.Main_LAN_Address = dialog4.Address;
-                            setting.AppInfo.Main_LAN_PortNumber = dialog4.Port;
+                            setting.AppInfo.Main_LAN_Address = lanDialog.Address;
+                            setting.AppInfo.Main_LAN_PortNumber = lanDialog.Port;
                         }
-                        dialog4.Dispose();
+                        lanDialog.Dispose();
                         toolStripComboBox_Port_SelectedIndexChanged(null, null);
                         break;
                     case "Multi-LAN":
-                        TCPDialog dialog5 = new TCPDialog();
-                        dialog5.Caption = GetResourceString.GetString("TITLE_SETTING_MULTI_LAN");
-                        dialog5.MessageBoxCaption = appTitle;
-                        dialog5.Address = setting.AppInfo.Main_MultiLAN_Address;
-                        dialog5.Port = setting.AppInfo.Main_MultiLAN_PortNumber;
-                        dialog5.AddressList = setting.AppInfo.Main_MultiLAN_AddressList;
-                        dialog5.MultiSelect = true;
-                        dialog5.PortList = Constant.PortNumberList;
-                        if (DialogResult.OK == dialog5.ShowDialog())
+                        TCPDialog multiLanDialog = new TCPDialog();
+                        multiLanDialog.Caption = GetResourceString.GetString("TITLE_SETTING_MULTI_LAN");
+                        multiLanDialog.MessageBoxCaption = appTitle;
+                        multiLanDialog.Address = setting.AppInfo.Main_MultiLAN_Address;
+                        multiLanDialog.Port = setting.AppInfo.Main_MultiLAN_PortNumber;
+                        multiLanDialog.AddressList = setting.AppInfo.Main_MultiLAN_AddressList;
+                        multiLanDialog.MultiSelect = true;
+                        multiLanDialog.PortList = Constant.PortNumberList;
+                        if (DialogResult.OK == multiLanDialog.ShowDialog())
                         {
-                            setting.AppInfo.Main_MultiLAN_Address = dialog5.Address;
-                            setting.AppInfo.Main_MultiLAN_PortNumber = dialog5.Port;
-                            setting.AppInfo.Main_MultiLAN_AddressList = dialog5.AddressList;
+                            setting.AppInfo.Main_MultiLAN_Address = multiLanDialog.Address;
+                            setting.AppInfo.Main_MultiLAN_PortNumber = multiLanDialog.Port;
+                            setting.AppInfo.Main_MultiLAN_AddressList = multiLanDialog.AddressList;
                         }
-                        dialog5.Dispose();
+                        multiLanDialog.Dispose();
                         toolStripComboBox_Port_SelectedIndexChanged(null, null);
                         break;
                     case "FILE":
-                        SaveFileDialog dialog6 = new SaveFileDialog();
-                        dialog6.InitialDirectory = Path.GetDirectoryName(setting.AppInfo.Main_OutputFileName);
-                        dialog6.FileName = Path.GetFileName(setting.AppInfo.Main_OutputFileName);
-                        dialog6.Filter = GetResourceString.GetString("FILTER_TEXT");
-                        dialog6.FilterIndex = 1;
-                        dialog6.RestoreDirectory = true;
-                        if (DialogResult.OK == dialog6.ShowDialog())
+                        SaveFileDialog fileDialog = new SaveFileDialog();
+                        fileDialog.InitialDirectory = Path.GetDirectoryName(setting.AppInfo.Main_OutputFileName);
+                        fileDialog.FileName = Path.GetFileName(setting.AppInfo.Main_OutputFileName);
+                        fileDialog.Filter = GetResourceString.GetString("FILTER_TEXT");
+                        fileDialog.FilterIndex = 1;
+                        fileDialog.RestoreDirectory = true;
+                        if (DialogResult.OK == fileDialog.ShowDialog())
                         {
-                            setting.AppInfo.Main_OutputFileName = dialog6.FileName;
+                            setting.AppInfo.Main_OutputFileName = fileDialog.FileName;
                         }
-                        dialog6.Dispose();
+                        fileDialog.Dispose();
                         toolStripComboBox_Port_SelectedIndexChanged(null, null);
                         break;
                     default:
@@ -838,38 +838,37 @@ namespace Printer_Utility
                     string s = GetResponse(connection, ArgCommand.Info(), true);
                     string[] infos = s.Split(',');
 
-                    VoidFunction handler;
-                    handler = null;
-                    foreach (ModelData str in Constant.strModel)
+                    VoidFunction handler = null;
+                    foreach (ModelData item in Constant.strModel)
                     {
-                        if (infos[0].Contains(str.Value))
+                        if (infos[0].Contains(item.Value))
                         {
                             if (handler == null)
-                                handler = new VoidFunction(() => { toolStripComboBox_Model.Text = str.Name; });
+                                handler = new VoidFunction(() => { toolStripComboBox_Model.Text = item.Name; });
                             this.Invoke(handler);
                             break;
                         }
                     }
                     handler = null;
-                    foreach (EmulationData str in Constant.strEmulation)
+                    foreach (EmulationData item in Constant.strEmulation)
                     {
                         // The second info field holds emulation codes as characters; each entry's
                         // Value is compared as a char.
-                        if (infos[1].Contains(Convert.ToChar(str.Value)))
+                        if (infos[1].Contains(Convert.ToChar(item.Value)))
                         {
                             if (handler == null)
-                                handler = new VoidFunction(() => { toolStripComboBox_Emulation.Text = str.Name; });
+                                handler = new VoidFunction(() => { toolStripComboBox_Emulation.Text = item.Name; });
                             this.Invoke(handler);
                             break;
                         }
                     }
                     handler = null;
-                    foreach (DPIData str in Constant.strDPI)
+                    foreach (DPIData item in Constant.strDPI)
                     {
-                        if (infos[2].Contains(str.Value.ToString((IFormatProvider)CultureInfo.InvariantCulture)))
+                        if (infos[2].Contains(item.Value.ToString(CultureInfo.InvariantCulture)))
                         {
                             if (handler == null)
-                                handler = new VoidFunction(() => { toolStripComboBox_DPI.Text = str.Name; });
+                                handler = new VoidFunction(() => { toolStripComboBox_DPI.Text = item.Name; });
                             this.Invoke(handler);
                             break;
                         }
@@ -877,7 +876,7 @@ namespace Printer_Utility
 
                     // nvram item 33, when nonzero, overrides the emulation read from the info
                     // reply: 2 selects value 85 and any other nonzero value selects 48.
-                    int command = 33;
+                    int command = (int)CAutoEmulation.SetAutoEmulation;
                     string cmd = ArgCommand.Setnvrr(command);
                     s = GetResponse(connection, cmd, true);
                     List<ReceiveFormat> info = GetCommandResponse(connection, Convert.ToInt32(s, 10));
@@ -885,19 +884,19 @@ namespace Printer_Utility
                     {
                         if (ptrData.Command == command)
                         {
-                            UInt32 tmp = ByteStringConverter.ToUInt32(ptrData.Data);
-                            if (0 != tmp)
+                            UInt32 autoEmulation = ByteStringConverter.ToUInt32(ptrData.Data);
+                            if (0 != autoEmulation)
                             {
-                                string str;
-                                if (2 == tmp)
+                                string emulationName;
+                                if ((int)EmulationCommandType.ATCEmulation == autoEmulation)
                                 {
-                                    str = ConvertEmulationValueToName(85);
+                                    emulationName = ConvertEmulationValueToName(85);
                                 }
                                 else
                                 {
-                                    str = ConvertEmulationValueToName(48);
+                                    emulationName = ConvertEmulationValueToName(48);
                                 }
-                                this.Invoke(new VoidFunction(() => { toolStripComboBox_Emulation.Text = str; }));
+                                this.Invoke(new VoidFunction(() => { toolStripComboBox_Emulation.Text = emulationName; }));
                             }
                         }
                     }

@@ -352,7 +352,7 @@ namespace Printer_Utility
             dialog.Argument = bin;
             dialog.Text = GetResourceString.GetString(this.sendToMemory ? "MSG_DOWNLOAD_TO_MEMORY_AND_EXECUTE" : "MSG_DOWNLOAD_AND_BURN");
             dialog.MessageBoxCaption = FormMain.appTitle;
-            dialog.AddDateTimeInfo = this.parentForm.AddDataTimeInfo;
+            dialog.AddDateTimeInfo = this.parentForm.AddDateTimeInfo;
             // Abort means the worker may still hold a connection, so it is closed here.
             if (DialogResult.Abort == dialog.ShowDialog())
             {
@@ -384,7 +384,7 @@ namespace Printer_Utility
                     {
                         index++;
                         index = myForm.ModifyPortListIndex(ref index);
-                        progressInfo = String.Format("[{0}], {1}, ", myForm.ConverProgressInfo(index), this.progressMessage);
+                        progressInfo = String.Format("[{0}], {1}, ", myForm.ConvertProgressInfo(index), this.progressMessage);
                         connection = myForm.CreateInterface(false, true, true, ref index, myForm.setting.AppInfo.Menu_ReadTimeout, myForm.setting.AppInfo.Menu_WriteTimeout, false);
                     }
                     catch (Exception ex)
