@@ -549,7 +549,7 @@ namespace Printer_Utility
         {
             // The tab control is hidden while tabs are removed, so it is redrawn only once.
             this.tabControl_Tool.Visible = false;
-            foreach (PageCallBackFunction temp in this.pageCallBack)
+            foreach (PageCallBackFunction callBack in this.pageCallBack)
             {
                 // Any failure while removing a tab is ignored, and the loop continues with the
                 // next page.
@@ -557,9 +557,9 @@ namespace Printer_Utility
                 {
                     // A tab is removed only when its Visible flag is false. The emulation argument
                     // plays no part in this decision.
-                    if (!temp.Visible)
+                    if (!callBack.Visible)
                     {
-                        this.tabControl_Tool.Controls.RemoveByKey(temp.TabPageName);
+                        this.tabControl_Tool.Controls.RemoveByKey(callBack.TabPageName);
                     }
                 }
                 catch
@@ -628,11 +628,11 @@ namespace Printer_Utility
             // at least one item still checked, so it changes nothing.
             if (e.Item.Checked)
             {
-                foreach (ListViewItem temp in listView.CheckedItems)
+                foreach (ListViewItem checkedItem in listView.CheckedItems)
                 {
-                    if (temp.Index != e.Item.Index)
+                    if (checkedItem.Index != e.Item.Index)
                     {
-                        temp.Checked = false;
+                        checkedItem.Checked = false;
                     }
                 }
             }
@@ -686,7 +686,7 @@ namespace Printer_Utility
 
         private void LoadSetting_SingleCommand(ref XML paraValue)
         {
-            XML Temp = new XML();
+            XML defaults = new XML();
 
             // The emulation list is rebuilt before the saved index is checked, so the bounds test
             // uses the current count of Constant.strEmulation.
@@ -702,7 +702,7 @@ namespace Printer_Utility
             // back into paraValue, so the stored setting is corrected as well.
             if (0 > paraValue.Tool_SingleCommand_SelectEmulationIndex || paraValue.Tool_SingleCommand_SelectEmulationIndex >= this.comboBox_SelectEmulation.Items.Count)
             {
-                paraValue.Tool_SingleCommand_SelectEmulationIndex = Temp.Tool_SingleCommand_SelectEmulationIndex;
+                paraValue.Tool_SingleCommand_SelectEmulationIndex = defaults.Tool_SingleCommand_SelectEmulationIndex;
             }
             this.comboBox_SelectEmulation.SelectedIndex = paraValue.Tool_SingleCommand_SelectEmulationIndex;
 
@@ -710,7 +710,7 @@ namespace Printer_Utility
 
             if (0 > paraValue.Tool_SingleCommand_MediaCalibrationIndex || paraValue.Tool_SingleCommand_MediaCalibrationIndex >= this.comboBox_MediaCalibration.Items.Count)
             {
-                paraValue.Tool_SingleCommand_MediaCalibrationIndex = Temp.Tool_SingleCommand_MediaCalibrationIndex;
+                paraValue.Tool_SingleCommand_MediaCalibrationIndex = defaults.Tool_SingleCommand_MediaCalibrationIndex;
             }
             this.comboBox_MediaCalibration.SelectedIndex = paraValue.Tool_SingleCommand_MediaCalibrationIndex;
 
@@ -719,14 +719,14 @@ namespace Printer_Utility
             // stored value of up to 9999.
             if (this.numericUpDown_Ribbon_Length.Minimum * 10 > paraValue.Tool_SingleCommand_RibbonLength || paraValue.Tool_SingleCommand_RibbonLength > this.numericUpDown_Ribbon_Length.Maximum * 10)
             {
-                paraValue.Tool_SingleCommand_RibbonLength = Temp.Tool_SingleCommand_RibbonLength;
+                paraValue.Tool_SingleCommand_RibbonLength = defaults.Tool_SingleCommand_RibbonLength;
             }
             // Converts tenths back to millimetres. For example, a stored 125 shows as 12.5.
             this.numericUpDown_Ribbon_Length.Value = (decimal)paraValue.Tool_SingleCommand_RibbonLength / 10;
 
             if (0 > paraValue.Tool_SingleCommand_RibbonCalibrationIndex || paraValue.Tool_SingleCommand_RibbonCalibrationIndex >= this.comboBox_RibbonCalibration.Items.Count)
             {
-                paraValue.Tool_SingleCommand_RibbonCalibrationIndex = Temp.Tool_SingleCommand_RibbonCalibrationIndex;
+                paraValue.Tool_SingleCommand_RibbonCalibrationIndex = defaults.Tool_SingleCommand_RibbonCalibrationIndex;
             }
             this.comboBox_RibbonCalibration.SelectedIndex = paraValue.Tool_SingleCommand_RibbonCalibrationIndex;
 
@@ -735,61 +735,61 @@ namespace Printer_Utility
 
         private void SaveSetting_SingleCommand()
         {
-            XML temp = this.setting.AppInfo;
+            XML appInfo = this.setting.AppInfo;
 
             // The indices 0 to 5 must stay in step with the switch in SetSingleRadio. If two
             // radios were checked, the later test would win.
             if (this.radioButton_Reboot.Checked)
             {
-                temp.Tool_SingleCommand_SingleIndex = 0;
+                appInfo.Tool_SingleCommand_SingleIndex = 0;
             }
             if (radioButton_ChangeEmulation.Checked)
             {
-                temp.Tool_SingleCommand_SingleIndex = 1;
+                appInfo.Tool_SingleCommand_SingleIndex = 1;
             }
             if (radioButton_MediaCalibration.Checked)
             {
-                temp.Tool_SingleCommand_SingleIndex = 2;
+                appInfo.Tool_SingleCommand_SingleIndex = 2;
             }
             if (radioButton_RibbonCalibration.Checked)
             {
-                temp.Tool_SingleCommand_SingleIndex = 3;
+                appInfo.Tool_SingleCommand_SingleIndex = 3;
             }
             if (radioButton_ResetCommand.Checked)
             {
-                temp.Tool_SingleCommand_SingleIndex = 4;
+                appInfo.Tool_SingleCommand_SingleIndex = 4;
             }
             if (radioButton_SelfTest.Checked)
             {
-                temp.Tool_SingleCommand_SingleIndex = 5;
+                appInfo.Tool_SingleCommand_SingleIndex = 5;
             }
 
-            temp.Tool_SingleCommand_SelectEmulationIndex = this.comboBox_SelectEmulation.SelectedIndex;
-            temp.Tool_SingleCommand_MediaCalibrationIndex = this.comboBox_MediaCalibration.SelectedIndex;
-            temp.Tool_SingleCommand_RibbonCalibrationIndex = this.comboBox_RibbonCalibration.SelectedIndex;
+            appInfo.Tool_SingleCommand_SelectEmulationIndex = this.comboBox_SelectEmulation.SelectedIndex;
+            appInfo.Tool_SingleCommand_MediaCalibrationIndex = this.comboBox_MediaCalibration.SelectedIndex;
+            appInfo.Tool_SingleCommand_RibbonCalibrationIndex = this.comboBox_RibbonCalibration.SelectedIndex;
             // Stores the length in tenths. For example, 12.5 mm becomes 125, which
             // LoadSetting_SingleCommand divides by 10 again.
-            temp.Tool_SingleCommand_RibbonLength = (int)(this.numericUpDown_Ribbon_Length.Value * 10);
+            appInfo.Tool_SingleCommand_RibbonLength = (int)(this.numericUpDown_Ribbon_Length.Value * 10);
         }
 
         private string GetData_Page_SingleCommand(bool isGet)
         {
-            string temp = null;
+            string commands = null;
             // This page only sends, so the get path is never expected here.
             System.Diagnostics.Debug.Assert(!isGet);
 
             if (radioButton_Reboot.Checked)
             {
-                temp += Constant.strReboot1;
+                commands += Constant.strReboot1;
             }
             if (radioButton_ResetCommand.Checked)
             {
-                temp += Constant.strResetCommand;
-                temp += Constant.strReboot3;
+                commands += Constant.strResetCommand;
+                commands += Constant.strReboot3;
             }
             if (radioButton_SelfTest.Checked)
             {
-                temp += Constant.strSelfTest;
+                commands += Constant.strSelfTest;
             }
             if (radioButton_ChangeEmulation.Checked)
             {
@@ -804,27 +804,27 @@ namespace Printer_Utility
                 {
                     emulation = (Int32)EmulationCommandType.HCEmulation;
                    
-                    temp += ArgCommand.Setnvrs(false, 1, string.Format("{0},{1},{2};", (Int32)CAutoEmulation.SetAutoEmulation, emulation.ToString().Length, emulation.ToString()));
+                    commands += ArgCommand.Setnvrs(false, 1, string.Format("{0},{1},{2};", (Int32)CAutoEmulation.SetAutoEmulation, emulation.ToString().Length, emulation.ToString()));
                 }
                 else if (0x55 == emulation)
                 {
                     emulation = (Int32)EmulationCommandType.ATCEmulation;
                     
-                    temp += ArgCommand.Setnvrs(false, 1, string.Format("{0},{1},{2};", (Int32)CAutoEmulation.SetAutoEmulation, emulation.ToString().Length, emulation.ToString()));
+                    commands += ArgCommand.Setnvrs(false, 1, string.Format("{0},{1},{2};", (Int32)CAutoEmulation.SetAutoEmulation, emulation.ToString().Length, emulation.ToString()));
                 }
                 else
                 {
                     Int32 auto = (Int32)CAutoEmulation.NoAutoEmulation;
                    
-                    string autoString = string.Format("{0},{1},{2};", (Int32)CChangeEmulation.SetEmulationMode, emulation.ToString().Length, emulation.ToString()) +
+                    string items = string.Format("{0},{1},{2};", (Int32)CChangeEmulation.SetEmulationMode, emulation.ToString().Length, emulation.ToString()) +
                         string.Format("{0},{1},{2};", (Int32)CAutoEmulation.SetAutoEmulation, auto.ToString().Length, auto.ToString());
 
-                    temp += ArgCommand.Setnvrs(false, 2, autoString);
+                    commands += ArgCommand.Setnvrs(false, 2, items);
                 }
 
                 // A reboot follows the non-volatile change so the printer starts in the selected
                 // language.
-                temp += Constant.strReboot1;
+                commands += Constant.strReboot1;
             }
             if (radioButton_MediaCalibration.Checked)
             {
@@ -834,12 +834,12 @@ namespace Printer_Utility
                     // Index 0 sends "mc". Indices 1 and 2 send "sc" followed by the index itself
                     // as its argument, so the combo order must match the printer's argument
                     // values.
-                    case 0:
-                        temp += "\u001B\u001Bmc\r\n";
+                    case (int)Constant.ToolMediaCalibration.Exe:
+                        commands += "\u001B\u001Bmc\r\n";
                         break;
                     case 1:
                     case 2:
-                        temp += "\u001B\u001Bsc " + this.comboBox_MediaCalibration.SelectedIndex + Environment.NewLine;
+                        commands += "\u001B\u001Bsc " + this.comboBox_MediaCalibration.SelectedIndex + Environment.NewLine;
                         break;
                     default:
                         MessageBox.Show(GetResourceString.GetString("MSG_NO_THIS_ITEM"), GetResourceString.GetString("MSG_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -849,20 +849,20 @@ namespace Printer_Utility
 
                 // Media and ribbon calibration, like reset, are followed by strReboot3 rather than
                 // strReboot1.
-                temp += Constant.strReboot3;
+                commands += Constant.strReboot3;
             }
             if (radioButton_RibbonCalibration.Checked)
             {
                 #region Ribbon Calibration
                 // The length goes on the wire in tenths as an integer. For example, 12.5 mm is
                 // sent as "rsc 125".
-                temp += "\u001B\u001Brsc " + (int)(this.numericUpDown_Ribbon_Length.Value * 10) + Environment.NewLine;
+                commands += "\u001B\u001Brsc " + (int)(this.numericUpDown_Ribbon_Length.Value * 10) + Environment.NewLine;
                 #endregion
 
-                temp += Constant.strReboot3;
+                commands += Constant.strReboot3;
             }
 
-            return temp;
+            return commands;
         }
 
         /// <summary>
@@ -892,25 +892,25 @@ namespace Printer_Utility
 
         private void button_SingleCommand_Send_Click(object sender, EventArgs e)
         {
-            string temp;
-            string contextMenuText = "";
+            string command;
+            string progressMessage = "";
 
-            temp = this.GetData_Page_SingleCommand(false);
+            command = this.GetData_Page_SingleCommand(false);
 
             // Every single command is framed between strSpecial and strExit before it is sent.
-            temp = Constant.strSpecial + temp + Constant.strExit;
+            command = Constant.strSpecial + command + Constant.strExit;
 
-            if (this.radioButton_Reboot.Checked) contextMenuText = this.radioButton_Reboot.Text;
-            if (this.radioButton_ChangeEmulation.Checked) contextMenuText = this.radioButton_ChangeEmulation.Text;
-            if (this.radioButton_MediaCalibration.Checked) contextMenuText = this.radioButton_MediaCalibration.Text;
-            if (this.radioButton_RibbonCalibration.Checked) contextMenuText = this.radioButton_RibbonCalibration.Text;
-            if (this.radioButton_ResetCommand.Checked) contextMenuText = this.radioButton_ResetCommand.Text;
-            if (this.radioButton_SelfTest.Checked) contextMenuText = this.radioButton_SelfTest.Text;
+            if (this.radioButton_Reboot.Checked) progressMessage = this.radioButton_Reboot.Text;
+            if (this.radioButton_ChangeEmulation.Checked) progressMessage = this.radioButton_ChangeEmulation.Text;
+            if (this.radioButton_MediaCalibration.Checked) progressMessage = this.radioButton_MediaCalibration.Text;
+            if (this.radioButton_RibbonCalibration.Checked) progressMessage = this.radioButton_RibbonCalibration.Text;
+            if (this.radioButton_ResetCommand.Checked) progressMessage = this.radioButton_ResetCommand.Text;
+            if (this.radioButton_SelfTest.Checked) progressMessage = this.radioButton_SelfTest.Text;
             // The radio label is reused as the text passed to SendData, without its trailing
             // colon.
-            contextMenuText = contextMenuText.TrimEnd(new char[] { ':' });
+            progressMessage = progressMessage.TrimEnd(new char[] { ':' });
 
-            this.parentForm.SendData(temp, false, contextMenuText);
+            this.parentForm.SendData(command, false, progressMessage);
         }
 
 
@@ -920,11 +920,11 @@ namespace Printer_Utility
             {
                 // The first ribbon option locks the length and restores the default from a fresh
                 // XML. Only the second option lets the user edit it.
-                case 0:
+                case (int)Constant.ToolRibbonCalibration.Exe:
                     
-                    XML temp = new XML();
+                    XML defaults = new XML();
                     this.numericUpDown_Ribbon_Length.Enabled = false;
-                    this.numericUpDown_Ribbon_Length.Value = (decimal)temp.Tool_SingleCommand_RibbonLength / 10;
+                    this.numericUpDown_Ribbon_Length.Value = (decimal)defaults.Tool_SingleCommand_RibbonLength / 10;
                     break;
                 case 1:
                     this.numericUpDown_Ribbon_Length.Enabled = true;
@@ -949,15 +949,15 @@ namespace Printer_Utility
 
             // Groups are rebuilt by key so AddItemToListView can find Constant.strStatusInfo[0].
             this.listView_Status.Groups.Clear();
-            foreach (string temp in Constant.strStatusInfo)
+            foreach (string groupName in Constant.strStatusInfo)
             {
-                this.listView_Status.Groups.Add(temp, GetResourceString.GetString(temp));
+                this.listView_Status.Groups.Add(groupName, GetResourceString.GetString(groupName));
             }
 
             System.Diagnostics.Debug.Assert(!this.listView_Status.MultiSelect);
-            foreach (CommandDataEx temp in Constant.strStatusCommandData)
+            foreach (CommandDataEx commandData in Constant.strStatusCommandData)
             {
-                this.AddItemToListView(this.tabPage_Status.Name, temp);
+                this.AddItemToListView(this.tabPage_Status.Name, commandData);
             }
             this.listView_Status.EndUpdate();
         }
@@ -980,15 +980,15 @@ namespace Printer_Utility
             // Relies on the single-check rule kept by listView_Status_ItemChecked.
             System.Diagnostics.Debug.Assert(1 == this.listView_Status.CheckedItems.Count);
 
-            string item = this.listView_Status.CheckedItems[0].Name;
+            string checkedName = this.listView_Status.CheckedItems[0].Name;
             string command;
             CommandDataEx selectData = null;
 
-            foreach (CommandDataEx temp in Constant.strStatusCommandData)
+            foreach (CommandDataEx commandData in Constant.strStatusCommandData)
             {
-                if (temp.Name == item)
+                if (commandData.Name == checkedName)
                 {
-                    selectData = temp;
+                    selectData = commandData;
                     break;
                 }
             }
