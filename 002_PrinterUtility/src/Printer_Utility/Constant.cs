@@ -459,7 +459,7 @@ namespace Printer_Utility
             "TITLE_BACKUP"
         };
 
-        public static string[] strGereralType = new string[] {
+        public static string[] strGeneralType = new string[] {
             "TITLE_FILE"
         };
 
@@ -581,7 +581,7 @@ namespace Printer_Utility
         /// </summary>
         public static string strTCPIPAddress = "1.3.6.1.4.1.1129.1.2.1.1.5.1.1.0";
         public static string strTCPGatewayAddress = "1.3.6.1.4.1.1129.1.2.1.1.5.1.2.0";
-        public static string strTCPSubnewMask = "1.3.6.1.4.1.1129.1.2.1.1.5.1.3.0";
+        public static string strTCPSubnetMask = "1.3.6.1.4.1.1129.1.2.1.1.5.1.3.0";
         public static string strTCPSocketPortEnable = "1.3.6.1.4.1.1129.1.2.1.1.5.1.4.0";
         public static string strTCPSocketPortNumber = "1.3.6.1.4.1.1129.1.2.1.1.5.1.5.0";
 

@@ -40,9 +40,9 @@ namespace Printer_Utility
     /// Hides the tab control while panels resize and tabs are removed, then shows it once at the
     /// end.
     /// </summary>
-    protected virtual void SetTabPageSize(TabControl tabPage)
+    protected virtual void SetTabPageSize(TabControl tabControl)
     {
-      tabPage.Visible = false;
+      tabControl.Visible = false;
       Size s;
       // Height the page has beyond the sub-window, plus 2; each visible panel's scroll height
       // shrinks by this.
@@ -78,10 +78,10 @@ namespace Printer_Utility
         else
         {
           // Tabs of hidden entries are removed from the control rather than hidden.
-          tabPage.Controls.Remove(p.TabControl);
+          tabControl.Controls.Remove(p.TabControl);
         }
       }
-      tabPage.Visible = true;
+      tabControl.Visible = true;
     }
 
     /// <summary>

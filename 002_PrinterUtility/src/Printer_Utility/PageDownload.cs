@@ -284,7 +284,7 @@ namespace Printer_Utility
 
         private void SaveSetting_Firmware()
         {
-            XML temp = this.setting.AppInfo;
+            XML appInfo = this.setting.AppInfo;
             List<ViewItem_Bin> list = new List<ViewItem_Bin>();
             foreach (ListViewItem item in this.listView_Firmware.Items)
             {
@@ -292,8 +292,8 @@ namespace Printer_Utility
                 viewItem.Checked = item.Checked;
                 list.Add(viewItem);
             }
-            temp.Download_Firmware_List = list.ToArray();
-            temp.Download_Firmware_CheckedDownloadToMemory = this.checkBox_DownloadToMemory.Checked;
+            appInfo.Download_Firmware_List = list.ToArray();
+            appInfo.Download_Firmware_CheckedDownloadToMemory = this.checkBox_DownloadToMemory.Checked;
         }
 
         private void button_Firmware_Select_Click(object sender, EventArgs e)

@@ -196,14 +196,14 @@ namespace Printer_Utility
             {
                 // The firmware bin path is kept from the current instance rather than the file, so
                 // a path saved on another machine never overrides the one located at startup.
-                string basfolder = AppInfo.Download_Firmware_AtmelSystemBinPath;
+                string binPath = AppInfo.Download_Firmware_AtmelSystemBinPath;
 
                 XmlSerializer reader = new XmlSerializer(AppInfo.GetType());
                 stream = new FileStream(SaveFullPath, FileMode.Open);
                 // The XmlSerializer constructs a new XML through its constructor, which runs Init,
                 // so fields absent from an older file keep Init's defaults.
                 this.AppInfo = (XML) reader.Deserialize(stream);
-                AppInfo.Download_Firmware_AtmelSystemBinPath = basfolder;
+                AppInfo.Download_Firmware_AtmelSystemBinPath = binPath;
 
                 if (AppInfo.Width < MinWindowSize || AppInfo.Height < MinWindowSize)
                 {
@@ -229,12 +229,12 @@ namespace Printer_Utility
             FileStream stream = null;
             try
             {
-                string basfolder = AppInfo.Download_Firmware_AtmelSystemBinPath;
+                string binPath = AppInfo.Download_Firmware_AtmelSystemBinPath;
 
                 XmlSerializer reader = new XmlSerializer(AppInfo.GetType());
                 stream = new FileStream(SaveFullPath, FileMode.Open);
                 this.AppInfo = (XML)reader.Deserialize(stream);
-                AppInfo.Download_Firmware_AtmelSystemBinPath = basfolder;
+                AppInfo.Download_Firmware_AtmelSystemBinPath = binPath;
 
                 if (AppInfo.Width < MinWindowSize || AppInfo.Height < MinWindowSize)
                 {

@@ -45,9 +45,7 @@ namespace Printer_Utility
                 message = "System error.";
             }
 
-            string title = FormMain.appTitle;
-
-            MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(message, FormMain.appTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
