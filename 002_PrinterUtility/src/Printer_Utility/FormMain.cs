@@ -308,7 +308,7 @@ protected override void WndProc(ref Message m)
         {
             string s = "";
 
-            if (0xffffffff == errStatus && 0xffffffff == errError)
+            if (UInt32.MaxValue == errStatus && UInt32.MaxValue == errError)
             {
                 s = GetResourceString.GetString("STATUS_UNKNOWN");
             }
@@ -1325,8 +1325,8 @@ protected override void WndProc(ref Message m)
         {
             int received, nReceived;
             int itemsLeft = totalItem;
-            byte[] rePtr = ReadDataBuffer;
-            string rePtrString;
+            byte[] buffer = ReadDataBuffer;
+            string fieldText;
             List<ReceiveFormat> ptrResponse = new List<ReceiveFormat>(0);
             while (0 != itemsLeft)
             {
@@ -1334,25 +1334,25 @@ protected override void WndProc(ref Message m)
                 received = 0;
                 do
                 {
-                    nReceived = connection.Read(rePtr, received, 1);
+                    nReceived = connection.Read(buffer, received, 1);
                     received += nReceived;
-                } while (12 >= received && (0x2c != rePtr[received - 1]));
+                } while (12 >= received && (0x2c != buffer[received - 1]));
                 if (12 < received)
                     break;
-                rePtrString = System.Text.Encoding.ASCII.GetString(rePtr, 0, received - 1);
-                ptrData.Command = Convert.ToInt32(rePtrString, 10);
+                fieldText = System.Text.Encoding.ASCII.GetString(buffer, 0, received - 1);
+                ptrData.Command = Convert.ToInt32(fieldText, 10);
 
                 received = 0;
                 do
                 {
-                    nReceived = connection.Read(rePtr, received, 1);
+                    nReceived = connection.Read(buffer, received, 1);
                     received += nReceived;
-                } while (12 >= received && (0x2c != rePtr[received - 1]));
+                } while (12 >= received && (0x2c != buffer[received - 1]));
                 if (12 < received)
                     break;
-                rePtrString = System.Text.Encoding.ASCII.GetString(rePtr, 0, received - 1);
-                ptrData.Length = Convert.ToInt32(rePtrString, 10);
-                if (ptrData.Length < 0 || ptrData.Length >= rePtr.Length)
+                fieldText = System.Text.Encoding.ASCII.GetString(buffer, 0, received - 1);
+                ptrData.Length = Convert.ToInt32(fieldText, 10);
+                if (ptrData.Length < 0 || ptrData.Length >= buffer.Length)
                     break;
 
                 received = 0;
@@ -1360,11 +1360,11 @@ protected override void WndProc(ref Message m)
                 {
                     // Reads length + 1 bytes so the terminator is consumed; only the length data
                     // bytes are kept.
-                    nReceived = connection.Read(rePtr, received, ptrData.Length + 1 - received); //ptrData.Length + terminal '\0'
+                    nReceived = connection.Read(buffer, received, ptrData.Length + 1 - received); //ptrData.Length + terminal '\0'
                     received += nReceived;
                 } while (received < (ptrData.Length + 1));
                 ptrData.Data = new byte[ptrData.Length];
-                Array.Copy(rePtr, 0, ptrData.Data, 0, ptrData.Length);
+                Array.Copy(buffer, 0, ptrData.Data, 0, ptrData.Length);
                 ptrResponse.Add(ptrData);
                 itemsLeft--;
             }
