@@ -284,7 +284,7 @@ namespace Printer_Utility
 
         private void SaveSetting_Firmware()
         {
-            XML temp = this.setting.AppInfo;
+            XML appInfo = this.setting.AppInfo;
             List<ViewItem_Bin> list = new List<ViewItem_Bin>();
             foreach (ListViewItem item in this.listView_Firmware.Items)
             {
@@ -292,8 +292,8 @@ namespace Printer_Utility
                 viewItem.Checked = item.Checked;
                 list.Add(viewItem);
             }
-            temp.Download_Firmware_List = list.ToArray();
-            temp.Download_Firmware_CheckedDownloadToMemory = this.checkBox_DownloadToMemory.Checked;
+            appInfo.Download_Firmware_List = list.ToArray();
+            appInfo.Download_Firmware_CheckedDownloadToMemory = this.checkBox_DownloadToMemory.Checked;
         }
 
         private void button_Firmware_Select_Click(object sender, EventArgs e)
@@ -352,7 +352,7 @@ namespace Printer_Utility
             dialog.Argument = bin;
             dialog.Text = GetResourceString.GetString(this.sendToMemory ? "MSG_DOWNLOAD_TO_MEMORY_AND_EXECUTE" : "MSG_DOWNLOAD_AND_BURN");
             dialog.MessageBoxCaption = FormMain.appTitle;
-            dialog.AddDateTimeInfo = this.parentForm.AddDataTimeInfo;
+            dialog.AddDateTimeInfo = this.parentForm.AddDateTimeInfo;
             // Abort means the worker may still hold a connection, so it is closed here.
             if (DialogResult.Abort == dialog.ShowDialog())
             {
@@ -384,7 +384,7 @@ namespace Printer_Utility
                     {
                         index++;
                         index = myForm.ModifyPortListIndex(ref index);
-                        progressInfo = String.Format("[{0}], {1}, ", myForm.ConverProgressInfo(index), this.progressMessage);
+                        progressInfo = String.Format("[{0}], {1}, ", myForm.ConvertProgressInfo(index), this.progressMessage);
                         connection = myForm.CreateInterface(false, true, true, ref index, myForm.setting.AppInfo.Menu_ReadTimeout, myForm.setting.AppInfo.Menu_WriteTimeout, false);
                     }
                     catch (Exception ex)
