@@ -30,15 +30,15 @@ namespace Atmel_Module
             {
                 // The masked value is compared with each constant under the same mask. For
                 // example, 0x019803A2 & 0xFFF0FFE0 = 0x019003A0.
-                long diff = (long)data & (long)DBGU_CIDR_MASK;
-                if ((long)(CPU_AM9260 & DBGU_CIDR_MASK) == diff)
+                long chipId = (long)data & (long)DBGU_CIDR_MASK;
+                if ((long)(CPU_AM9260 & DBGU_CIDR_MASK) == chipId)
                 {
                     chipType = ATMELChipType.Chip_9260;
                     lowlevelinit_bin = "applet-lowlevelinit-at91sam9260.bin";
                     extram_bin = "applet-extram-at91sam9260.bin";
                     burn_bin = "applet-norflash-at91sam9260.bin";
                 }
-                else if ((long)(CPU_AM9G20 & DBGU_CIDR_MASK) == diff)
+                else if ((long)(CPU_AM9G20 & DBGU_CIDR_MASK) == chipId)
                 {
                     chipType = ATMELChipType.Chip_9G20;
                     lowlevelinit_bin = "applet-lowlevelinit-at91sam9g20.bin";
@@ -297,7 +297,7 @@ namespace Atmel_Module
             // Only for the 9G20, a word is written to 0xFFFFF400 before the applet is loaded.
             if (ATMELChipType.Chip_9G20 == chipType)
             {
-                dll.Write_Int((int)0x00000100, (uint)0xFFFFF400);
+                dll.Write_Int(0x00000100, 0xFFFFF400);
             }
             // samBin_path must already end with a backslash; ATMEL_init sets it that way.
             download_File2Memory(samBin_path + sam_bin, addr);
@@ -430,13 +430,13 @@ namespace Atmel_Module
             dll.Write_Int(0x04000000, 0xFFFFF430);
 
             int readData = 0;
-            uint addrMask = 0x00200000;
+            uint readAddr = 0x00200000;
             // Reads the 64 words from 0x00200000 to 0x002000FC. The values are discarded.
-            while (addrMask < (0x00200000 + 256))
+            while (readAddr < (0x00200000 + 256))
             {
-                dll.Read_Int(ref readData, addrMask);
+                dll.Read_Int(ref readData, readAddr);
 
-                addrMask += 4;
+                readAddr += 4;
             }
 
             message = "";
@@ -580,9 +580,9 @@ namespace Atmel_Module
             return err_code;
         }
 
-        public static int ATMEL_write_data(uint addr, byte[] read_data, uint read_size)
+        public static int ATMEL_write_data(uint addr, byte[] write_data, uint write_size)
         {
-            dll.Write_Data(addr, read_data, (Int32)read_size);
+            dll.Write_Data(addr, write_data, (Int32)write_size);
             return err_code;
         }
     }
