@@ -64,7 +64,7 @@ namespace Printer_Utility.Tests
             Assert.Equal(new[] { bad }, bin.InvalidFileNames);
             Assert.Equal(new[] { "Command", good }, bin.AvailFileNames);
             Assert.Equal(2, bin.QueueBuffer.Count);
-            Assert.Null(AnalyseAtmelBin.CheckAtemlBin(bad));
+            Assert.Null(AnalyseAtmelBin.CheckAtmelBin(bad));
         }
 
         [Fact]

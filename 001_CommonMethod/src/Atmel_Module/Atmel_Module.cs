@@ -72,11 +72,11 @@ namespace Atmel_Module
         static Encoding encode = Encoding.ASCII;
         static CRC32 _crc32 = new CRC32();
 
-        uint z;    // total length of all bin files
+        uint totalLength;    // total length of all bin files
         #endregion
 
         public Queue<byte[]> QueueBuffer { get { return queueBuf; } }
-        public UInt32 TotalLength { get { return z; } internal set { z = value; } }
+        public UInt32 TotalLength { get { return totalLength; } internal set { totalLength = value; } }
         public string[] InvalidFileNames { get { return _listInvalidNames; } }
         public string[] AvailFileNames { get { return _listAvailNames; } }
 
@@ -171,7 +171,7 @@ namespace Atmel_Module
         /// </summary>
         /// <param name="filename">a bin file's name</param>
         /// <returns>return null if input name isn't a valid file</returns>
-        public static byte[] CheckAtemlBin(string filename)
+        public static byte[] CheckAtmelBin(string filename)
         {
             byte[] buffer = null;
             BinHead binHead;
@@ -295,20 +295,20 @@ namespace Atmel_Module
             BinHead binHead;
             byte[] buffer;
             string name;
-            int j, availCount = 0, availIndex = 0;
+            int j, availCount = 0, invalidCount = 0;
 
             uint length = 0;
 
             #region    inquest file's validity
             foreach (string itvFilename in _listBinFile)
             {
-                if (null == (buffer = CheckAtemlBin(name = itvFilename)))
+                if (null == (buffer = CheckAtmelBin(name = itvFilename)))
                 {
                     // Rejected names are collected here. A null list on return means every file
                     // passed.
-                    availIndex++;
-                    Array.Resize(ref _listInvalidNames, availIndex);
-                    _listInvalidNames[availIndex - 1] = name;
+                    invalidCount++;
+                    Array.Resize(ref _listInvalidNames, invalidCount);
+                    _listInvalidNames[invalidCount - 1] = name;
 
                     continue;
                 }
@@ -320,9 +320,9 @@ namespace Atmel_Module
                     binHead = (BinHead)ConvertFunction.ByteArrayToStructure(buffer, binHead.GetType(), 0);;
                     if ((TYPE_FONT == binHead.type) && (SUBTYPE_SPECIAL == binHead.subtype))
                     {
-                        availIndex++;
-                        Array.Resize(ref _listInvalidNames, availIndex);
-                        _listInvalidNames[availIndex - 1] = name;
+                        invalidCount++;
+                        Array.Resize(ref _listInvalidNames, invalidCount);
+                        _listInvalidNames[invalidCount - 1] = name;
 
                         continue;
                     }

@@ -207,7 +207,7 @@ namespace Printer_Utility
         /// </summary>
         public void AddFirmwareFile(string fileName)
         {
-            byte[] buffer = AnalyseAtmelBin.CheckAtemlBin(fileName);
+            byte[] buffer = AnalyseAtmelBin.CheckAtmelBin(fileName);
             if (null == buffer)
             {
                 MessageBox.Show(GetResourceString.GetString("MSG_NOT_ATMEL_BIN_BE_FOUND") + Environment.NewLine + fileName, FormMain.appTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
