@@ -12,7 +12,7 @@ namespace Common_Method
     public class GetResourceString
     {
         private static ResourceManager res_man;    //To hold our ResourceManager object
-        private static CultureInfo cul;                  //To hold our CultureInfo object
+        private static CultureInfo culture;                  //To hold our CultureInfo object
 
         /// <summary>
         /// Load the resource in order to be able to use Get
@@ -34,7 +34,7 @@ namespace Common_Method
             {
                 language = CultureInfo.InstalledUICulture.Name;
             }
-            cul = CultureInfo.CreateSpecificCulture(language);
+            culture = CultureInfo.CreateSpecificCulture(language);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Common_Method
         /// <returns></returns>
         public static string GetString(string str)
         {
-            return res_man.GetString(str, cul);
+            return res_man.GetString(str, culture);
         }
 
         /// <summary>
@@ -65,16 +65,16 @@ namespace Common_Method
         /// <returns></returns>
         public static string GetString(ResourceManager resManager, string str)
         {
-            return resManager.GetString(str, cul);
+            return resManager.GetString(str, culture);
         }
 
         /// <summary>
         /// Return the combox item in resource
         /// </summary>
-        public static string GetComboBoxItemsSring(ResourceManager resManager, string comboBoxName, int index)
+        public static string GetComboBoxItemsString(ResourceManager resManager, string comboBoxName, int index)
         {
 
-            return resManager.GetString(comboBoxName + ".Items" + (index == 0 ? "" : index.ToString(CultureInfo.InvariantCulture)), cul);
+            return resManager.GetString(comboBoxName + ".Items" + (index == 0 ? "" : index.ToString(CultureInfo.InvariantCulture)), culture);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Common_Method
                 cb.Items.Clear();
                 for (int index = 0; index < count; index++)
                 {
-                    cb.Items.Add(GetComboBoxItemsSring(resManager,cb.Name, index));
+                    cb.Items.Add(GetComboBoxItemsString(resManager,cb.Name, index));
                 }
             }
         }
@@ -108,7 +108,7 @@ namespace Common_Method
                 cb.Items.Clear();
                 for (int index = 0; index < count; index++)
                 {
-                    cb.Items.Add(GetComboBoxItemsSring(resManager,cb.Name, index));
+                    cb.Items.Add(GetComboBoxItemsString(resManager,cb.Name, index));
                 }
             }
         }
