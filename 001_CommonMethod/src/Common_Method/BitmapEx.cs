@@ -88,11 +88,10 @@ namespace Common_Method
             // because the bitmap's rows are padded, so lineSize must not exceed the stride.
             Int32 lineSize = sourcesize / height;
             Int32 lineOffset = 0;
-            Int32 stride;
             for (Int32 y = 0; y < height; y++)
             {
-                stride = y * bitmapData.Stride;
-                pNative = (IntPtr)((Int64)bitmapData.Scan0 + stride);
+                lineOffset = y * bitmapData.Stride;
+                pNative = (IntPtr)((Int64)bitmapData.Scan0 + lineOffset);
                 Marshal.Copy(source, lineSize * y, pNative, lineSize);
             }
             bitmap.UnlockBits(bitmapData);
