@@ -610,14 +610,14 @@ namespace Common_Method
                     if (DialogResult.OK == myDialog.ShowDialog())
                     {
                         // If writing throws, the writer is still closed and the failure is shown.
-                        using TextWriter write = new StreamWriter(myDialog.FileName);
+                        using TextWriter writer = new StreamWriter(myDialog.FileName);
 
-                        foreach (string _text in this.textBox.Lines)
+                        foreach (string line in this.textBox.Lines)
                         {
-                            write.WriteLine(_text);
+                            writer.WriteLine(line);
                         }
 
-                        write.Close();
+                        writer.Close();
                     }
 
                     myDialog.Dispose();
