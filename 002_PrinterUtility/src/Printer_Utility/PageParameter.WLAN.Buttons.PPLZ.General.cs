@@ -51,17 +51,17 @@ namespace Printer_Utility
             parentForm.GetParameter(sendString, commandCount, new SetDataToPageObject(SetData_Page_WLAN), false);
         }
 
-        private int ad, ae;
+        private int currentPPLZLabelUnitIndex, currentPPLZPOSUnitIndex;
 
         public int CurrentPPLZLabelUnitIndex
         {
-            get { return ad; }
-            set { ad = value; }
+            get { return currentPPLZLabelUnitIndex; }
+            set { currentPPLZLabelUnitIndex = value; }
         }
         public int CurrentPPLZPOSUnitIndex
         {
-            get { return ae; }
-            set { ae = value; }
+            get { return currentPPLZPOSUnitIndex; }
+            set { currentPPLZPOSUnitIndex = value; }
         }
 
         public int CurrentPPLZLabelWidth
