@@ -196,8 +196,8 @@ namespace Printer_Utility
         private string GetData_Page_PPLBGeneral(bool isGet, ref int commandCount)
         {
             string str = null;
-            string strLen;
-            int xposition;
+            string strVal;
+            int position;
 
             // Every command added here must also bump commandCount, or the caller waits for the
             // wrong number of replies.
@@ -208,10 +208,10 @@ namespace Printer_Utility
             }
             else
             {
-                strLen = comboBox_PPLB_Supply_SensorType.SelectedIndex.ToString(CultureInfo.InvariantCulture);
+                strVal = comboBox_PPLB_Supply_SensorType.SelectedIndex.ToString(CultureInfo.InvariantCulture);
                 // The length field is the character count of the value text. For example,
                 // SelectedIndex 2 gives "40,1,2;".
-                str += string.Format("{0},{1},{2};", 40, strLen.Length, strLen);
+                str += string.Format("{0},{1},{2};", 40, strVal.Length, strVal);
             }
 
             commandCount++;
@@ -245,9 +245,9 @@ namespace Printer_Utility
             {
                 // The decimal is cast to int, dropping any fraction. An X offset of -12 gives
                 // "41,3,-12;", where the minus sign counts toward the length.
-                xposition = (int)numericUpDown_PPLB_Position_X.Value;
-                strLen = xposition.ToString(CultureInfo.InvariantCulture);
-                str += string.Format("{0},{1},{2};", 41, strLen.Length, strLen);
+                position = (int)numericUpDown_PPLB_Position_X.Value;
+                strVal = position.ToString(CultureInfo.InvariantCulture);
+                str += string.Format("{0},{1},{2};", 41, strVal.Length, strVal);
             }
 
             commandCount++;
@@ -257,9 +257,9 @@ namespace Printer_Utility
             }
             else
             {
-                xposition = (int)numericUpDown_PPLB_Position_Y.Value;
-                strLen = xposition.ToString(CultureInfo.InvariantCulture);
-                str += string.Format("{0},{1},{2};", 42, strLen.Length, strLen);
+                position = (int)numericUpDown_PPLB_Position_Y.Value;
+                strVal = position.ToString(CultureInfo.InvariantCulture);
+                str += string.Format("{0},{1},{2};", 42, strVal.Length, strVal);
             }
 
             // Read and write requests are wrapped by different ArgCommand helpers, and both
@@ -553,36 +553,36 @@ namespace Printer_Utility
             //modify textbox effection
             ModifyData_Page_WLAN();
 
-            XML saveOne = setting.AppInfo;
-            saveOne.Parameter_WLAN_CheckedInit = checkBox_WLAN_Init.Checked;
+            XML paraValue = setting.AppInfo;
+            paraValue.Parameter_WLAN_CheckedInit = checkBox_WLAN_Init.Checked;
 
-            saveOne.Parameter_WLAN_JoinIndex = comboBox_WLAN_Join.SelectedIndex;
+            paraValue.Parameter_WLAN_JoinIndex = comboBox_WLAN_Join.SelectedIndex;
             // A country name not in the list is stored as -1.
-            saveOne.Parameter_WLAN_Country = CountryStringToCountryCode(comboBox_WLAN_Country_Code.Text);
+            paraValue.Parameter_WLAN_Country = CountryStringToCountryCode(comboBox_WLAN_Country_Code.Text);
             // This throws if the channel text is empty or not a base-10 number.
-            saveOne.Parameter_WLAN_Channel = Convert.ToInt32(comboBox_WLAN_Channel.Text, 10);
-            saveOne.Parameter_WLAN_Authentication = comboBox_WLAN_Authentication.SelectedIndex;
+            paraValue.Parameter_WLAN_Channel = Convert.ToInt32(comboBox_WLAN_Channel.Text, 10);
+            paraValue.Parameter_WLAN_Authentication = comboBox_WLAN_Authentication.SelectedIndex;
             // Text missing from the code table is saved as -1 by StringToCode's lookup convention
             // only if the combo box is empty or its text does not match a table entry.
-            saveOne.Parameter_WLAN_WEP = StringToCode(Constant.strWEP, comboBox_WLAN_WEP.Text);
-            saveOne.Parameter_WLAN_WEP_KeyIndex = comboBox_WLAN_WEP_KeyIndex.Text;
-            saveOne.Parameter_WLAN_WEP_InputTypeIndex = comboBox_WLAN_WEP_InputType.SelectedIndex;
-            saveOne.Parameter_WLAN_WPA_Encryption = StringToCode(Constant.strWPAEncryption, comboBox_WLAN_WPA_Encryption.Text);
-            saveOne.Parameter_WLAN_EAP_Method = StringToCode(Constant.strEAP, comboBox_WLAN_EAP_Method.Text);
-            saveOne.Parameter_WLAN_SSID = textBox_WLAN_SSID.Text;
-            saveOne.Parameter_WLAN_Device_ID = textBox_WLAN_Device_ID.Text;
-            saveOne.Parameter_WLAN_PortNumber = (int)numericUpDown_WLAN_PortNumber.Value;
-            saveOne.Parameter_WLAN_DHCPIndex = comboBox_WLAN_DHCP.SelectedIndex;
-            saveOne.Parameter_WLAN_IP = ipAddressControl_WLAN_IP.Text;
-            saveOne.Parameter_WLAN_Submask = ipAddressControl_WLAN_Submask.Text;
-            saveOne.Parameter_WLAN_Gateway = ipAddressControl_WLAN_Gateway.Text;
-            saveOne.Parameter_WLAN_WEP_Key1 = textBox_WLAN_WEP_Key1.Text;
-            saveOne.Parameter_WLAN_WEP_Key2 = textBox_WLAN_WEP_Key2.Text;
-            saveOne.Parameter_WLAN_WEP_Key3 = textBox_WLAN_WEP_Key3.Text;
-            saveOne.Parameter_WLAN_WEP_Key4 = textBox_WLAN_WEP_Key4.Text;
-            saveOne.Parameter_WLAN_WPA_Key = textBox_WLAN_WPA_Key.Text;
-            saveOne.Parameter_WLAN_EAP_UserName = textBox_WLAN_EAP_User_Name.Text;
-            saveOne.Parameter_WLAN_EAP_Password = textBox_WLAN_EAP_Password.Text;
+            paraValue.Parameter_WLAN_WEP = StringToCode(Constant.strWEP, comboBox_WLAN_WEP.Text);
+            paraValue.Parameter_WLAN_WEP_KeyIndex = comboBox_WLAN_WEP_KeyIndex.Text;
+            paraValue.Parameter_WLAN_WEP_InputTypeIndex = comboBox_WLAN_WEP_InputType.SelectedIndex;
+            paraValue.Parameter_WLAN_WPA_Encryption = StringToCode(Constant.strWPAEncryption, comboBox_WLAN_WPA_Encryption.Text);
+            paraValue.Parameter_WLAN_EAP_Method = StringToCode(Constant.strEAP, comboBox_WLAN_EAP_Method.Text);
+            paraValue.Parameter_WLAN_SSID = textBox_WLAN_SSID.Text;
+            paraValue.Parameter_WLAN_Device_ID = textBox_WLAN_Device_ID.Text;
+            paraValue.Parameter_WLAN_PortNumber = (int)numericUpDown_WLAN_PortNumber.Value;
+            paraValue.Parameter_WLAN_DHCPIndex = comboBox_WLAN_DHCP.SelectedIndex;
+            paraValue.Parameter_WLAN_IP = ipAddressControl_WLAN_IP.Text;
+            paraValue.Parameter_WLAN_Submask = ipAddressControl_WLAN_Submask.Text;
+            paraValue.Parameter_WLAN_Gateway = ipAddressControl_WLAN_Gateway.Text;
+            paraValue.Parameter_WLAN_WEP_Key1 = textBox_WLAN_WEP_Key1.Text;
+            paraValue.Parameter_WLAN_WEP_Key2 = textBox_WLAN_WEP_Key2.Text;
+            paraValue.Parameter_WLAN_WEP_Key3 = textBox_WLAN_WEP_Key3.Text;
+            paraValue.Parameter_WLAN_WEP_Key4 = textBox_WLAN_WEP_Key4.Text;
+            paraValue.Parameter_WLAN_WPA_Key = textBox_WLAN_WPA_Key.Text;
+            paraValue.Parameter_WLAN_EAP_UserName = textBox_WLAN_EAP_User_Name.Text;
+            paraValue.Parameter_WLAN_EAP_Password = textBox_WLAN_EAP_Password.Text;
         }
 
         private void Load_Country()
@@ -613,16 +613,16 @@ namespace Printer_Utility
                 CurrentCountry = defaultValue.Parameter_WLAN_Country;
                 countryIndex = CountryCodeToCountryIndex(CurrentCountry);
             }
-            int strMaxCHValue = Constant.strCountryList[countryIndex].max;
-            int strMinCHValue = Constant.strCountryList[countryIndex].min;
+            int maxChannel = Constant.strCountryList[countryIndex].max;
+            int minChannel = Constant.strCountryList[countryIndex].min;
 
             // The channel list is rebuilt only when its size differs from the country range. For
             // example, min 1 and max 11 needs 11 items. Two ranges of equal size but different
             // bounds would keep the old items.
-            if (strMaxCHValue - strMinCHValue + 1 != comboBox_WLAN_Channel.Items.Count)
+            if (maxChannel - minChannel + 1 != comboBox_WLAN_Channel.Items.Count)
             {
                 comboBox_WLAN_Channel.Items.Clear();
-                for (int i = strMinCHValue; i <= strMaxCHValue; i++)
+                for (int i = minChannel; i <= maxChannel; i++)
                 {
                     comboBox_WLAN_Channel.Items.Add(i.ToString(CultureInfo.InvariantCulture));
                 }
@@ -931,11 +931,11 @@ namespace Printer_Utility
             //invalid value
             int nIndex = -1;
             int countryIndex = CountryCodeToCountryIndex(CurrentCountry);
-            int strMaxCHValue = Constant.strCountryList[countryIndex].max;
-            int strMinCHValue = Constant.strCountryList[countryIndex].min;
-            if (strMinCHValue <= value && value <= strMaxCHValue)
+            int maxChannel = Constant.strCountryList[countryIndex].max;
+            int minChannel = Constant.strCountryList[countryIndex].min;
+            if (minChannel <= value && value <= maxChannel)
             {
-                nIndex = value - strMinCHValue;
+                nIndex = value - minChannel;
             }
 
             return nIndex;

@@ -207,14 +207,14 @@ namespace Printer_Utility
 
         private void numericUpDown_Leave(object sender, EventArgs e)
         {
-            NumericUpDown dw = sender as NumericUpDown;
-            if (String.IsNullOrEmpty(dw.Text))
+            NumericUpDown numeric = sender as NumericUpDown;
+            if (String.IsNullOrEmpty(numeric.Text))
             {
                 // Rebuilds the text when the box was left empty. With Hexadecimal off and
                 // DecimalPlaces 2, the built format is "{0:D2}", so a Value of 7 shows as "07".
                 // Value is cut to an int first, so any fraction is not shown.
-                string format = String.Format("{2}0:{0}{1}{3}", dw.Hexadecimal ? "X" : "D", dw.DecimalPlaces, "{", "}");
-                dw.Text = String.Format(format, (int)dw.Value);
+                string format = String.Format("{2}0:{0}{1}{3}", numeric.Hexadecimal ? "X" : "D", numeric.DecimalPlaces, "{", "}");
+                numeric.Text = String.Format(format, (int)numeric.Value);
             }
         }
 
@@ -529,18 +529,18 @@ namespace Printer_Utility
             if (DialogResult.No == MessageBox.Show(Common_Method.GetResourceString.GetString( "MSG_UPDATE_PARAMETER"), FormMain.appTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 return;
             ModifyData_Page_COM();
-            string strDate = GetData_Page_COM(false, ref commandcount);
+            string strData = GetData_Page_COM(false, ref commandcount);
             // The parameter block is wrapped with the special prefix, then reboot and exit, before
             // sending.
-            strDate = Constant.strSpecial + strDate + Constant.strReboot1 + Constant.strExit;
-            parentForm.SendData(strDate, true, null);
+            strData = Constant.strSpecial + strData + Constant.strReboot1 + Constant.strExit;
+            parentForm.SendData(strData, true, null);
         }
 
         private void button_COM_Get_Click(object sender, EventArgs e)
         {
             int commandcount = 0;
-            string strDate = GetData_Page_COM(true, ref commandcount);
-            parentForm.GetParameter(strDate, commandcount, SetData_Page_COM, false);
+            string strData = GetData_Page_COM(true, ref commandcount);
+            parentForm.GetParameter(strData, commandcount, SetData_Page_COM, false);
         }
 
         #endregion
@@ -762,16 +762,16 @@ namespace Printer_Utility
             if (DialogResult.No == MessageBox.Show(Common_Method.GetResourceString.GetString( "MSG_UPDATE_PARAMETER"), FormMain.appTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 return;
             ModifyData_Page_IPL();
-            string strDate = GetData_Page_IPLGeneral(false, ref commandcount);
-            strDate = Constant.strSpecial + strDate + Constant.strReboot1 + Constant.strExit;
-            parentForm.SendData(strDate, true, null);
+            string strData = GetData_Page_IPLGeneral(false, ref commandcount);
+            strData = Constant.strSpecial + strData + Constant.strReboot1 + Constant.strExit;
+            parentForm.SendData(strData, true, null);
         }
 
         private void button_IPL_General_Get_Click(object sender, EventArgs e)
         {
             int commandcount = 0;
-            string strDate = GetData_Page_IPLGeneral(true, ref commandcount);
-            parentForm.GetParameter(strDate, commandcount, SetData_Page_IPLGeneral, true);
+            string strData = GetData_Page_IPLGeneral(true, ref commandcount);
+            parentForm.GetParameter(strData, commandcount, SetData_Page_IPLGeneral, true);
         }
         #endregion
 

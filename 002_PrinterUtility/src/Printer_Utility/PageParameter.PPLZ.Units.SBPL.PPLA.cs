@@ -19,7 +19,7 @@ namespace Printer_Utility
         /// </summary>
         private void comboBox_PPLZ_Label_Unit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            XML lSetting = new XML();
+            XML defaultValue = new XML();
             // The index is stored before the -1 check. So after the list is cleared,
             // CurrentPPLZLabelUnitIndex is -1 and the Leave handler matches no case.
             CurrentPPLZLabelUnitIndex = comboBox_PPLZ_Label_Unit.SelectedIndex;
@@ -45,8 +45,8 @@ namespace Printer_Utility
                         // If assigning Value fails, both stored forms are reset from a new XML.
                         // That keeps mm and inch in step before the default is shown. The fallback
                         // assignment is not guarded.
-                        CurrentPPLZLabelWidth = lSetting.Parameter_PPLZGeneral_LabelWidth;
-                        setting.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch = lSetting.Parameter_PPLZGeneral_LabelWidth_inch;
+                        CurrentPPLZLabelWidth = defaultValue.Parameter_PPLZGeneral_LabelWidth;
+                        setting.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch = defaultValue.Parameter_PPLZGeneral_LabelWidth_inch;
                         numericUpDown_PPLZ_LabelWidth.Value = UnitConverter.MM0_1ToMM(CurrentPPLZLabelWidth);
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_LabelHeight, UnitType.mm, Constant.strLabelHeight);
@@ -56,8 +56,8 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        CurrentPPLZLabelHeight = lSetting.Parameter_PPLZGeneral_LabelHeight;
-                        setting.AppInfo.Parameter_PPLZGeneral_LabelHeight_inch = lSetting.Parameter_PPLZGeneral_LabelHeight_inch;
+                        CurrentPPLZLabelHeight = defaultValue.Parameter_PPLZGeneral_LabelHeight;
+                        setting.AppInfo.Parameter_PPLZGeneral_LabelHeight_inch = defaultValue.Parameter_PPLZGeneral_LabelHeight_inch;
                         numericUpDown_PPLZ_LabelHeight.Value = UnitConverter.MM0_1ToMM(CurrentPPLZLabelHeight);
                     }
                     break;
@@ -72,8 +72,8 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        CurrentPPLZLabelWidth = lSetting.Parameter_PPLZGeneral_LabelWidth;
-                        setting.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch = lSetting.Parameter_PPLZGeneral_LabelWidth_inch;
+                        CurrentPPLZLabelWidth = defaultValue.Parameter_PPLZGeneral_LabelWidth;
+                        setting.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch = defaultValue.Parameter_PPLZGeneral_LabelWidth_inch;
                         numericUpDown_PPLZ_LabelWidth.Value = UnitConverter.Inch0_01ToInch(setting.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch);
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_LabelHeight, UnitType.inch, Constant.strLabelHeight);
@@ -83,8 +83,8 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        CurrentPPLZLabelHeight = lSetting.Parameter_PPLZGeneral_LabelHeight;
-                        setting.AppInfo.Parameter_PPLZGeneral_LabelHeight_inch = lSetting.Parameter_PPLZGeneral_LabelHeight_inch;
+                        CurrentPPLZLabelHeight = defaultValue.Parameter_PPLZGeneral_LabelHeight;
+                        setting.AppInfo.Parameter_PPLZGeneral_LabelHeight_inch = defaultValue.Parameter_PPLZGeneral_LabelHeight_inch;
                         numericUpDown_PPLZ_LabelHeight.Value = UnitConverter.Inch0_01ToInch(setting.AppInfo.Parameter_PPLZGeneral_LabelHeight_inch);
                     }
                     break;
@@ -122,7 +122,7 @@ namespace Printer_Utility
         /// </summary>
         private void comboBox_PPLZ_POS_Unit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            XML lSetting = new XML();
+            XML defaultValue = new XML();
             CurrentPPLZPOSUnitIndex = comboBox_PPLZ_POS_Unit.SelectedIndex;
             if (-1 == comboBox_PPLZ_POS_Unit.SelectedIndex) return;
             setting.AppInfo.Parameter_PPLZGeneral_PositionUnitType = Constant.strPositionUnit[CurrentPPLZPOSUnitIndex].Type;
@@ -144,9 +144,9 @@ namespace Printer_Utility
                     {
                         // On an out-of-range value, all three forms are reset together so that
                         // they stay consistent with one another.
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm = lSetting.Parameter_PPLZGeneral_PositionX_mm;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch = lSetting.Parameter_PPLZGeneral_PositionX_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX = lSetting.Parameter_PPLZGeneral_PositionX;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm = defaultValue.Parameter_PPLZGeneral_PositionX_mm;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch = defaultValue.Parameter_PPLZGeneral_PositionX_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX = defaultValue.Parameter_PPLZGeneral_PositionX;
                         numericUpDown_PPLZ_Position_X.Value = UnitConverter.MM0_1ToMM(setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm);
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_Position_Y, UnitType.mm, Constant.strPOSPPLZPositionY, UnitType.dots, parentForm.CurrentDPIValue);
@@ -156,9 +156,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm = lSetting.Parameter_PPLZGeneral_PositionY_mm;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch = lSetting.Parameter_PPLZGeneral_PositionY_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY = lSetting.Parameter_PPLZGeneral_PositionY;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm = defaultValue.Parameter_PPLZGeneral_PositionY_mm;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch = defaultValue.Parameter_PPLZGeneral_PositionY_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY = defaultValue.Parameter_PPLZGeneral_PositionY;
                         numericUpDown_PPLZ_Position_Y.Value = UnitConverter.MM0_1ToMM(setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm);
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_TearOff, UnitType.mm, Constant.strPOSTearOff, UnitType.mm, parentForm.CurrentDPIValue);
@@ -168,9 +168,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff = lSetting.Parameter_PPLZGeneral_TearOff;
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = lSetting.Parameter_PPLZGeneral_TearOff_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = lSetting.Parameter_PPLZGeneral_TearOff_dots;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff = defaultValue.Parameter_PPLZGeneral_TearOff;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = defaultValue.Parameter_PPLZGeneral_TearOff_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = defaultValue.Parameter_PPLZGeneral_TearOff_dots;
                         numericUpDown_PPLZ_TearOff.Value = UnitConverter.MM0_1ToMM(setting.AppInfo.Parameter_PPLZGeneral_TearOff);
                     }
                     break;
@@ -183,9 +183,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm = lSetting.Parameter_PPLZGeneral_PositionX_mm;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch = lSetting.Parameter_PPLZGeneral_PositionX_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX = lSetting.Parameter_PPLZGeneral_PositionX;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm = defaultValue.Parameter_PPLZGeneral_PositionX_mm;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch = defaultValue.Parameter_PPLZGeneral_PositionX_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX = defaultValue.Parameter_PPLZGeneral_PositionX;
                         numericUpDown_PPLZ_Position_X.Value = UnitConverter.Inch0_01ToInch(setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch);
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_Position_Y, UnitType.inch, Constant.strPOSPPLZPositionY, UnitType.dots, parentForm.CurrentDPIValue);
@@ -195,9 +195,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm = lSetting.Parameter_PPLZGeneral_PositionY_mm;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch = lSetting.Parameter_PPLZGeneral_PositionY_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY = lSetting.Parameter_PPLZGeneral_PositionY;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm = defaultValue.Parameter_PPLZGeneral_PositionY_mm;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch = defaultValue.Parameter_PPLZGeneral_PositionY_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY = defaultValue.Parameter_PPLZGeneral_PositionY;
                         numericUpDown_PPLZ_Position_Y.Value = UnitConverter.Inch0_01ToInch(setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch);
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_TearOff, UnitType.inch, Constant.strPOSTearOff, UnitType.mm, parentForm.CurrentDPIValue);
@@ -207,9 +207,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff = lSetting.Parameter_PPLZGeneral_TearOff;
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = lSetting.Parameter_PPLZGeneral_TearOff_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = lSetting.Parameter_PPLZGeneral_TearOff_dots;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff = defaultValue.Parameter_PPLZGeneral_TearOff;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = defaultValue.Parameter_PPLZGeneral_TearOff_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = defaultValue.Parameter_PPLZGeneral_TearOff_dots;
                         numericUpDown_PPLZ_TearOff.Value = UnitConverter.Inch0_01ToInch(setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch);
                     }
                     break;
@@ -222,9 +222,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm = lSetting.Parameter_PPLZGeneral_PositionX_mm;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch = lSetting.Parameter_PPLZGeneral_PositionX_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionX = lSetting.Parameter_PPLZGeneral_PositionX;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_mm = defaultValue.Parameter_PPLZGeneral_PositionX_mm;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX_inch = defaultValue.Parameter_PPLZGeneral_PositionX_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionX = defaultValue.Parameter_PPLZGeneral_PositionX;
                         numericUpDown_PPLZ_Position_X.Value = setting.AppInfo.Parameter_PPLZGeneral_PositionX;
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_Position_Y, UnitType.dots, Constant.strPOSPPLZPositionY, UnitType.dots, parentForm.CurrentDPIValue);
@@ -234,9 +234,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm = lSetting.Parameter_PPLZGeneral_PositionY_mm;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch = lSetting.Parameter_PPLZGeneral_PositionY_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_PositionY = lSetting.Parameter_PPLZGeneral_PositionY;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_mm = defaultValue.Parameter_PPLZGeneral_PositionY_mm;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY_inch = defaultValue.Parameter_PPLZGeneral_PositionY_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_PositionY = defaultValue.Parameter_PPLZGeneral_PositionY;
                         numericUpDown_PPLZ_Position_Y.Value = setting.AppInfo.Parameter_PPLZGeneral_PositionY;
                     }
                     SetNumericUpDownCondition(numericUpDown_PPLZ_TearOff, UnitType.dots, Constant.strPOSTearOff, UnitType.mm, parentForm.CurrentDPIValue);
@@ -246,9 +246,9 @@ namespace Printer_Utility
                     }
                     catch
                     {
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff = lSetting.Parameter_PPLZGeneral_TearOff;
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = lSetting.Parameter_PPLZGeneral_TearOff_inch;
-                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = lSetting.Parameter_PPLZGeneral_TearOff_dots;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff = defaultValue.Parameter_PPLZGeneral_TearOff;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = defaultValue.Parameter_PPLZGeneral_TearOff_inch;
+                        setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = defaultValue.Parameter_PPLZGeneral_TearOff_dots;
                         numericUpDown_PPLZ_TearOff.Value = setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots;
                     }
                     break;

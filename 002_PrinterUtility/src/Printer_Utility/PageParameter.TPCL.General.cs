@@ -21,89 +21,89 @@ namespace Printer_Utility
             this.textBox_TPCL_Product_ProductSerialNumber.Enabled = false;
             // A freshly constructed XML supplies the default used for every out-of-range value
             // below.
-            XML oldpara = new XML();
+            XML defaultValue = new XML();
             if (paraValue.Parameter_TPCLGeneral_CharCodeIndex < 0 || paraValue.Parameter_TPCLGeneral_CharCodeIndex >= this.comboBox_TPCL_Image_CharCode.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_CharCodeIndex = oldpara.Parameter_TPCLGeneral_CharCodeIndex;
+                paraValue.Parameter_TPCLGeneral_CharCodeIndex = defaultValue.Parameter_TPCLGeneral_CharCodeIndex;
             }
             this.comboBox_TPCL_Image_CharCode.SelectedIndex = paraValue.Parameter_TPCLGeneral_CharCodeIndex;
             if (paraValue.Parameter_TPCLGeneral_ZeroFontIndex < 0 || paraValue.Parameter_TPCLGeneral_ZeroFontIndex >= this.comboBox_TPCL_Image_ZeroFont.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_ZeroFontIndex = oldpara.Parameter_TPCLGeneral_ZeroFontIndex;
+                paraValue.Parameter_TPCLGeneral_ZeroFontIndex = defaultValue.Parameter_TPCLGeneral_ZeroFontIndex;
             }
             this.comboBox_TPCL_Image_ZeroFont.SelectedIndex = paraValue.Parameter_TPCLGeneral_ZeroFontIndex;
             // The EURO code is checked against the numeric control's own Minimum and Maximum.
             // Setting Value outside them would throw.
             if ((decimal)paraValue.Parameter_TPCLGeneral_EUROCode < this.numericUpDown_TPCL_Image_EUROCode.Minimum || (decimal)paraValue.Parameter_TPCLGeneral_EUROCode > this.numericUpDown_TPCL_Image_EUROCode.Maximum)
             {
-                paraValue.Parameter_TPCLGeneral_EUROCode = oldpara.Parameter_TPCLGeneral_EUROCode;
+                paraValue.Parameter_TPCLGeneral_EUROCode = defaultValue.Parameter_TPCLGeneral_EUROCode;
             }
             this.numericUpDown_TPCL_Image_EUROCode.Value = (decimal)paraValue.Parameter_TPCLGeneral_EUROCode;
             if (paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex < 0 || paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex >= this.comboBox_TPCL_Image_MaxiCodeSpec.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex = oldpara.Parameter_TPCLGeneral_MaxiCodeSpecIndex;
+                paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex = defaultValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex;
             }
             this.comboBox_TPCL_Image_MaxiCodeSpec.SelectedIndex = paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex;
             if (paraValue.Parameter_TPCLGeneral_RibbonSensorIndex < 0 || paraValue.Parameter_TPCLGeneral_RibbonSensorIndex >= this.comboBox_TPCL_Supply_RibbonSensor.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_RibbonSensorIndex = oldpara.Parameter_TPCLGeneral_RibbonSensorIndex;
+                paraValue.Parameter_TPCLGeneral_RibbonSensorIndex = defaultValue.Parameter_TPCLGeneral_RibbonSensorIndex;
             }
             this.comboBox_TPCL_Supply_RibbonSensor.SelectedIndex = paraValue.Parameter_TPCLGeneral_RibbonSensorIndex;
             if (paraValue.Parameter_TPCLGeneral_MultipleLabelIndex < 0 || paraValue.Parameter_TPCLGeneral_MultipleLabelIndex >= this.comboBox_TPCL_Supply_MultipleLabel.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_MultipleLabelIndex = oldpara.Parameter_TPCLGeneral_MultipleLabelIndex;
+                paraValue.Parameter_TPCLGeneral_MultipleLabelIndex = defaultValue.Parameter_TPCLGeneral_MultipleLabelIndex;
             }
             this.comboBox_TPCL_Supply_MultipleLabel.SelectedIndex = paraValue.Parameter_TPCLGeneral_MultipleLabelIndex;
             if (paraValue.Parameter_TPCLGeneral_FeedKeyIndex < 0 || paraValue.Parameter_TPCLGeneral_FeedKeyIndex >= this.comboBox_TPCL_Control_FeedKey.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_FeedKeyIndex = oldpara.Parameter_TPCLGeneral_FeedKeyIndex;
+                paraValue.Parameter_TPCLGeneral_FeedKeyIndex = defaultValue.Parameter_TPCLGeneral_FeedKeyIndex;
             }
             this.comboBox_TPCL_Control_FeedKey.SelectedIndex = paraValue.Parameter_TPCLGeneral_FeedKeyIndex;
             if (paraValue.Parameter_TPCLGeneral_AutoHeadCheckIndex < 0 || paraValue.Parameter_TPCLGeneral_AutoHeadCheckIndex >= this.comboBox_TPCL_Control_AutoHeadCheck.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_AutoHeadCheckIndex = oldpara.Parameter_TPCLGeneral_AutoHeadCheckIndex;
+                paraValue.Parameter_TPCLGeneral_AutoHeadCheckIndex = defaultValue.Parameter_TPCLGeneral_AutoHeadCheckIndex;
             }
             this.comboBox_TPCL_Control_AutoHeadCheck.SelectedIndex = paraValue.Parameter_TPCLGeneral_AutoHeadCheckIndex;
             if (paraValue.Parameter_TPCLGeneral_AutoCalibrationIndex < 0 || paraValue.Parameter_TPCLGeneral_AutoCalibrationIndex >= this.comboBox_TPCL_Control_AutoCalibration.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_AutoCalibrationIndex = oldpara.Parameter_TPCLGeneral_AutoCalibrationIndex;
+                paraValue.Parameter_TPCLGeneral_AutoCalibrationIndex = defaultValue.Parameter_TPCLGeneral_AutoCalibrationIndex;
             }
             this.comboBox_TPCL_Control_AutoCalibration.SelectedIndex = paraValue.Parameter_TPCLGeneral_AutoCalibrationIndex;
             if (paraValue.Parameter_TPCLGeneral_ReprintAfterErrorIndex < 0 || paraValue.Parameter_TPCLGeneral_ReprintAfterErrorIndex >= this.comboBox_TPCL_Control_ReprintAfterError.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_ReprintAfterErrorIndex = oldpara.Parameter_TPCLGeneral_ReprintAfterErrorIndex;
+                paraValue.Parameter_TPCLGeneral_ReprintAfterErrorIndex = defaultValue.Parameter_TPCLGeneral_ReprintAfterErrorIndex;
             }
             this.comboBox_TPCL_Control_ReprintAfterError.SelectedIndex = paraValue.Parameter_TPCLGeneral_ReprintAfterErrorIndex;
             if (paraValue.Parameter_TPCLGeneral_ForwardFeedWaitIndex < 0 || paraValue.Parameter_TPCLGeneral_ForwardFeedWaitIndex >= this.comboBox_TPCL_Action_ForwardFeedWait.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_ForwardFeedWaitIndex = oldpara.Parameter_TPCLGeneral_ForwardFeedWaitIndex;
+                paraValue.Parameter_TPCLGeneral_ForwardFeedWaitIndex = defaultValue.Parameter_TPCLGeneral_ForwardFeedWaitIndex;
             }
             this.comboBox_TPCL_Action_ForwardFeedWait.SelectedIndex = paraValue.Parameter_TPCLGeneral_ForwardFeedWaitIndex;
             // The stored position is ten times the control value, so the control's limits are
             // scaled by 10 before comparing. A stored 125 shows as 12.5.
             if (paraValue.Parameter_TPCLGeneral_PositionX < this.numericUpDown_TPCL_Position_X.Minimum * 10m || paraValue.Parameter_TPCLGeneral_PositionX > this.numericUpDown_TPCL_Position_X.Maximum * 10m)
             {
-                paraValue.Parameter_TPCLGeneral_PositionX = oldpara.Parameter_TPCLGeneral_PositionX;
+                paraValue.Parameter_TPCLGeneral_PositionX = defaultValue.Parameter_TPCLGeneral_PositionX;
             }
             this.numericUpDown_TPCL_Position_X.Value = (decimal)paraValue.Parameter_TPCLGeneral_PositionX / 10m;
             if (paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex < 0 || paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex >= this.comboBox_TPCL_BASIC_Interpreter.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex = oldpara.Parameter_TPCLGeneral_BASICInterpreterIndex;
+                paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex = defaultValue.Parameter_TPCLGeneral_BASICInterpreterIndex;
             }
             this.comboBox_TPCL_BASIC_Interpreter.SelectedIndex = paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex;
             if (paraValue.Parameter_TPCLGeneral_RTCBatteryCheckIndex < 0 || paraValue.Parameter_TPCLGeneral_RTCBatteryCheckIndex >= this.comboBox_TPCL_RTC_BatteryCheck.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_RTCBatteryCheckIndex = oldpara.Parameter_TPCLGeneral_RTCBatteryCheckIndex;
+                paraValue.Parameter_TPCLGeneral_RTCBatteryCheckIndex = defaultValue.Parameter_TPCLGeneral_RTCBatteryCheckIndex;
             }
             this.comboBox_TPCL_RTC_BatteryCheck.SelectedIndex = paraValue.Parameter_TPCLGeneral_RTCBatteryCheckIndex;
             if (paraValue.Parameter_TPCLGeneral_RTCRenewalIndex < 0 || paraValue.Parameter_TPCLGeneral_RTCRenewalIndex >= this.comboBox_TPCL_RTC_Renewal.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_RTCRenewalIndex = oldpara.Parameter_TPCLGeneral_RTCRenewalIndex;
+                paraValue.Parameter_TPCLGeneral_RTCRenewalIndex = defaultValue.Parameter_TPCLGeneral_RTCRenewalIndex;
             }
             this.comboBox_TPCL_RTC_Renewal.SelectedIndex = paraValue.Parameter_TPCLGeneral_RTCRenewalIndex;
             if (paraValue.Parameter_TPCLGeneral_ControlCodeIndex < 0 || paraValue.Parameter_TPCLGeneral_ControlCodeIndex >= this.comboBox_TPCL_Command_ControlCode.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_ControlCodeIndex = oldpara.Parameter_TPCLGeneral_ControlCodeIndex;
+                paraValue.Parameter_TPCLGeneral_ControlCodeIndex = defaultValue.Parameter_TPCLGeneral_ControlCodeIndex;
             }
             this.comboBox_TPCL_Command_ControlCode.SelectedIndex = paraValue.Parameter_TPCLGeneral_ControlCodeIndex;
             // The serial number is not range-checked here. It is normalised by
@@ -111,7 +111,7 @@ namespace Printer_Utility
             this.textBox_TPCL_Product_ProductSerialNumber.Text = paraValue.Parameter_TPCLGeneral_ProductSerialNumber;
             if (paraValue.Parameter_TPCLGeneral_DestinationIndex < 0 || paraValue.Parameter_TPCLGeneral_DestinationIndex >= this.comboBox_TPCL_Product_Destination.Items.Count)
             {
-                paraValue.Parameter_TPCLGeneral_DestinationIndex = oldpara.Parameter_TPCLGeneral_DestinationIndex;
+                paraValue.Parameter_TPCLGeneral_DestinationIndex = defaultValue.Parameter_TPCLGeneral_DestinationIndex;
             }
             this.comboBox_TPCL_Product_Destination.SelectedIndex = paraValue.Parameter_TPCLGeneral_DestinationIndex;
             // Pads or resets the serial number just loaded, so it matches the rule kept by
@@ -277,8 +277,8 @@ namespace Printer_Utility
             {
                 // The control shows the position in units of 0.1, and the printer gets an integer
                 // ten times larger. For example, 12.5 is sent as "125" with length 3.
-                int tempI = (int)(this.numericUpDown_TPCL_Position_X.Value * 10);
-                temp = tempI.ToString(CultureInfo.InvariantCulture);
+                int positionX = (int)(this.numericUpDown_TPCL_Position_X.Value * 10);
+                temp = positionX.ToString(CultureInfo.InvariantCulture);
                 retStr += String.Format("{0},{1},{2};", (int)ArgOperation.CommandCodeDef.PrintPositionX, temp.Length, temp);
             }
             commandCount++;
@@ -362,8 +362,8 @@ namespace Printer_Utility
                 System.Diagnostics.Debug.Assert(this.comboBox_TPCL_Product_Destination.SelectedIndex < 2);
                 // The printer uses 0 and 5 for the two destinations, not 0 and 1. Combo index 0 is
                 // sent as 0 and index 1 is sent as 5.
-                int tempI = this.comboBox_TPCL_Product_Destination.SelectedIndex == 0 ? 0 : 5;
-                retStr += String.Format("{0},{1},{2};", (int)ArgOperation.CommandCodeDef.Destination, 1, tempI);
+                int destination = this.comboBox_TPCL_Product_Destination.SelectedIndex == 0 ? 0 : 5;
+                retStr += String.Format("{0},{1},{2};", (int)ArgOperation.CommandCodeDef.Destination, 1, destination);
             }
             if (isGet)
             {

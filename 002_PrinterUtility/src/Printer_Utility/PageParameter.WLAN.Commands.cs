@@ -32,19 +32,19 @@ namespace Printer_Utility
         {
             // Defaults are loaded for the current model, so a rejected field falls back to that
             // model's value rather than a fixed constant.
-            XML xmllist = new XML();
-            xmllist.Init2(setting.AppInfo.Main_CurrentModel);
+            XML defaultValue = new XML();
+            defaultValue.Init2(setting.AppInfo.Main_CurrentModel);
 
             // The Device ID and SSID may hold 0x20 to 0xFF except the double quote. Anything else
             // replaces the whole field with the default; it is not trimmed.
             if (!Common_Method.CharCheck.Is0x20To0xFFExcept0x22(textBox_WLAN_Device_ID.Text))
             {
-                textBox_WLAN_Device_ID.Text = xmllist.Parameter_WLAN_Device_ID;
+                textBox_WLAN_Device_ID.Text = defaultValue.Parameter_WLAN_Device_ID;
             }
 
             if (!Common_Method.CharCheck.Is0x20To0xFFExcept0x22(textBox_WLAN_SSID.Text))
             {
-                textBox_WLAN_SSID.Text = xmllist.Parameter_WLAN_SSID;
+                textBox_WLAN_SSID.Text = defaultValue.Parameter_WLAN_SSID;
             }
             //ip
             //Method: Stack Overflow: Validate a text field for a correct IP address
@@ -60,7 +60,7 @@ namespace Printer_Utility
             }
             catch
             {
-                ipAddressControl_WLAN_IP.Text = xmllist.Parameter_WLAN_IP;
+                ipAddressControl_WLAN_IP.Text = defaultValue.Parameter_WLAN_IP;
             }
             try
             {
@@ -70,7 +70,7 @@ namespace Printer_Utility
             }
             catch
             {
-                ipAddressControl_WLAN_Submask.Text = xmllist.Parameter_WLAN_Submask;
+                ipAddressControl_WLAN_Submask.Text = defaultValue.Parameter_WLAN_Submask;
             }
             try
             {
@@ -80,7 +80,7 @@ namespace Printer_Utility
             }
             catch
             {
-                ipAddressControl_WLAN_Gateway.Text = xmllist.Parameter_WLAN_Gateway;
+                ipAddressControl_WLAN_Gateway.Text = defaultValue.Parameter_WLAN_Gateway;
             }
 
             // A 64-character key is taken as a hex key and is always upper-cased afterwards. If it
@@ -89,7 +89,7 @@ namespace Printer_Utility
             {
                 if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WPA_Key.Text))
                 {
-                    textBox_WLAN_WPA_Key.Text = xmllist.Parameter_WLAN_WPA_Key;
+                    textBox_WLAN_WPA_Key.Text = defaultValue.Parameter_WLAN_WPA_Key;
                 }
                 textBox_WLAN_WPA_Key.Text = textBox_WLAN_WPA_Key.Text.ToUpper(CultureInfo.InvariantCulture);
             }
@@ -101,7 +101,7 @@ namespace Printer_Utility
                 if (textBox_WLAN_WPA_Key.Text.Length != 0 && 8 > textBox_WLAN_WPA_Key.Text.Length ||
                     !Common_Method.CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_WPA_Key.Text))
                 {
-                    textBox_WLAN_WPA_Key.Text = xmllist.Parameter_WLAN_WPA_Key;
+                    textBox_WLAN_WPA_Key.Text = defaultValue.Parameter_WLAN_WPA_Key;
                 }
             }
 
@@ -111,19 +111,19 @@ namespace Printer_Utility
             {
                 if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key1.Text))
                 {
-                    textBox_WLAN_WEP_Key1.Text = xmllist.Parameter_WLAN_WEP_Key1;
+                    textBox_WLAN_WEP_Key1.Text = defaultValue.Parameter_WLAN_WEP_Key1;
                 }
                 if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key2.Text))
                 {
-                    textBox_WLAN_WEP_Key2.Text = xmllist.Parameter_WLAN_WEP_Key2;
+                    textBox_WLAN_WEP_Key2.Text = defaultValue.Parameter_WLAN_WEP_Key2;
                 }
                 if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key3.Text))
                 {
-                    textBox_WLAN_WEP_Key3.Text = xmllist.Parameter_WLAN_WEP_Key3;
+                    textBox_WLAN_WEP_Key3.Text = defaultValue.Parameter_WLAN_WEP_Key3;
                 }
                 if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key4.Text))
                 {
-                    textBox_WLAN_WEP_Key4.Text = xmllist.Parameter_WLAN_WEP_Key4;
+                    textBox_WLAN_WEP_Key4.Text = defaultValue.Parameter_WLAN_WEP_Key4;
                 }
             }
             else
@@ -133,22 +133,22 @@ namespace Printer_Utility
                 if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key1.Text) ||
                     0 != textBox_WLAN_WEP_Key1.Text.Length % 2)
                 {
-                    textBox_WLAN_WEP_Key1.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key1);
+                    textBox_WLAN_WEP_Key1.Text = StringConverter.Char0x20To0x7FToHex(defaultValue.Parameter_WLAN_WEP_Key1);
                 }
                 if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key2.Text) ||
                     0 != textBox_WLAN_WEP_Key2.Text.Length % 2)
                 {
-                    textBox_WLAN_WEP_Key2.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key2);
+                    textBox_WLAN_WEP_Key2.Text = StringConverter.Char0x20To0x7FToHex(defaultValue.Parameter_WLAN_WEP_Key2);
                 }
                 if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key3.Text) ||
                     0 != textBox_WLAN_WEP_Key3.Text.Length % 2)
                 {
-                    textBox_WLAN_WEP_Key3.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key3);
+                    textBox_WLAN_WEP_Key3.Text = StringConverter.Char0x20To0x7FToHex(defaultValue.Parameter_WLAN_WEP_Key3);
                 }
                 if (!Common_Method.CharCheck.IsHex(textBox_WLAN_WEP_Key4.Text) ||
                     0 != textBox_WLAN_WEP_Key4.Text.Length % 2)
                 {
-                    textBox_WLAN_WEP_Key4.Text = StringConverter.Char0x20To0x7FToHex(xmllist.Parameter_WLAN_WEP_Key4);
+                    textBox_WLAN_WEP_Key4.Text = StringConverter.Char0x20To0x7FToHex(defaultValue.Parameter_WLAN_WEP_Key4);
                 }
             }
 
@@ -180,12 +180,12 @@ namespace Printer_Utility
             // default is used.
             if (!Common_Method.CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_EAP_User_Name.Text))
             {
-                textBox_WLAN_EAP_User_Name.Text = xmllist.Parameter_WLAN_EAP_UserName;
+                textBox_WLAN_EAP_User_Name.Text = defaultValue.Parameter_WLAN_EAP_UserName;
             }
 
             if (!Common_Method.CharCheck.Is0x20To0x7FExcept0x22(textBox_WLAN_EAP_Password.Text))
             {
-                textBox_WLAN_EAP_Password.Text = xmllist.Parameter_WLAN_EAP_Password;
+                textBox_WLAN_EAP_Password.Text = defaultValue.Parameter_WLAN_EAP_Password;
             }
         }
         //修正Parameter: 上EZPL驗證碼的值
@@ -226,8 +226,8 @@ namespace Printer_Utility
                     // The country number is sent as decimal text with its length. For example, 158
                     // gives "3060,3,158;". Invariant culture keeps the digits free of local
                     // formatting.
-                    string tmp1 = CurrentCountry.ToString(CultureInfo.InvariantCulture);
-                    value += string.Format("{0},{1},{2};", 3060, tmp1.Length, tmp1);
+                    string countryCode = CurrentCountry.ToString(CultureInfo.InvariantCulture);
+                    value += string.Format("{0},{1},{2};", 3060, countryCode.Length, countryCode);
                     isdefault = false;
                 }
             }
