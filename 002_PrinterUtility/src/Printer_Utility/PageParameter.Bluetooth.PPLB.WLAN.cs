@@ -499,8 +499,8 @@ namespace Printer_Utility
 
             // The port number is checked against the control range before assignment, since an
             // out-of-range Value throws.
-            if ((decimal)paraValue.Parameter_WLAN_PortNumber < numericUpDown_WLAN_PortNumber.Minimum ||
-                (decimal)paraValue.Parameter_WLAN_PortNumber > numericUpDown_WLAN_PortNumber.Maximum)
+            if (paraValue.Parameter_WLAN_PortNumber < numericUpDown_WLAN_PortNumber.Minimum ||
+                paraValue.Parameter_WLAN_PortNumber > numericUpDown_WLAN_PortNumber.Maximum)
             {
                 paraValue.Parameter_WLAN_PortNumber = defaultValue.Parameter_WLAN_PortNumber;
             }

@@ -716,8 +716,8 @@ namespace Printer_Utility
                     // The limits checked here are the control's current Minimum and Maximum. They
                     // depend on the unit last set on the control, so a reply can pass under one
                     // unit and fail under another.
-                    if ((decimal)ival < myForm.numericUpDown_IPL_Position_X.Minimum
-                       || (decimal)ival > myForm.numericUpDown_IPL_Position_X.Maximum)
+                    if (ival < myForm.numericUpDown_IPL_Position_X.Minimum
+                       || ival > myForm.numericUpDown_IPL_Position_X.Maximum)
                     {
                         string str = Common_Method.CombineString.ErrorDataForProgressBar(myForm.label_IPL_X_Coordinate.Text, ival.ToString(CultureInfo.InvariantCulture));
                         return str;
@@ -733,8 +733,8 @@ namespace Printer_Utility
             case 0x002A: /* Y Coordinate */
                 {
                     int ival = (int)value;
-                    if ((decimal)ival < myForm.numericUpDown_IPL_Position_Y.Minimum
-                       || (decimal)ival > myForm.numericUpDown_IPL_Position_Y.Maximum)
+                    if (ival < myForm.numericUpDown_IPL_Position_Y.Minimum
+                       || ival > myForm.numericUpDown_IPL_Position_Y.Maximum)
                     {
                         string str = Common_Method.CombineString.ErrorDataForProgressBar(myForm.label_IPL_Y_Coordinate.Text, ival.ToString(CultureInfo.InvariantCulture));
                         return str;

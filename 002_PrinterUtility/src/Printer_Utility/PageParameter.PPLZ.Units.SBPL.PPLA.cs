@@ -377,8 +377,7 @@ namespace Printer_Utility
         /// </summary>
         private string GetData_Page_SBPLGeneral(bool isGet, ref int commandCount)
         {
-            string commandList = String.Empty;
-            return commandList;
+            return String.Empty;
         }
         private string SetData_Page_SBPLGeneral(object form, ReceiveFormat src)
         {
@@ -563,7 +562,7 @@ namespace Printer_Utility
                     {
                         return CombineString.ErrorDataForProgressBar(myForm.label_PPLA_X_Coordinate.Text, iRecValue.ToString(CultureInfo.InvariantCulture));
                     }
-                    myForm.Invoke((Action)(() => { myForm.numericUpDown_PPLA_Position_X.Value = (int)iRecValue; }));
+                    myForm.Invoke((Action)(() => { myForm.numericUpDown_PPLA_Position_X.Value = iRecValue; }));
                     break;
                 //Y coordinate
                 case 42:
@@ -572,7 +571,7 @@ namespace Printer_Utility
                     {
                         return CombineString.ErrorDataForProgressBar(myForm.label_PPLA_Y_Coordinate.Text, iRecValue.ToString(CultureInfo.InvariantCulture));
                     }
-                    myForm.Invoke((Action)(() => { myForm.numericUpDown_PPLA_Position_Y.Value = (int)iRecValue; }));
+                    myForm.Invoke((Action)(() => { myForm.numericUpDown_PPLA_Position_Y.Value = iRecValue; }));
                     break;
                 default:
                     // A command number this page does not handle shows an error box, but

@@ -34,11 +34,11 @@ namespace Printer_Utility
             this.comboBox_TPCL_Image_ZeroFont.SelectedIndex = paraValue.Parameter_TPCLGeneral_ZeroFontIndex;
             // The EURO code is checked against the numeric control's own Minimum and Maximum.
             // Setting Value outside them would throw.
-            if ((decimal)paraValue.Parameter_TPCLGeneral_EUROCode < this.numericUpDown_TPCL_Image_EUROCode.Minimum || (decimal)paraValue.Parameter_TPCLGeneral_EUROCode > this.numericUpDown_TPCL_Image_EUROCode.Maximum)
+            if (paraValue.Parameter_TPCLGeneral_EUROCode < this.numericUpDown_TPCL_Image_EUROCode.Minimum || paraValue.Parameter_TPCLGeneral_EUROCode > this.numericUpDown_TPCL_Image_EUROCode.Maximum)
             {
                 paraValue.Parameter_TPCLGeneral_EUROCode = defaultValue.Parameter_TPCLGeneral_EUROCode;
             }
-            this.numericUpDown_TPCL_Image_EUROCode.Value = (decimal)paraValue.Parameter_TPCLGeneral_EUROCode;
+            this.numericUpDown_TPCL_Image_EUROCode.Value = paraValue.Parameter_TPCLGeneral_EUROCode;
             if (paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex < 0 || paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex >= this.comboBox_TPCL_Image_MaxiCodeSpec.Items.Count)
             {
                 paraValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex = defaultValue.Parameter_TPCLGeneral_MaxiCodeSpecIndex;
@@ -85,7 +85,7 @@ namespace Printer_Utility
             {
                 paraValue.Parameter_TPCLGeneral_PositionX = defaultValue.Parameter_TPCLGeneral_PositionX;
             }
-            this.numericUpDown_TPCL_Position_X.Value = (decimal)paraValue.Parameter_TPCLGeneral_PositionX / 10m;
+            this.numericUpDown_TPCL_Position_X.Value = paraValue.Parameter_TPCLGeneral_PositionX / 10m;
             if (paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex < 0 || paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex >= this.comboBox_TPCL_BASIC_Interpreter.Items.Count)
             {
                 paraValue.Parameter_TPCLGeneral_BASICInterpreterIndex = defaultValue.Parameter_TPCLGeneral_BASICInterpreterIndex;
@@ -407,7 +407,7 @@ namespace Printer_Utility
                 case (int)ArgOperation.CommandCodeDef.CodePage:
                     // value is unsigned, so only the upper bound needs checking. The cast to long
                     // keeps the comparison from wrapping.
-                    if ((long)value >= myForm.comboBox_TPCL_Image_CharCode.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Image_CharCode.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Codepage.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -421,7 +421,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.ZeroFont:
-                    if ((long)value >= myForm.comboBox_TPCL_Image_ZeroFont.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Image_ZeroFont.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Zero_Font.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -433,7 +433,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.EUROCode:
-                    if ((decimal)value < myForm.numericUpDown_TPCL_Image_EUROCode.Minimum || (decimal)value > myForm.numericUpDown_TPCL_Image_EUROCode.Maximum)
+                    if (value < myForm.numericUpDown_TPCL_Image_EUROCode.Minimum || value > myForm.numericUpDown_TPCL_Image_EUROCode.Maximum)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_EURO_Code.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -441,11 +441,11 @@ namespace Printer_Utility
                     myForm.Invoke(new System.Action(() =>
                     {
                         myForm.setting.AppInfo.Parameter_TPCLGeneral_EUROCode = (byte)value;
-                        myForm.numericUpDown_TPCL_Image_EUROCode.Value = (decimal)value;
+                        myForm.numericUpDown_TPCL_Image_EUROCode.Value = value;
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.CheckPrintRibbonLengthMode:
-                    if ((long)value >= myForm.comboBox_TPCL_Supply_RibbonSensor.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Supply_RibbonSensor.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Ribbon_Sensor.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -457,7 +457,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.FeedKeyMode:
-                    if ((long)value >= myForm.comboBox_TPCL_Control_FeedKey.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Control_FeedKey.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Feed_Key.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -469,7 +469,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.AutomaticHeadCheckMode:
-                    if ((long)value >= myForm.comboBox_TPCL_Control_AutoHeadCheck.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Control_AutoHeadCheck.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Auto_Head_Check.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -481,7 +481,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.AutomaticCalibrationMode:
-                    if ((long)value >= myForm.comboBox_TPCL_Control_AutoCalibration.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Control_AutoCalibration.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Auto_Calibration.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -493,7 +493,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.ForwardFeedWaitMode:
-                    if ((long)value >= myForm.comboBox_TPCL_Action_ForwardFeedWait.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Action_ForwardFeedWait.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Forward_Feed_Wait.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -526,7 +526,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.BASICInterpreterMode:
-                    if ((long)value >= myForm.comboBox_TPCL_BASIC_Interpreter.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_BASIC_Interpreter.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_BASIC_Interpreter.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -538,7 +538,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.RTCbatteryCheckMode:
-                    if ((long)value >= myForm.comboBox_TPCL_RTC_BatteryCheck.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_RTC_BatteryCheck.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Low_Battery_Check.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -550,7 +550,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.MultipleLabelMode:
-                    if ((long)value >= myForm.comboBox_TPCL_Supply_MultipleLabel.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Supply_MultipleLabel.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Multiple_Label.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -562,7 +562,7 @@ namespace Printer_Utility
                     }));
                     break;
                 case (int)ArgOperation.CommandCodeDef.RptPrintAfterUnrecPtrErrorMode:
-                    if ((long)value >= myForm.comboBox_TPCL_Control_ReprintAfterError.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Control_ReprintAfterError.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Reprint_After_Error.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -575,7 +575,7 @@ namespace Printer_Utility
                     break;
                 case (int)ArgOperation.CommandCodeDef.MaxiCodeSpec:
                     value = ByteStringConverter.ToUInt32(src.Data);
-                    if ((long)value >= myForm.comboBox_TPCL_Image_MaxiCodeSpec.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Image_MaxiCodeSpec.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_MaxiCode_Spec.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -588,7 +588,7 @@ namespace Printer_Utility
                     break;
                 case (int)ArgOperation.CommandCodeDef.RTCrenewalMode:
                     value = ByteStringConverter.ToUInt32(src.Data);
-                    if ((long)value >= myForm.comboBox_TPCL_RTC_Renewal.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_RTC_Renewal.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Renewal.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;
@@ -601,7 +601,7 @@ namespace Printer_Utility
                     break;
                 case (int)ArgOperation.CommandCodeDef.ControlcodeValidity:
                     value = ByteStringConverter.ToUInt32(src.Data);
-                    if ((long)value >= myForm.comboBox_TPCL_Command_ControlCode.Items.Count)
+                    if (value >= myForm.comboBox_TPCL_Command_ControlCode.Items.Count)
                     {
                         retErr = CombineString.ErrorDataForProgressBar(myForm.label_TPCL_Control_Code.Text, value.ToString(CultureInfo.InvariantCulture));
                         return retErr;

@@ -344,7 +344,7 @@ namespace Printer_Utility
                 }
                 else
                 {
-                    int value = (int)CurrentPPLZLabelHeight;
+                    int value = CurrentPPLZLabelHeight;
                     srcString = value.ToString(CultureInfo.InvariantCulture);
                     getData += string.Format("{0},{1},{2};",
                         (int)TPCL.TPCL_SIZE_Y, srcString.Length, srcString);
@@ -359,7 +359,7 @@ namespace Printer_Utility
                 {
                     // Position values are kept in dots here, because LoadSetting converts the 0.1
                     // mm values with the current DPI.
-                    int value = (int)CurrentPPLZPositionX;
+                    int value = CurrentPPLZPositionX;
                     srcString = value.ToString(CultureInfo.InvariantCulture);
                     getData += string.Format("{0},{1},{2};",
                         (int)TPCL.TPCL_POSITION_X, srcString.Length, srcString);
@@ -372,7 +372,7 @@ namespace Printer_Utility
                 }
                 else
                 {
-                    int value = (int)CurrentPPLZPositionY;
+                    int value = CurrentPPLZPositionY;
                     srcString = value.ToString(CultureInfo.InvariantCulture);
                     getData += string.Format("{0},{1},{2};",
                         (int)TPCL.TPCL_POSITION_Y, srcString.Length, srcString);

@@ -362,8 +362,8 @@ namespace Printer_Utility
             // The speed limits come from Constant rather than from the designer, so the allowed
             // print speed range is kept in one place and applies to this control from construction
             // onwards.
-            this.numericUpDown_PPLZ_PrintSpeed.Maximum = (decimal) Constant.PrintSpeedMax;
-            this.numericUpDown_PPLZ_PrintSpeed.Minimum = (decimal) Constant.PrintSpeedMin;
+            this.numericUpDown_PPLZ_PrintSpeed.Maximum = Constant.PrintSpeedMax;
+            this.numericUpDown_PPLZ_PrintSpeed.Minimum = Constant.PrintSpeedMin;
             // The callback table is built only after the print speed range is set, so no tab's
             // load or save routine can run against the designer's default limits.
             SetPageCallBack();
