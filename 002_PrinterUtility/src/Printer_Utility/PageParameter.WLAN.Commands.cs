@@ -201,7 +201,7 @@ namespace Printer_Utility
             {
                 commandCount++;
                 // 3050 is only read, never written, here.
-                value += string.Format("{0};", 3050);
+                value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Init);
             }
 
             // The init entry is sent only when the box is checked. Its data is therefore always 1,
@@ -216,7 +216,7 @@ namespace Printer_Utility
             if (isGet)
             {
                 commandCount++;
-                value += string.Format("{0};", 3060);
+                value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Country_Code);
             }
             else
             {
@@ -227,7 +227,7 @@ namespace Printer_Utility
                     // gives "3060,3,158;". Invariant culture keeps the digits free of local
                     // formatting.
                     string countryCode = CurrentCountry.ToString(CultureInfo.InvariantCulture);
-                    value += string.Format("{0},{1},{2};", 3060, countryCode.Length, countryCode);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Country_Code, countryCode.Length, countryCode);
                     isdefault = false;
                 }
             }
@@ -242,61 +242,61 @@ namespace Printer_Utility
                 //DHCP
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3052);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_DHCP);
                 }
                 else
                 {
-                    value += string.Format("{0},{1},{2};", 3052, 1, comboBox_WLAN_DHCP.SelectedIndex);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_DHCP, 1, comboBox_WLAN_DHCP.SelectedIndex);
                 }
 
                 commandCount++;
                 //IP Address
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3053);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_IP);
                 }
                 else
                 {
                     tmp = ipAddressControl_WLAN_IP.Text;
-                    value += string.Format("{0},{1},{2};", 3053, tmp.Length, tmp);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_IP, tmp.Length, tmp);
                 }
 
                 commandCount++;
                 //Submask
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3054);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Submask);
                 }
                 else
                 {
                     tmp = ipAddressControl_WLAN_Submask.Text;
-                    value += string.Format("{0},{1},{2};", 3054, tmp.Length, tmp);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Submask, tmp.Length, tmp);
                 }
 
                 commandCount++;
                 //Gateway
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3055);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Gateway);
                 }
                 else
                 {
                     tmp = ipAddressControl_WLAN_Gateway.Text;
-                    value += string.Format("{0},{1},{2};", 3055, tmp.Length, tmp);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Gateway, tmp.Length, tmp);
                 }
 
                 commandCount++;
                 //Port Number
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3056);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_RawPort_Number);
                 }
                 else
                 {
                     // NumericUpDown.Value is a decimal. Invariant formatting keeps the decimal
                     // separator fixed regardless of culture.
                     tmp = numericUpDown_WLAN_PortNumber.Value.ToString(CultureInfo.InvariantCulture);
-                    value += string.Format("{0},{1},{2};", 3056, tmp.Length, tmp);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_RawPort_Number, tmp.Length, tmp);
                 }
 
                 // 3057 to 3059 are requested only in a read and never written from this page.
@@ -304,23 +304,23 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //Subnet保留項  
-                    value += string.Format("{0};", 3057);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Current_IP);
                 }
                 if (isGet)
                 {
                     commandCount++;
-                    value += string.Format("{0};", 3058);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Current_Submask);
                 }
                 if (isGet)
                 {
                     commandCount++;
-                    value += string.Format("{0};", 3059);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Current_Gateway);
                 }
                 //Device ID
                 if (isGet)
                 {
                     commandCount++;
-                    value += string.Format("{0};", 3061);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Device_ID);
                 }
                 else
                 {
@@ -330,7 +330,7 @@ namespace Printer_Utility
                     {
                         commandCount++;
                         tmp = textBox_WLAN_Device_ID.Text;
-                        value += string.Format("{0},{1},{2};", 3061, tmp.Length, tmp);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Device_ID, tmp.Length, tmp);
                     }
                 }
 
@@ -338,32 +338,32 @@ namespace Printer_Utility
                 //JOIN
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3062);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Join);
                 }
                 else
                 {
                     // Join, Authentication, WEP, WPA encryption and EAP are sent as a
                     // one-character value. This assumes each property holds a single digit.
-                    value += string.Format("{0},{1},{2};", 3062, 1, CurrentJoin);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Join, 1, CurrentJoin);
                 }
 
                 commandCount++;
                 //SSID
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3063);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_SSID);
                 }
                 else
                 {
                     tmp = textBox_WLAN_SSID.Text;
-                    value += string.Format("{0},{1},{2};", 3063, tmp.Length, tmp);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_SSID, tmp.Length, tmp);
                 }
 
                 //Channel
                 if (isGet)
                 {
                     commandCount++;
-                    value += string.Format("{0};", 3064);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Channel);
                 }
                 else
                 {
@@ -373,7 +373,7 @@ namespace Printer_Utility
                     {
                         commandCount++;
                         tmp = CurrentChannel.ToString(CultureInfo.InvariantCulture);
-                        value += string.Format("{0},{1},{2};", 3064, tmp.Length, tmp);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Channel, tmp.Length, tmp);
                     }
                 }
 
@@ -381,18 +381,18 @@ namespace Printer_Utility
                 //Authentication
                 if (isGet)
                 {
-                    value += string.Format("{0};", 3065);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Authentication);
                 }
                 else
                 {
-                    value += string.Format("{0},{1},{2};", 3065, 1, CurrentAuthentication);
+                    value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Authentication, 1, CurrentAuthentication);
                 }
 
                 if (isGet)
                 {
                     commandCount++;
                     //WEP
-                    value += string.Format("{0};", 3066);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WEP);
                 }
                 else
                 {
@@ -401,13 +401,13 @@ namespace Printer_Utility
                     if (-1 != CurrentWEP)
                     {
                         commandCount++;
-                        value += string.Format("{0},{1},{2};", 3066, 1, CurrentWEP);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WEP, 1, CurrentWEP);
                     }
                 }
 
                 // Codes 3067 to 3070 hold WEP keys 1 to 4 in order, so command + i maps index i to
                 // key i + 1.
-                int command = 3067;
+                int command = (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WEP_Key1;
                 for (int i = 0; i < 4; i++)
                 {
                     if (isGet)
@@ -459,7 +459,7 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //WEP Key Index
-                    value += string.Format("{0};", 3071);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WEP_KeyIndex);
                 }
                 else
                 {
@@ -469,7 +469,7 @@ namespace Printer_Utility
                         // The key index is sent as the combo box's displayed text, not its
                         // SelectedIndex.
                         tmp = comboBox_WLAN_WEP_KeyIndex.Text;
-                        value += string.Format("{0},{1},{2};", 3071, tmp.Length, tmp);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WEP_KeyIndex, tmp.Length, tmp);
                     }
                 }
 
@@ -477,14 +477,14 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //WPA Encryption
-                    value += string.Format("{0};", 3072);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WPA_Encryption);
                 }
                 else
                 {
                     if (-1 != CurrentWPAEncryption)
                     {
                         commandCount++;
-                        value += string.Format("{0},{1},{2};", 3072, 1, CurrentWPAEncryption);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WPA_Encryption, 1, CurrentWPAEncryption);
                     }
                 }
 
@@ -492,7 +492,7 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //WPA Key
-                    value += string.Format("{0};", 3073);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WPA_Key);
                 }
                 else
                 {
@@ -500,7 +500,7 @@ namespace Printer_Utility
                     {
                         commandCount++;
                         tmp = textBox_WLAN_WPA_Key.Text;
-                        value += string.Format("{0},{1},{2};", 3073, tmp.Length, tmp);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_WPA_Key, tmp.Length, tmp);
                     }
                 }
 
@@ -508,14 +508,14 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //EAP
-                    value += string.Format("{0};", 3074);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_EAP_Method);
                 }
                 else
                 {
                     if (-1 != CurrentEAP)
                     {
                         commandCount++;
-                        value += string.Format("{0},{1},{2};", 3074, 1, CurrentEAP);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_EAP_Method, 1, CurrentEAP);
                     }
                 }
 
@@ -523,7 +523,7 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //User Name
-                    value += string.Format("{0};", 3075);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_EAP_User_Name);
                 }
                 else
                 {
@@ -531,7 +531,7 @@ namespace Printer_Utility
                     {
                         commandCount++;
                         tmp = textBox_WLAN_EAP_User_Name.Text;
-                        value += string.Format("{0},{1},{2};", 3075, tmp.Length, tmp);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_EAP_User_Name, tmp.Length, tmp);
                     }
                 }
 
@@ -539,7 +539,7 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //Password
-                    value += string.Format("{0};", 3076);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_EAP_Password);
                 }
                 else
                 {
@@ -547,7 +547,7 @@ namespace Printer_Utility
                     {
                         commandCount++;
                         tmp = textBox_WLAN_EAP_Password.Text;
-                        value += string.Format("{0},{1},{2};", 3076, tmp.Length, tmp);
+                        value += string.Format("{0},{1},{2};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_EAP_Password, tmp.Length, tmp);
                     }
                 }
 
@@ -556,21 +556,21 @@ namespace Printer_Utility
                 {
                     commandCount++;
                     //Save
-                    value += string.Format("{0};", 3078);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_RSSI);
                 }
 
                 if (isGet)
                 {
                     commandCount++;
                     //保留項
-                    value += string.Format("{0};", 3079);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Currect_SSID);
                 }
 
                 if (isGet)
                 {
                     commandCount++;
                     //保留項
-                    value += string.Format("{0};", 3080);
+                    value += string.Format("{0};", (int)Command.PacketCommandEnum_PageParameterS.PacketCommandEnum_WLAN_Currect_Channel);
                 }
             }
 
