@@ -516,7 +516,7 @@ namespace Printer_Utility
 
             // The WEP key length limit follows the input type: 13 characters for index 0 and 26
             // otherwise. It must be set before the keys are filled in.
-            if (0 == comboBox_WLAN_WEP_InputType.SelectedIndex)
+            if ((int)InputType.ASCII == comboBox_WLAN_WEP_InputType.SelectedIndex)
             {
                 textBox_WLAN_WEP_Key1.MaxLength = 13;
                 textBox_WLAN_WEP_Key2.MaxLength = 13;
@@ -601,7 +601,7 @@ namespace Printer_Utility
         {
             comboBox_WLAN_Channel.BeginUpdate();
             // AD-HOC mode
-            bool isEnabled = (CurrentJoin == 0) ? false : true;
+            bool isEnabled = (CurrentJoin == (int)WLAN_JoinMethod.AutoSSID) ? false : true;
             comboBox_WLAN_Channel.Enabled = isEnabled;
 
             // If the stored country is not in the list, it is reset to the default before its

@@ -107,7 +107,7 @@ namespace Printer_Utility
 
             // Index 0 is the text entry mode, checked against 0x20 to 0x7F. Any other index is hex
             // entry.
-            if (0 == comboBox_WLAN_WEP_InputType.SelectedIndex)
+            if ((int)InputType.ASCII == comboBox_WLAN_WEP_InputType.SelectedIndex)
             {
                 if (!Common_Method.CharCheck.Is0x20To0x7F(textBox_WLAN_WEP_Key1.Text))
                 {
@@ -447,7 +447,7 @@ namespace Printer_Utility
                         // In text mode the key is converted to hex just before sending, so the
                         // printer always receives hex. The length field is the hex length; for
                         // example, a 5-character key gives length 10.
-                        if (0 == comboBox_WLAN_WEP_InputType.SelectedIndex)
+                        if ((int)InputType.ASCII == comboBox_WLAN_WEP_InputType.SelectedIndex)
                         {
                             tmp = StringConverter.Char0x20To0x7FToHex(tmp);
                         }

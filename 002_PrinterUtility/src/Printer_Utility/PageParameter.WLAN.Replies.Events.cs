@@ -268,7 +268,7 @@ namespace Printer_Utility
                         // In input type 0 (ASCII), the 26 hex digits are shown as 13 printable
                         // characters. For example, "41424344454647484950515253" becomes
                         // "ABCDEFGHIJKLM".
-                        if (0 == myForm.CurrentWEPInputType)
+                        if ((int)InputType.ASCII == myForm.CurrentWEPInputType)
                         {
                             try
                             {
@@ -301,7 +301,7 @@ namespace Printer_Utility
                         }
 
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if (0 == myForm.CurrentWEPInputType)
+                        if ((int)InputType.ASCII == myForm.CurrentWEPInputType)
                         {
                             try
                             {
@@ -331,7 +331,7 @@ namespace Printer_Utility
                         }
 
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if (0 == myForm.CurrentWEPInputType)
+                        if ((int)InputType.ASCII == myForm.CurrentWEPInputType)
                         {
                             try
                             {
@@ -358,7 +358,7 @@ namespace Printer_Utility
                             return CombineString.ErrorDataForProgressBar(myForm.label_WLAN_WEP_Key4.Text, str);
                         }
                         str = System.Text.Encoding.ASCII.GetString(src.Data);
-                        if (0 == myForm.CurrentWEPInputType)
+                        if ((int)InputType.ASCII == myForm.CurrentWEPInputType)
                         {
                             try
                             {
@@ -698,7 +698,7 @@ namespace Printer_Utility
             // Index 0 is ASCII: each hex pair becomes one character, and MaxLength is 13. Index 1
             // is hex: each character becomes two digits, and MaxLength is 26. For example, "AB"
             // becomes "4142".
-            if (0 == comboBox_WLAN_WEP_InputType.SelectedIndex)
+            if ((int)InputType.ASCII == comboBox_WLAN_WEP_InputType.SelectedIndex)
             {
                 try
                 {
@@ -803,7 +803,7 @@ namespace Printer_Utility
 
             // In ASCII mode only characters from 0x20 to 0x7F can be typed. In hex mode only hex
             // digits can be typed.
-            if (0 == comboBox_WLAN_WEP_InputType.SelectedIndex) // ASCII
+            if ((int)InputType.ASCII == comboBox_WLAN_WEP_InputType.SelectedIndex) // ASCII
             {
                 if (Common_Method.CharCheck.Is0x20To0x7F(e.KeyChar))
                 {
