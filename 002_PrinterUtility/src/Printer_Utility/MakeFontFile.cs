@@ -226,7 +226,7 @@ namespace Printer_Utility
             {
                 int i, j;
                 int ipos = 0;
-                byte orgColor = 0;
+                byte monoByte = 0;
                 Color color;
                 int pixelColor;
                 {
@@ -242,34 +242,34 @@ namespace Printer_Utility
 
                 // If the row buffer cannot be allocated, pixels are read one at a time from
                 // unmanaged memory instead.
-                int[] fourbytes = null;
+                int[] rowPixels = null;
                 try
                 {
-                    fourbytes = new int[width];
+                    rowPixels = new int[width];
                 }
                 catch
                 {
-                    fourbytes = null;
+                    rowPixels = null;
                 }
 
                 for (j = 0; j < height; ++j)
                 {
                     int idx = j * bmpData.Stride;
 
-                    if (null != fourbytes)
+                    if (null != rowPixels)
                     {
-                        IntPtr idst = new(scan0.ToInt64() + idx);
-                        Marshal.Copy(idst, fourbytes, 0, width);
+                        IntPtr rowAddress = new(scan0.ToInt64() + idx);
+                        Marshal.Copy(rowAddress, rowPixels, 0, width);
                     }
 
                     for (i = 0; i < width; ++i)
                     {
                         if (0 == (i & 7))
-                            orgColor = 0;
+                            monoByte = 0;
 
-                        if (null != fourbytes)
+                        if (null != rowPixels)
                         {
-                            pixelColor = fourbytes[i];
+                            pixelColor = rowPixels[i];
                         }
                         else
                         {
@@ -279,10 +279,10 @@ namespace Printer_Utility
 
                         color = Color.FromArgb(pixelColor);
 
-                        orgColor = (byte)((orgColor << 1) | __Get1BitColor(color));
+                        monoByte = (byte)((monoByte << 1) | __Get1BitColor(color));
                         if (0 == ((i + 1) & 7))
                         {
-                            monoData[ipos++] = orgColor;
+                            monoData[ipos++] = monoByte;
                         }
                     }
                     // Shifts a partial last byte left so its pixels sit in the high bits, with
@@ -290,7 +290,7 @@ namespace Printer_Utility
                     i &= 7;
                     if (0 != i)
                     {
-                        monoData[ipos++] = (byte)(orgColor << (8 - i));
+                        monoData[ipos++] = (byte)(monoByte << (8 - i));
                     }
                 }
                 bSuccess = true;
@@ -337,7 +337,7 @@ namespace Printer_Utility
             {
                 int i, j;
                 int ipos = 0;
-                byte orgColor = 0;
+                byte monoByte = 0;
                 Color color;
                 int pixelColor;
                 {
@@ -349,14 +349,14 @@ namespace Printer_Utility
                 }
                 IntPtr scan0 = bmpData.Scan0;
 
-                int[] fourbytes = null;
+                int[] rowPixels = null;
                 try
                 {
-                    fourbytes = new int[width];
+                    rowPixels = new int[width];
                 }
                 catch
                 {
-                    fourbytes = null;
+                    rowPixels = null;
                 }
 
                 j = height;
@@ -364,10 +364,10 @@ namespace Printer_Utility
                 {
                     --j;
                     int idx = j * bmpData.Stride;
-                    if (null != fourbytes)
+                    if (null != rowPixels)
                     {
-                        IntPtr idst = new(scan0.ToInt64() + idx);
-                        Marshal.Copy(idst, fourbytes, 0, width);
+                        IntPtr rowAddress = new(scan0.ToInt64() + idx);
+                        Marshal.Copy(rowAddress, rowPixels, 0, width);
                     }
 
                     // Starts at the last pixel of the row for the per-pixel fallback path.
@@ -378,11 +378,11 @@ namespace Printer_Utility
                     {
                         --i;
                         if (0 == (counter & 7))
-                            orgColor = 0;
+                            monoByte = 0;
 
-                        if (null != fourbytes)
+                        if (null != rowPixels)
                         {
-                            pixelColor = fourbytes[i];
+                            pixelColor = rowPixels[i];
                         }
                         else
                         {
@@ -392,17 +392,17 @@ namespace Printer_Utility
 
                         color = Color.FromArgb(pixelColor);
 
-                        orgColor = (byte)((orgColor << 1) | __Get1BitColor(color));
+                        monoByte = (byte)((monoByte << 1) | __Get1BitColor(color));
                         if (0 == ((counter + 1) & 7))
                         {
-                            monoData[ipos++] = orgColor;
+                            monoData[ipos++] = monoByte;
                         }
                         counter++;
                     }
                     counter &= 7;
                     if (0 != counter)
                     {
-                        monoData[ipos++] = (byte)(orgColor << (8 - counter));
+                        monoData[ipos++] = (byte)(monoByte << (8 - counter));
                     }
                 }
                 bSuccess = true;
@@ -447,12 +447,12 @@ namespace Printer_Utility
             // swapped through ref, so the caller disposes the newest pair.
             if ((layoutRect.Width < rawSize.Width) || (layoutRect.Height < rawSize.Height))
             {
-                int nw = (int)Math.Ceiling(Math.Max(layoutRect.Width, rawSize.Width));
-                int nh = (int)Math.Ceiling(Math.Max(layoutRect.Height, rawSize.Height));
-                layoutRect = new RectangleF(0, 0, nw, nh);
+                int newWidth = (int)Math.Ceiling(Math.Max(layoutRect.Width, rawSize.Width));
+                int newHeight = (int)Math.Ceiling(Math.Max(layoutRect.Height, rawSize.Height));
+                layoutRect = new RectangleF(0, 0, newWidth, newHeight);
                 img.Dispose();
                 graphic.Dispose();
-                img = new Bitmap(nw, nh, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
+                img = new Bitmap(newWidth, newHeight, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                 graphic = Graphics.FromImage(img);
             }
 
@@ -481,24 +481,24 @@ namespace Printer_Utility
             // Characters whose measured box starts left of zero are not stored.
             if (0 <= charStartX)
             {
-                int node;
+                int drawY;
                 int startX;
                 int startY;
 
                 {
                     startX = 0;
-                    node = 0;
-                    startY = node + TopSpace;
+                    drawY = 0;
+                    startY = drawY + TopSpace;
 
-                    Debug.Assert(0 == node);
+                    Debug.Assert(0 == drawY);
 
                     // The glyph is always drawn at y = 0. TopSpace is skipped when cropping
                     // through startY, not when drawing.
                     graphic.Clear(Color.White);
-                    graphic.DrawString(str, Font, Brushes.Black, startX, node);
+                    graphic.DrawString(str, Font, Brushes.Black, startX, drawY);
                 }
 
-                byte[] tmpdata = new byte[0];
+                byte[] monoData = new byte[0];
 
                 // Debug images are written before the "?" test below, so skipped characters still
                 // appear among them.
@@ -510,14 +510,14 @@ namespace Printer_Utility
                     return;
 
                 CHAR_HEADER_EX charBitmap = new();
-                if (__ConvertColorToMono180(img, charStartX, startY, charWidth, Height, ref tmpdata))
+                if (__ConvertColorToMono180(img, charStartX, startY, charWidth, Height, ref monoData))
                 {
                     charBitmap.value = charcode;
-                    charBitmap.data = tmpdata;
+                    charBitmap.data = monoData;
 
                     // The stored length counts the per-character header as well as the bitmap
                     // bytes, and must fit in 16 bits.
-                    charBitmap.header.dfCharDataLen = (ushort)(tmpdata.Length + Marshal.SizeOf(typeof(CHAR_HEADER)));
+                    charBitmap.header.dfCharDataLen = (ushort)(monoData.Length + Marshal.SizeOf(typeof(CHAR_HEADER)));
                     charBitmap.header.dfCharDelta = (ushort)charWidth;
                     charBitmap.header.dfCharOrient = 0;
                     charBitmap.header.dfCharW = (ushort)charWidth;
@@ -559,7 +559,7 @@ namespace Printer_Utility
 
             string str = string.Empty;
 
-            byte[] onebyte = new byte[unitSize];
+            byte[] codeBytes = new byte[unitSize];
 
             try
             {
@@ -571,26 +571,26 @@ namespace Printer_Utility
 
                 foreach (MINMAX_L item in charScope)
                 {
-                    uint startcode = item.min;
+                    uint charcode = item.min;
                     // Codes are visited in ascending order within each range, which keeps
                     // charBitmapList sorted for ConvertScope as long as the ranges themselves
                     // ascend.
-                    while (startcode <= item.max)
+                    while (charcode <= item.max)
                     {
                         switch (unitSize)
                         {
                             case 1:
-                                onebyte[0] = (byte)startcode;
+                                codeBytes[0] = (byte)charcode;
                                 break;
                             case 2:
-                                onebyte[0] = (byte)((startcode >> 8) & 0xff);
-                                onebyte[1] = (byte)(startcode & 0xff);
+                                codeBytes[0] = (byte)((charcode >> 8) & 0xff);
+                                codeBytes[1] = (byte)(charcode & 0xff);
                                 break;
                             case 4:
-                                onebyte[0] = (byte)((startcode >> 24) & 0xff);
-                                onebyte[1] = (byte)((startcode >> 16) & 0xff);
-                                onebyte[2] = (byte)((startcode >> 8) & 0xff);
-                                onebyte[3] = (byte)(startcode & 0xff);
+                                codeBytes[0] = (byte)((charcode >> 24) & 0xff);
+                                codeBytes[1] = (byte)((charcode >> 16) & 0xff);
+                                codeBytes[2] = (byte)((charcode >> 8) & 0xff);
+                                codeBytes[3] = (byte)(charcode & 0xff);
                                 break;
                             default:
                                 {
@@ -599,11 +599,11 @@ namespace Printer_Utility
                                 break;
                         }
 
-                        str = encoding.GetString(onebyte);
+                        str = encoding.GetString(codeBytes);
 
-                        __ConvertOneChar(str, startcode, testformat, ref layoutRect, ref img, ref graphic);
+                        __ConvertOneChar(str, charcode, testformat, ref layoutRect, ref img, ref graphic);
 
-                        startcode++;
+                        charcode++;
                     }
                 }
             }
@@ -651,7 +651,7 @@ namespace Printer_Utility
             byte[] fourbyte = new byte[4];
 
             uint[] charcollect = null;
-            uint[] onechar = null;
+            uint[] uniqueCodes = null;
             charcollect = new uint[strsrc.Length];
             {
                 int i;
@@ -684,16 +684,16 @@ namespace Printer_Utility
             // ConvertScope needs.
             Array.Sort(charcollect);
 
-            onechar = new uint[strsrc.Length];
+            uniqueCodes = new uint[strsrc.Length];
 
-            onechar[0] = charcollect[0];
+            uniqueCodes[0] = charcollect[0];
             int k = 1;
             for (int i = 0; i < charcollect.Length; i++)
             {
-                if (onechar[k - 1] != charcollect[i])
-                    onechar[k++] = charcollect[i];
+                if (uniqueCodes[k - 1] != charcollect[i])
+                    uniqueCodes[k++] = charcollect[i];
             }
-            Array.Resize(ref onechar, k);
+            Array.Resize(ref uniqueCodes, k);
 
             try
             {
@@ -701,7 +701,7 @@ namespace Printer_Utility
                 img = new Bitmap((int)layoutRect.Width, (int)layoutRect.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
                 graphic = Graphics.FromImage(img);
 
-                foreach (uint v in onechar)
+                foreach (uint v in uniqueCodes)
                 {
                     int charLen;
                     // Code page 1201 always uses two bytes, so even codes up to 0xFF are decoded
@@ -808,14 +808,14 @@ namespace Printer_Utility
         /// </summary>
         /// <param name="font"></param>
         /// <param name="topspace">TopSpace is from txt font size text's SPACE value.</param>
-        /// <param name="bouttomspace">BottomSpace is from txt font size text's SPACE value.</param>
-        public MakeFontFile(Font font, int topspace, int bouttomspace)
+        /// <param name="bottomspace">BottomSpace is from txt font size text's SPACE value.</param>
+        public MakeFontFile(Font font, int topspace, int bottomspace)
         {
-            _init(font, Charset.GetCodepage(font.GdiCharSet), topspace, bouttomspace, null);
+            _init(font, Charset.GetCodepage(font.GdiCharSet), topspace, bottomspace, null);
         }
-        public MakeFontFile(Font font, int topspace, int bouttomspace, string savedFilename)
+        public MakeFontFile(Font font, int topspace, int bottomspace, string savedFilename)
         {
-            _init(font, Charset.GetCodepage(font.GdiCharSet), topspace, bouttomspace, savedFilename);
+            _init(font, Charset.GetCodepage(font.GdiCharSet), topspace, bottomspace, savedFilename);
         }
         /// <summary>
         /// Constructor
@@ -823,14 +823,14 @@ namespace Printer_Utility
         /// <param name="font"></param>
         /// <param name="codepage"></param>
         /// <param name="topspace">TopSpace is from txt font size text's SPACE value.</param>
-        /// <param name="bouttomspace">BottomSpace is from txt font size text's SPACE value.</param>
-        public MakeFontFile(Font font, int codepage, int topspace, int bouttomspace)
+        /// <param name="bottomspace">BottomSpace is from txt font size text's SPACE value.</param>
+        public MakeFontFile(Font font, int codepage, int topspace, int bottomspace)
         {
-            _init(font, codepage, topspace, bouttomspace, null);
+            _init(font, codepage, topspace, bottomspace, null);
         }
-        public MakeFontFile(Font font, int codepage, int topspace, int bouttomspace, string savedFilename)
+        public MakeFontFile(Font font, int codepage, int topspace, int bottomspace, string savedFilename)
         {
-            _init(font, codepage, topspace, bouttomspace, savedFilename);
+            _init(font, codepage, topspace, bottomspace, savedFilename);
         }
 
         /// <summary>
@@ -890,8 +890,8 @@ namespace Printer_Utility
             int perrow = __PerLineByte(charWidth, 1, bitcount);
             // Any trailing partial row in size is ignored.
             int row = size / perrow;
-            int _1ppperrow = __PerLineByte(charWidth, 1, 1);
-            int _1bppsize = _1ppperrow * row;
+            int _1bppperrow = __PerLineByte(charWidth, 1, 1);
+            int _1bppsize = _1bppperrow * row;
 
             byte[] onebitBuffer = new byte[_1bppsize];
 
@@ -906,7 +906,7 @@ namespace Printer_Utility
                 {
                     Common_Method.ConvertFunction.ReverseBits(srcdata, startIdx, onebitBuffer, outIdx, charWidth);
                     startIdx -= perrow;
-                    outIdx += _1ppperrow;
+                    outIdx += _1bppperrow;
                 }
             }
             else
@@ -915,9 +915,9 @@ namespace Printer_Utility
                 outIdx = 0;
                 for (int i = 0; i < row; ++i)
                 {
-                    Array.Copy(srcdata, startIdx, onebitBuffer, outIdx, _1ppperrow);
+                    Array.Copy(srcdata, startIdx, onebitBuffer, outIdx, _1bppperrow);
                     startIdx += perrow;
-                    outIdx += _1ppperrow;
+                    outIdx += _1bppperrow;
                 }
             }
 
