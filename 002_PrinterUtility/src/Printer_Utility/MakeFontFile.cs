@@ -156,7 +156,7 @@ namespace Printer_Utility
                 int datapart_width = charBitmap.header.dfCharW;
                 int datapart_height = datapart_length / __PerLineByte(datapart_width, 1, 1);
 
-                string imgname = System.IO.Path.Combine(photopath, string.Format("code-{0}(0x{1:X8})-{2:D3}X{3:D3}", (UInt32)charBitmap.value, (UInt32)charBitmap.value, datapart_width, datapart_height));
+                string imgname = System.IO.Path.Combine(photopath, string.Format("code-{0}(0x{1:X8})-{2:D3}X{3:D3}", charBitmap.value, charBitmap.value, datapart_width, datapart_height));
 
                 Common_Method.BitmapEx.Save1bppIndexed(imgname, type, charBitmap.data, datapart_length, datapart_width, datapart_height);
             }
@@ -775,7 +775,7 @@ namespace Printer_Utility
             fileHandle.Read(head, 0, head.Length);
             ARX_FONT_HEADER arxhead = (ARX_FONT_HEADER)Common_Method.ConvertFunction.ByteArrayToStructure(head, typeof(ARX_FONT_HEADER));
 
-            if ((5 != arxhead.dfVersion) || ((ulong)fileHandle.Length != arxhead.dfSize))
+            if ((ARX_FONT_HEADER.VERSION_NEW != arxhead.dfVersion) || ((ulong)fileHandle.Length != arxhead.dfSize))
                 return false;
 
             //	check CRC32
@@ -785,9 +785,9 @@ namespace Printer_Utility
                 Ionic.Crc.CRC32 calcCRC32 = new();
 
                 // Must use the same start byte as SaveHeader, or valid files will fail the check.
-                fileHandle.Seek(14, System.IO.SeekOrigin.Begin);
+                fileHandle.Seek(ARX_FONT_HEADER.OFFSET_VALUE, System.IO.SeekOrigin.Begin);
                 calcCRC32.Reset();
-                for (i = 14; i < fileHandle.Length; i += c)
+                for (i = ARX_FONT_HEADER.OFFSET_VALUE; i < fileHandle.Length; i += c)
                 {
                     c = fileHandle.Read(filedata, 0, 1024);
                     calcCRC32.SlurpBlock(filedata, 0, c);
@@ -962,7 +962,7 @@ namespace Printer_Utility
         /// </summary>
         public unsafe void SetHeader()
         {
-            fontHeader.dfVersion = 5;
+            fontHeader.dfVersion = ARX_FONT_HEADER.VERSION_NEW;
             fontHeader.dfSize = 0;
             fontHeader.dfCRC32 = 0;
             Array.Clear(fontHeader.dfCopyright, 0, fontHeader.dfCopyright.Count());
@@ -1003,7 +1003,7 @@ namespace Printer_Utility
         }
         public unsafe void SetHeader(ushort charset, bool italic, bool underline, bool strikeout, int width, ushort defaultChar)
         {
-            fontHeader.dfVersion = 5;
+            fontHeader.dfVersion = ARX_FONT_HEADER.VERSION_NEW;
             fontHeader.dfSize = 0;
             fontHeader.dfCRC32 = 0;
             Array.Clear(fontHeader.dfCopyright, 0, fontHeader.dfCopyright.Count());
@@ -1088,7 +1088,7 @@ namespace Printer_Utility
         /// </summary>
         public void ConvertScope()
         {
-            if (4 == fontHeader.dfVersion)
+            if (ARX_FONT_HEADER.VERSION_OLD == fontHeader.dfVersion)
             {
                 List<ARX_SCOPE_ST> list = new();
 
@@ -1161,7 +1161,7 @@ namespace Printer_Utility
             }
             else
             {
-                Debug.Assert(5 == fontHeader.dfVersion);
+                Debug.Assert(ARX_FONT_HEADER.VERSION_NEW == fontHeader.dfVersion);
 
                 List<ARX_SCOPE_ST_EX> list = new();
 
@@ -1221,7 +1221,7 @@ namespace Printer_Utility
                         ARX_SCOPE_ST_EX arx = ch;
                         Debug.Assert(firstoffset + (cnt * 4) < uint.MaxValue);
                         arx.dfMappingTableOffset = firstoffset + (cnt * 4);
-                        cnt += (uint)arx.dfEndCode - (uint)arx.dfStartCode + 1;
+                        cnt += arx.dfEndCode - arx.dfStartCode + 1;
 
                         charScopeListEx.Add(arx);
                     }
@@ -1237,13 +1237,13 @@ namespace Printer_Utility
         /// </summary>
         public unsafe void SaveHeader(Stream fileHandle, bool calcCRC)
         {
-            if (4 == fontHeader.dfVersion)
+            if (ARX_FONT_HEADER.VERSION_OLD == fontHeader.dfVersion)
             {
                 fontHeader.dfScopeSize = (ushort)charScopeList.Count;
             }
             else
             {
-                Debug.Assert(5 == fontHeader.dfVersion);
+                Debug.Assert(ARX_FONT_HEADER.VERSION_NEW == fontHeader.dfVersion);
                 fontHeader.dfScopeSize = (ushort)(charScopeListEx.Count);
             }
 
@@ -1269,9 +1269,9 @@ namespace Printer_Utility
                 // are left out. The header is written again after this, so any header field past
                 // byte 14 must stay unchanged between computing the CRC and rewriting the header,
                 // or the stored CRC will not match. The same rule is checked in IsARXFont.
-                fileHandle.Seek(14, SeekOrigin.Begin);
+                fileHandle.Seek(ARX_FONT_HEADER.OFFSET_VALUE, SeekOrigin.Begin);
                 calcCRC32.Reset();
-                for (i = 14; i < fileHandle.Length; i += c)
+                for (i = ARX_FONT_HEADER.OFFSET_VALUE; i < fileHandle.Length; i += c)
                 {
                     c = fileHandle.Read(filedata, 0, 1024);
                     calcCRC32.SlurpBlock(filedata, 0, c);
@@ -1293,7 +1293,7 @@ namespace Printer_Utility
         /// </summary>
         public unsafe void SaveScope(Stream fileHandle)
         {
-            if (4 == fontHeader.dfVersion)
+            if (ARX_FONT_HEADER.VERSION_OLD == fontHeader.dfVersion)
             {
                 byte[] datatmp = new byte[Marshal.SizeOf(typeof(ARX_SCOPE_ST))];
 
@@ -1305,7 +1305,7 @@ namespace Printer_Utility
             }
             else
             {
-                Debug.Assert(5 == fontHeader.dfVersion);
+                Debug.Assert(ARX_FONT_HEADER.VERSION_NEW == fontHeader.dfVersion);
                 byte[] datatmp = new byte[Marshal.SizeOf(typeof(ARX_SCOPE_ST_EX))];
 
                 foreach (ARX_SCOPE_ST_EX ch in charScopeListEx)
@@ -1326,14 +1326,14 @@ namespace Printer_Utility
         {
             UInt32 offset = 0;
 
-            if (4 == fontHeader.dfVersion)
+            if (ARX_FONT_HEADER.VERSION_OLD == fontHeader.dfVersion)
             {
                 ARX_SCOPE_ST arx = charScopeList[charScopeList.Count - 1];
                 offset = arx.dfMappingTableOffset + (4 * ((uint)arx.dfEndCode - (uint)arx.dfStartCode + 1));
             }
             else
             {
-                Debug.Assert(5 == fontHeader.dfVersion);
+                Debug.Assert(ARX_FONT_HEADER.VERSION_NEW == fontHeader.dfVersion);
                 ARX_SCOPE_ST_EX arx = charScopeListEx[charScopeListEx.Count - 1];
                 offset = arx.dfMappingTableOffset + (4 * (arx.dfEndCode - arx.dfStartCode + 1));
             }
