@@ -144,13 +144,13 @@ namespace Printer_Utility
         /// 将值对齐
         /// </summary>
         /// <param name="value"></param>
-        /// <param name="alincesize"></param>
+        /// <param name="alignSize"></param>
         /// <returns></returns>
-        public static uint AlignSize(uint value, uint alincesize)
+        public static uint AlignSize(uint value, uint alignSize)
         {
-            // Rounds up to a multiple of alincesize, e.g. 1030 aligned to 1024 gives 2048.
-            // alincesize must not be zero.
-            return (uint)((value + alincesize - 1) / alincesize * alincesize);
+            // Rounds up to a multiple of alignSize, e.g. 1030 aligned to 1024 gives 2048.
+            // alignSize must not be zero.
+            return (uint)((value + alignSize - 1) / alignSize * alignSize);
         }
 
         /// <summary>
@@ -482,50 +482,50 @@ namespace Printer_Utility
                 {
                     UInt32 startidx;
                     UInt32 startcode;
-                    UInt32 endidx;
+                    UInt32 endcode;
                     UInt32 scopewidth;
-                    UInt32 offset;
+                    UInt32 charImageSize;
                     int retlen;
                     int j;
                     if (IsNewFormat(arfheader))
                     {
                         startidx = (UInt32)(n * Marshal.SizeOf(typeof(ARFT4ByteScope)));
                         startcode = BitConverter.ToUInt32(scopebuffer, (int)startidx);
-                        endidx = BitConverter.ToUInt32(scopebuffer, (int)startidx + 4);
+                        endcode = BitConverter.ToUInt32(scopebuffer, (int)startidx + 4);
                         fileos = BitConverter.ToUInt32(scopebuffer, (int)startidx + 8);
                         scopewidth = BitConverter.ToUInt32(scopebuffer, (int)startidx + 12);
 
                         if (IsType68K(arfheader))
                         {
                             startcode = Common_Method.ConvertFunction.ReverseBytes(startcode);
-                            endidx = Common_Method.ConvertFunction.ReverseBytes(endidx);
+                            endcode = Common_Method.ConvertFunction.ReverseBytes(endcode);
                             fileos = Common_Method.ConvertFunction.ReverseBytes(fileos);
                             scopewidth = Common_Method.ConvertFunction.ReverseBytes(scopewidth);
                         }
 
                         // Every character in a scope has the same width, so the scope holds
                         // fixed-size images of this many bytes.
-                        offset = ImageSize(scopewidth, 1, (uint)arfheader.BitCount, arfheader.Height);
+                        charImageSize = ImageSize(scopewidth, 1, (uint)arfheader.BitCount, arfheader.Height);
                         if (IsUseCompress(arfheader))
                         {
                             // A compressed scope runs from the previous scope's end offset to this
                             // one's and unpacks all its characters at once.
                             retlen = unzip(multibytebuffer, (int)initoffset, (int)(fileos - initoffset), databuf);
 
-                            for (j = 0; j < endidx - startcode + 1; j++)
+                            for (j = 0; j < endcode - startcode + 1; j++)
                             {
                                 // 添加字符的点阵数据
                                 charcode = (uint)(startcode + j);
-                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, databuf, (int)(j * offset), (int)offset);
+                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, databuf, (int)(j * charImageSize), (int)charImageSize);
                             }
                         }
                         else
                         {
-                            for (j = 0; j < endidx - startcode + 1; j++)
+                            for (j = 0; j < endcode - startcode + 1; j++)
                             {
                                 // 添加字符的点阵数据
                                 charcode = (uint)(startcode + j);
-                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset + j * offset), (int)offset);
+                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset + j * charImageSize), (int)charImageSize);
                             }
                         }
                         initoffset = fileos;
@@ -549,18 +549,18 @@ namespace Printer_Utility
                             charwidth = Common_Method.ConvertFunction.ReverseBytes(charwidth);
                         }
 
-                        offset = ImageSize(fileos, 1, (uint)arfheader.BitCount, arfheader.Height);
+                        charImageSize = ImageSize(fileos, 1, (uint)arfheader.BitCount, arfheader.Height);
                         for (j = 0; j < endscope - startscope + 1; j++)
                         {
                             // 添加字符的点阵数据
                             charcode = (uint)(startscope + j);
-                            arxfont.AddCharBitmap(charcode, (int)fileos, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset), (int)(offset));
-                            initoffset = initoffset + offset;
+                            arxfont.AddCharBitmap(charcode, (int)fileos, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset), (int)(charImageSize));
+                            initoffset = initoffset + charImageSize;
                         }
 
                         // The old format stores a character index in the third field; the next
                         // scope starts that many images in.
-                        initoffset = charwidth * offset;
+                        initoffset = charwidth * charImageSize;
                     }
                 }
                 arxfont.ConvertScope();
