@@ -150,7 +150,7 @@ namespace Printer_Utility
         {
             // Rounds up to a multiple of alignSize, e.g. 1030 aligned to 1024 gives 2048.
             // alignSize must not be zero.
-            return (uint)((value + alignSize - 1) / alignSize * alignSize);
+            return (value + alignSize - 1) / alignSize * alignSize;
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace Printer_Utility
             // 1 gives 24 bits, so 3 bytes.
             uint value = width * (uint)bpp;
 
-            return (uint)((value + (splitSize * 8) - 1) / (splitSize * 8) * splitSize);
+            return (value + (splitSize * 8) - 1) / (splitSize * 8) * splitSize;
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace Printer_Utility
                                 + header.MultiByteScopeSize;
                 FileSize = AlignSize(FileSize, 1024);
                 if (header.FileSize != FileSize
-                    || (long)header.FileSize != fileHandle.Length
+                    || header.FileSize != fileHandle.Length
                     )
                     return new ARF_FONT_HEADER();
 
@@ -422,15 +422,15 @@ namespace Printer_Utility
                 }
 
                 ms = new MemoryStream();
-                MakeFontFile arxfont = new MakeFontFile((Int32)arfheader.Charset, (int)arfheader.Height);
+                MakeFontFile arxfont = new MakeFontFile(arfheader.Charset, arfheader.Height);
 
                 arxfont.SetHeader(
-                            (UInt16)arfheader.Charset
+                            arfheader.Charset
                             , (logfont.lfItalic == 0) ? false : true
                             , (logfont.lfUnderline == 0) ? false : true
                             , (logfont.lfStrikeOut == 0) ? false : true
                             , arfheader.MaxCharWidth
-                            , (UInt16)arfheader.DefaultChar);
+                            , arfheader.DefaultChar);
 
                 bool TransMode = (0 == arfheader.DataDirection) ? true : false;
 
@@ -440,7 +440,7 @@ namespace Printer_Utility
 
                 // Room for 598 characters of maximum width, as decompressed scopes are unpacked
                 // whole into this buffer.
-                byte[] databuf = new byte[ImageSize(arfheader.MaxCharWidth, 1, (uint)arfheader.BitCount, arfheader.Height) * 299 * 2];
+                byte[] databuf = new byte[ImageSize(arfheader.MaxCharWidth, 1, arfheader.BitCount, arfheader.Height) * 299 * 2];
                 initoffset = 0;
                 int n;
                 for (n = 0; n < arfheader.ASCIICharCount; n++)
@@ -505,7 +505,7 @@ namespace Printer_Utility
 
                         // Every character in a scope has the same width, so the scope holds
                         // fixed-size images of this many bytes.
-                        charImageSize = ImageSize(scopewidth, 1, (uint)arfheader.BitCount, arfheader.Height);
+                        charImageSize = ImageSize(scopewidth, 1, arfheader.BitCount, arfheader.Height);
                         if (IsUseCompress(arfheader))
                         {
                             // A compressed scope runs from the previous scope's end offset to this
@@ -549,12 +549,12 @@ namespace Printer_Utility
                             charwidth = Common_Method.ConvertFunction.ReverseBytes(charwidth);
                         }
 
-                        charImageSize = ImageSize(fileos, 1, (uint)arfheader.BitCount, arfheader.Height);
+                        charImageSize = ImageSize(fileos, 1, arfheader.BitCount, arfheader.Height);
                         for (j = 0; j < endscope - startscope + 1; j++)
                         {
                             // 添加字符的点阵数据
                             charcode = (uint)(startscope + j);
-                            arxfont.AddCharBitmap(charcode, (int)fileos, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset), (int)(charImageSize));
+                            arxfont.AddCharBitmap(charcode, (int)fileos, arfheader.BitCount, TransMode, multibytebuffer, (int)initoffset, (int)charImageSize);
                             initoffset = initoffset + charImageSize;
                         }
 
