@@ -486,9 +486,9 @@ namespace Printer_Utility
         public static MINMAX_L[] Get4byteScope( byte charset)
         {
             MINMAX_L[] c = null;
-            uint prefix1, prefix2, prefix3;
-            uint suffix1, suffix2, suffix3;
-            uint ch, cl, index;
+            uint min1, min2, min3;
+            uint max1, max2, max3;
+            uint min4, max4, index;
             uint x, y;
 
             // Charsets 128, 129, 136, 254 and 135 and unknown values leave c as null.
@@ -498,39 +498,39 @@ namespace Printer_Utility
                 case 129:			// CP_ACP=949
                     break;
                 case 134:			// CP_ACP=936
-                    // The span is split into its four bytes. prefix and suffix are the min and max
-                    // of the first three bytes, and ch and cl are the min and max of the last
+                    // The span is split into its four bytes. min1 to min3 and max1 to max3 bound the
+                    // first three bytes, and min4 and max4 are the min and max of the last
                     // byte. With the current span the first byte runs 0x81-0x84, the second
                     // 0x30-0x39, the third 0x81-0xFE and the last 0x30-0x39.
-                    prefix1 = ((stdwCodePage_936_4byte[0].min >> 24) & 0xff);
-                    suffix1 = ((stdwCodePage_936_4byte[0].max >> 24) & 0xff);
-                    prefix2 = ((stdwCodePage_936_4byte[0].min >> 16) & 0xff);
-                    suffix2 = ((stdwCodePage_936_4byte[0].max >> 16) & 0xff);
-                    prefix3 = ((stdwCodePage_936_4byte[0].min >> 8) & 0xff);
-                    suffix3 = ((stdwCodePage_936_4byte[0].max >> 8) & 0xff);
-                    // ch and cl bound only the last byte, which is the one range that each
+                    min1 = ((stdwCodePage_936_4byte[0].min >> 24) & 0xff);
+                    max1 = ((stdwCodePage_936_4byte[0].max >> 24) & 0xff);
+                    min2 = ((stdwCodePage_936_4byte[0].min >> 16) & 0xff);
+                    max2 = ((stdwCodePage_936_4byte[0].max >> 16) & 0xff);
+                    min3 = ((stdwCodePage_936_4byte[0].min >> 8) & 0xff);
+                    max3 = ((stdwCodePage_936_4byte[0].max >> 8) & 0xff);
+                    // min4 and max4 bound only the last byte, which is the one range that each
                     // generated entry covers.
-                    ch = (stdwCodePage_936_4byte[0].min) & 0xff;
-                    cl = (stdwCodePage_936_4byte[0].max) & 0xff;
+                    min4 = (stdwCodePage_936_4byte[0].min) & 0xff;
+                    max4 = (stdwCodePage_936_4byte[0].max) & 0xff;
 
                     // Entry count is the product of the first three byte spans, which is 4 × 10 ×
                     // 126 = 5040 with the current span.
-                    x = (suffix1 - prefix1 + 1) * (suffix2 - prefix2 + 1) * (suffix3 - prefix3 + 1);
+                    x = (max1 - min1 + 1) * (max2 - min2 + 1) * (max3 - min3 + 1);
                     // The array length must equal this product exactly, because the nested loops
                     // below write one entry for every combination of the first three bytes.
                     c = new MINMAX_L[x];
                     index = 0;
                     // x is reused as the first-byte counter after the size is computed. The loops
                     // stop at 0x84, 0x39 and 0xFE, so they cannot wrap.
-                    for (x = prefix1; x <= suffix1; x++)
-                        for (y = prefix2; y <= suffix2; y++)
-                            for (int z = (int) prefix3; z <= suffix3; z++)
+                    for (x = min1; x <= max1; x++)
+                        for (y = min2; y <= max2; y++)
+                            for (int z = (int) min3; z <= max3; z++)
                             {
                                 // The first entry is 0x81308130-0x81308139 and the last is
                                 // 0x8439FE30-0x8439FE39. Entries come out in ascending order
                                 // because the first byte is the outer loop.
-                                c[index].min = (x << 24 | y << 16 | (uint)z << 8 | ch); 
-                                c[index].max = (x << 24 | y << 16 | (uint)z << 8 | cl);
+                                c[index].min = (x << 24 | y << 16 | (uint)z << 8 | min4); 
+                                c[index].max = (x << 24 | y << 16 | (uint)z << 8 | max4);
                                 index++;
                             }
 
@@ -553,9 +553,9 @@ namespace Printer_Utility
         public static MINMAX_L[] Get4byteScope(int codepage)
         {
             MINMAX_L[] c = null;
-            uint prefix1, prefix2, prefix3;
-            uint suffix1, suffix2, suffix3;
-            uint ch, cl, index;
+            uint min1, min2, min3;
+            uint max1, max2, max3;
+            uint min4, max4, index;
             uint x, y, z;
 
             // For every case other than 54936, c stays null.
@@ -570,29 +570,29 @@ namespace Printer_Utility
                 case 54936:			// CS_GB18030(CodePage)
                     
             
-                    prefix1 = ((stdwCodePage_936_4byte[0].min >> 24) & 0xff);
-                    suffix1 = ((stdwCodePage_936_4byte[0].max >> 24) & 0xff);
-                    prefix2 = ((stdwCodePage_936_4byte[0].min >> 16) & 0xff);
-                    suffix2 = ((stdwCodePage_936_4byte[0].max >> 16) & 0xff);
-                    prefix3 = ((stdwCodePage_936_4byte[0].min >> 8) & 0xff);
-                    suffix3 = ((stdwCodePage_936_4byte[0].max >> 8) & 0xff);
-                    ch = (stdwCodePage_936_4byte[0].min) & 0xff;
-                    cl = (stdwCodePage_936_4byte[0].max) & 0xff;
+                    min1 = ((stdwCodePage_936_4byte[0].min >> 24) & 0xff);
+                    max1 = ((stdwCodePage_936_4byte[0].max >> 24) & 0xff);
+                    min2 = ((stdwCodePage_936_4byte[0].min >> 16) & 0xff);
+                    max2 = ((stdwCodePage_936_4byte[0].max >> 16) & 0xff);
+                    min3 = ((stdwCodePage_936_4byte[0].min >> 8) & 0xff);
+                    max3 = ((stdwCodePage_936_4byte[0].max >> 8) & 0xff);
+                    min4 = (stdwCodePage_936_4byte[0].min) & 0xff;
+                    max4 = (stdwCodePage_936_4byte[0].max) & 0xff;
 
                     // index first holds the entry count, 5040 with the current span, and is then
                     // reset to serve as the write position.
-                    index = (suffix1 - prefix1 + 1) * (suffix2 - prefix2 + 1) * (suffix3 - prefix3 + 1);
+                    index = (max1 - min1 + 1) * (max2 - min2 + 1) * (max3 - min3 + 1);
                     c = new MINMAX_L[index];
                     // Reset before filling so that writing starts at element 0.
                     index = 0;
-                    for (x = prefix1; x <= suffix1; x++)
-                        for (y = prefix2; y <= suffix2; y++)
-                            for (z = prefix3; z <= suffix3; z++)
+                    for (x = min1; x <= max1; x++)
+                        for (y = min2; y <= max2; y++)
+                            for (z = min3; z <= max3; z++)
                             {
                                 // Same packing as the byte overload: first byte << 24, second <<
-                                // 16, third << 8, and the last byte is either ch or cl.
-                                c[index].min = (x << 24 | y << 16 | z << 8 | ch); 
-                                c[index].max = (x << 24 | y << 16 | z << 8 | cl);
+                                // 16, third << 8, and the last byte is either min4 or max4.
+                                c[index].min = (x << 24 | y << 16 | z << 8 | min4); 
+                                c[index].max = (x << 24 | y << 16 | z << 8 | max4);
                                 index++;
                             }
                     break;
@@ -639,7 +639,7 @@ namespace Printer_Utility
         public static byte GetCharset(int codepage)
         {
 	        // 0 is the single-byte value, and it is also the result for 1252.
-	        byte n_charset = (byte)0;	// Single Byte
+	        byte n_charset = 0;	// Single Byte
 
 	        switch( codepage )
 	        {
@@ -650,7 +650,7 @@ namespace Printer_Utility
                 case 54936: n_charset = 134;    break;//	iSimpChin = 134;
 		        case 950:   n_charset = 136;    break;// 	iChin = 136;
 		        // 1201 maps to 254, the value the byte overloads above treat as Unicode.
-		        case 1201:  n_charset = (byte)254;  break;// 	iUnicode = 254;
+		        case 1201:  n_charset = 254;  break;// 	iUnicode = 254;
 
 		        case 1252:  // ANSI
                // 1252 and any unlisted code page give 0, which GetCodepage turns back into 1252.
