@@ -74,7 +74,7 @@ namespace Printer_Utility
                     // against the address label.
                     try
                     {
-                        strMacAddress = StringConverter.HexToMACAaddress(strMacAddress);
+                        strMacAddress = StringConverter.HexToMACAddress(strMacAddress);
                         myForm.Invoke(new Action(delegate()
                         {
                             myForm.macAddressControl_BD_Address.Text = strMacAddress;

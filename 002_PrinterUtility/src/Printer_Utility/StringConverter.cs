@@ -141,7 +141,7 @@ namespace Printer_Utility
             return (t);
         }
 
-        public static string HexToMACAaddress(string s)
+        public static string HexToMACAddress(string s)
         {
             string t;
             t = s;
