@@ -27,8 +27,7 @@ namespace TestFlexFieldControl
             this.SetCasing(CharacterCasing.Upper);
             
             // The semicolon key also moves focus to the next field, like the colon separator.
-            KeyEventArgs ctrlSemicolon = new KeyEventArgs(Keys.OemSemicolon);
-            this.AddCedeFocusKey(ctrlSemicolon);
+            this.AddCedeFocusKey(new KeyEventArgs(Keys.OemSemicolon));
 
             // Sized to the minimum width the fields and separators need.
             this.Size = this.MinimumSize;
