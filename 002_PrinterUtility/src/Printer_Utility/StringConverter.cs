@@ -11,9 +11,7 @@ namespace Printer_Utility
         /// </summary>
         public static string DigitToHex(uint value)
         {
-            string text;
-            text = string.Format("{0:X8}", value);
-            return text;
+            return string.Format("{0:X8}", value);
         }
 
         /// <summary>
