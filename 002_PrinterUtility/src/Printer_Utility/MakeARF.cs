@@ -144,13 +144,13 @@ namespace Printer_Utility
         /// 将值对齐
         /// </summary>
         /// <param name="value"></param>
-        /// <param name="alincesize"></param>
+        /// <param name="alignSize"></param>
         /// <returns></returns>
-        public static uint AlignSize(uint value, uint alincesize)
+        public static uint AlignSize(uint value, uint alignSize)
         {
-            // Rounds up to a multiple of alincesize, e.g. 1030 aligned to 1024 gives 2048.
-            // alincesize must not be zero.
-            return (uint)((value + alincesize - 1) / alincesize * alincesize);
+            // Rounds up to a multiple of alignSize, e.g. 1030 aligned to 1024 gives 2048.
+            // alignSize must not be zero.
+            return (value + alignSize - 1) / alignSize * alignSize;
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace Printer_Utility
             // 1 gives 24 bits, so 3 bytes.
             uint value = width * (uint)bpp;
 
-            return (uint)((value + (splitSize * 8) - 1) / (splitSize * 8) * splitSize);
+            return (value + (splitSize * 8) - 1) / (splitSize * 8) * splitSize;
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace Printer_Utility
                                 + header.MultiByteScopeSize;
                 FileSize = AlignSize(FileSize, 1024);
                 if (header.FileSize != FileSize
-                    || (long)header.FileSize != fileHandle.Length
+                    || header.FileSize != fileHandle.Length
                     )
                     return new ARF_FONT_HEADER();
 
@@ -422,15 +422,15 @@ namespace Printer_Utility
                 }
 
                 ms = new MemoryStream();
-                MakeFontFile arxfont = new MakeFontFile((Int32)arfheader.Charset, (int)arfheader.Height);
+                MakeFontFile arxfont = new MakeFontFile(arfheader.Charset, arfheader.Height);
 
                 arxfont.SetHeader(
-                            (UInt16)arfheader.Charset
+                            arfheader.Charset
                             , (logfont.lfItalic == 0) ? false : true
                             , (logfont.lfUnderline == 0) ? false : true
                             , (logfont.lfStrikeOut == 0) ? false : true
                             , arfheader.MaxCharWidth
-                            , (UInt16)arfheader.DefaultChar);
+                            , arfheader.DefaultChar);
 
                 bool TransMode = (0 == arfheader.DataDirection) ? true : false;
 
@@ -440,7 +440,7 @@ namespace Printer_Utility
 
                 // Room for 598 characters of maximum width, as decompressed scopes are unpacked
                 // whole into this buffer.
-                byte[] databuf = new byte[ImageSize(arfheader.MaxCharWidth, 1, (uint)arfheader.BitCount, arfheader.Height) * 299 * 2];
+                byte[] databuf = new byte[ImageSize(arfheader.MaxCharWidth, 1, arfheader.BitCount, arfheader.Height) * 299 * 2];
                 initoffset = 0;
                 int n;
                 for (n = 0; n < arfheader.ASCIICharCount; n++)
@@ -482,50 +482,50 @@ namespace Printer_Utility
                 {
                     UInt32 startidx;
                     UInt32 startcode;
-                    UInt32 endidx;
+                    UInt32 endcode;
                     UInt32 scopewidth;
-                    UInt32 offset;
+                    UInt32 charImageSize;
                     int retlen;
                     int j;
                     if (IsNewFormat(arfheader))
                     {
                         startidx = (UInt32)(n * Marshal.SizeOf(typeof(ARFT4ByteScope)));
                         startcode = BitConverter.ToUInt32(scopebuffer, (int)startidx);
-                        endidx = BitConverter.ToUInt32(scopebuffer, (int)startidx + 4);
+                        endcode = BitConverter.ToUInt32(scopebuffer, (int)startidx + 4);
                         fileos = BitConverter.ToUInt32(scopebuffer, (int)startidx + 8);
                         scopewidth = BitConverter.ToUInt32(scopebuffer, (int)startidx + 12);
 
                         if (IsType68K(arfheader))
                         {
                             startcode = Common_Method.ConvertFunction.ReverseBytes(startcode);
-                            endidx = Common_Method.ConvertFunction.ReverseBytes(endidx);
+                            endcode = Common_Method.ConvertFunction.ReverseBytes(endcode);
                             fileos = Common_Method.ConvertFunction.ReverseBytes(fileos);
                             scopewidth = Common_Method.ConvertFunction.ReverseBytes(scopewidth);
                         }
 
                         // Every character in a scope has the same width, so the scope holds
                         // fixed-size images of this many bytes.
-                        offset = ImageSize(scopewidth, 1, (uint)arfheader.BitCount, arfheader.Height);
+                        charImageSize = ImageSize(scopewidth, 1, arfheader.BitCount, arfheader.Height);
                         if (IsUseCompress(arfheader))
                         {
                             // A compressed scope runs from the previous scope's end offset to this
                             // one's and unpacks all its characters at once.
                             retlen = unzip(multibytebuffer, (int)initoffset, (int)(fileos - initoffset), databuf);
 
-                            for (j = 0; j < endidx - startcode + 1; j++)
+                            for (j = 0; j < endcode - startcode + 1; j++)
                             {
                                 // 添加字符的点阵数据
                                 charcode = (uint)(startcode + j);
-                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, databuf, (int)(j * offset), (int)offset);
+                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, databuf, (int)(j * charImageSize), (int)charImageSize);
                             }
                         }
                         else
                         {
-                            for (j = 0; j < endidx - startcode + 1; j++)
+                            for (j = 0; j < endcode - startcode + 1; j++)
                             {
                                 // 添加字符的点阵数据
                                 charcode = (uint)(startcode + j);
-                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset + j * offset), (int)offset);
+                                arxfont.AddCharBitmap(charcode, (int)scopewidth, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset + j * charImageSize), (int)charImageSize);
                             }
                         }
                         initoffset = fileos;
@@ -549,18 +549,18 @@ namespace Printer_Utility
                             charwidth = Common_Method.ConvertFunction.ReverseBytes(charwidth);
                         }
 
-                        offset = ImageSize(fileos, 1, (uint)arfheader.BitCount, arfheader.Height);
+                        charImageSize = ImageSize(fileos, 1, arfheader.BitCount, arfheader.Height);
                         for (j = 0; j < endscope - startscope + 1; j++)
                         {
                             // 添加字符的点阵数据
                             charcode = (uint)(startscope + j);
-                            arxfont.AddCharBitmap(charcode, (int)fileos, arfheader.BitCount, TransMode, multibytebuffer, (int)(initoffset), (int)(offset));
-                            initoffset = initoffset + offset;
+                            arxfont.AddCharBitmap(charcode, (int)fileos, arfheader.BitCount, TransMode, multibytebuffer, (int)initoffset, (int)charImageSize);
+                            initoffset = initoffset + charImageSize;
                         }
 
                         // The old format stores a character index in the third field; the next
                         // scope starts that many images in.
-                        initoffset = charwidth * offset;
+                        initoffset = charwidth * charImageSize;
                     }
                 }
                 arxfont.ConvertScope();

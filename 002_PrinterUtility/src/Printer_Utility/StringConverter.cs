@@ -11,9 +11,7 @@ namespace Printer_Utility
         /// </summary>
         public static string DigitToHex(uint value)
         {
-            string text;
-            text = string.Format("{0:X8}", value);
-            return text;
+            return string.Format("{0:X8}", value);
         }
 
         /// <summary>
@@ -141,7 +139,7 @@ namespace Printer_Utility
             return (t);
         }
 
-        public static string HexToMACAaddress(string s)
+        public static string HexToMACAddress(string s)
         {
             string t;
             t = s;
