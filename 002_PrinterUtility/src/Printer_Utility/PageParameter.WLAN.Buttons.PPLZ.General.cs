@@ -596,7 +596,7 @@ namespace Printer_Utility
                     {
                         // The control shows one decimal place, so the converted value is rounded
                         // before it is assigned.
-                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_LabelWidth.Value = unchecked(decimal.Round(decvalue, 1)); }));
+                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_LabelWidth.Value = decimal.Round(decvalue, 1); }));
                         myForm.Invoke(new Action(delegate() { myForm.CurrentPPLZLabelWidth = (int)UnitConverter.MM0_01ToMM0_1(ivalue); }));
                         myForm.setting.AppInfo.Parameter_PPLZGeneral_LabelWidth_inch = (int)UnitConverter.MM0_1ToInch0_01(UnitConverter.MM0_01ToMM0_1(ivalue));
                     }
@@ -625,7 +625,7 @@ namespace Printer_Utility
                     }
                     else
                     {
-                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_LabelHeight.Value = unchecked(decimal.Round(decvalue, 1)); }));
+                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_LabelHeight.Value = decimal.Round(decvalue, 1); }));
                         myForm.Invoke(new Action(delegate() { myForm.CurrentPPLZLabelHeight = (int)UnitConverter.MM0_1ToMM0_1(ivalue); }));
                         myForm.setting.AppInfo.Parameter_PPLZGeneral_LabelHeight_inch = (int)UnitConverter.MM0_1ToInch0_01(ivalue);
                     }
@@ -641,7 +641,7 @@ namespace Printer_Utility
                     }
                     else
                     {
-                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_PrintDarkness.Value = unchecked((byte)value); }));
+                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_PrintDarkness.Value = (byte)value; }));
                     }
                     break;
                 case (int)TPCL.TPCL_PRINT_SPEED_66:
@@ -695,7 +695,7 @@ namespace Printer_Utility
                     }
                     else
                     {
-                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_TearOff.Value = unchecked(decimal.Round(decvalue, 1)); }));
+                        myForm.Invoke(new Action(delegate() { myForm.numericUpDown_PPLZ_TearOff.Value = decimal.Round(decvalue, 1); }));
                         myForm.Invoke(new Action(delegate() { myForm.CurrentPPLZTearOff = (int)UnitConverter.MM0_01ToMM0_1(ivalue); }));
                         myForm.setting.AppInfo.Parameter_PPLZGeneral_TearOff_inch = (int)UnitConverter.MM0_1ToInch0_01(UnitConverter.MM0_01ToMM0_1(ivalue));
                         myForm.setting.AppInfo.Parameter_PPLZGeneral_TearOff_dots = (int)UnitConverter.MM0_01ToDots(ivalue, myForm.parentForm.CurrentDPIValue);
