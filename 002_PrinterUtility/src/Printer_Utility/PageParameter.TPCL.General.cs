@@ -155,7 +155,7 @@ namespace Printer_Utility
         /// </summary>
         private void ModifyData_Page_TPCL()
         {
-            XML tempXML = new XML();
+            XML defaultValue = new XML();
             if (this.textBox_TPCL_Product_ProductSerialNumber.Text.Length != 0)
             {
                 int padNum = this.textBox_TPCL_Product_ProductSerialNumber.MaxLength - this.textBox_TPCL_Product_ProductSerialNumber.Text.Length;
@@ -165,7 +165,7 @@ namespace Printer_Utility
                 }
                 if (!CharCheck.Is0x20To0x7F(this.textBox_TPCL_Product_ProductSerialNumber.Text))
                 {
-                    this.textBox_TPCL_Product_ProductSerialNumber.Text = tempXML.Parameter_TPCLGeneral_ProductSerialNumber;
+                    this.textBox_TPCL_Product_ProductSerialNumber.Text = defaultValue.Parameter_TPCLGeneral_ProductSerialNumber;
                 }
             }
             // After this method, the text is either empty or exactly MaxLength characters long.

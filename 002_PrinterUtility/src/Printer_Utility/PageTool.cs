@@ -686,7 +686,7 @@ namespace Printer_Utility
 
         private void LoadSetting_SingleCommand(ref XML paraValue)
         {
-            XML defaults = new XML();
+            XML defaultValue = new XML();
 
             // The emulation list is rebuilt before the saved index is checked, so the bounds test
             // uses the current count of Constant.strEmulation.
@@ -702,7 +702,7 @@ namespace Printer_Utility
             // back into paraValue, so the stored setting is corrected as well.
             if (0 > paraValue.Tool_SingleCommand_SelectEmulationIndex || paraValue.Tool_SingleCommand_SelectEmulationIndex >= this.comboBox_SelectEmulation.Items.Count)
             {
-                paraValue.Tool_SingleCommand_SelectEmulationIndex = defaults.Tool_SingleCommand_SelectEmulationIndex;
+                paraValue.Tool_SingleCommand_SelectEmulationIndex = defaultValue.Tool_SingleCommand_SelectEmulationIndex;
             }
             this.comboBox_SelectEmulation.SelectedIndex = paraValue.Tool_SingleCommand_SelectEmulationIndex;
 
@@ -710,7 +710,7 @@ namespace Printer_Utility
 
             if (0 > paraValue.Tool_SingleCommand_MediaCalibrationIndex || paraValue.Tool_SingleCommand_MediaCalibrationIndex >= this.comboBox_MediaCalibration.Items.Count)
             {
-                paraValue.Tool_SingleCommand_MediaCalibrationIndex = defaults.Tool_SingleCommand_MediaCalibrationIndex;
+                paraValue.Tool_SingleCommand_MediaCalibrationIndex = defaultValue.Tool_SingleCommand_MediaCalibrationIndex;
             }
             this.comboBox_MediaCalibration.SelectedIndex = paraValue.Tool_SingleCommand_MediaCalibrationIndex;
 
@@ -719,14 +719,14 @@ namespace Printer_Utility
             // stored value of up to 9999.
             if (this.numericUpDown_Ribbon_Length.Minimum * 10 > paraValue.Tool_SingleCommand_RibbonLength || paraValue.Tool_SingleCommand_RibbonLength > this.numericUpDown_Ribbon_Length.Maximum * 10)
             {
-                paraValue.Tool_SingleCommand_RibbonLength = defaults.Tool_SingleCommand_RibbonLength;
+                paraValue.Tool_SingleCommand_RibbonLength = defaultValue.Tool_SingleCommand_RibbonLength;
             }
             // Converts tenths back to millimetres. For example, a stored 125 shows as 12.5.
             this.numericUpDown_Ribbon_Length.Value = (decimal)paraValue.Tool_SingleCommand_RibbonLength / 10;
 
             if (0 > paraValue.Tool_SingleCommand_RibbonCalibrationIndex || paraValue.Tool_SingleCommand_RibbonCalibrationIndex >= this.comboBox_RibbonCalibration.Items.Count)
             {
-                paraValue.Tool_SingleCommand_RibbonCalibrationIndex = defaults.Tool_SingleCommand_RibbonCalibrationIndex;
+                paraValue.Tool_SingleCommand_RibbonCalibrationIndex = defaultValue.Tool_SingleCommand_RibbonCalibrationIndex;
             }
             this.comboBox_RibbonCalibration.SelectedIndex = paraValue.Tool_SingleCommand_RibbonCalibrationIndex;
 
@@ -922,9 +922,9 @@ namespace Printer_Utility
                 // XML. Only the second option lets the user edit it.
                 case (int)Constant.ToolRibbonCalibration.Exe:
                     
-                    XML defaults = new XML();
+                    XML defaultValue = new XML();
                     this.numericUpDown_Ribbon_Length.Enabled = false;
-                    this.numericUpDown_Ribbon_Length.Value = (decimal)defaults.Tool_SingleCommand_RibbonLength / 10;
+                    this.numericUpDown_Ribbon_Length.Value = (decimal)defaultValue.Tool_SingleCommand_RibbonLength / 10;
                     break;
                 case 1:
                     this.numericUpDown_Ribbon_Length.Enabled = true;
